@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Item info popup sharing the "main" mutex group; its labels are not filled by this class.
+/// </summary>
+public class BackPackShowGoodsInfoPanel : BasePanel
+{
+    public UISprite icon;
+    public UISprite backcolor;
+    public UILabel nameLabel;
+    public UILabel count;
+    public UILabel goodsinfo;
+    public override void AppInit(string panelName)
+    {
+        this.panelName = panelName;
+
+        // Registering the group makes this panel close other "main" panels when shown.
+        GameService.Instance.panelManager.SetPanelMutexType(this.panelName, "main");
+    }
+
+    public override void InitUIData()
+    {
+    }
+
+    public override void DestroyUIData()
+    {
+    }
+}

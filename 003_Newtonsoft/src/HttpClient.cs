@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members.
+/// </summary>
+public class HttpClient
+{
+	public HttpClient()
+	{
+	}
+
+}

@@ -1,0 +1,26 @@
+namespace Newtonsoft.Json.Converters
+{
+	internal interface IXmlDeclaration : IXmlNode
+	{
+		/// <summary>
+		/// Version is read-only; only Encoding and Standalone can be changed.
+		/// </summary>
+		string Version { get; }
+		string Encoding { get; set; }
+		string Standalone { get; set; }
+	}
+
+	internal interface IXmlElement : IXmlNode
+	{
+		void SetAttributeNode(IXmlNode attribute);
+		string GetPrefixOfNamespace(string namespaceURI);
+	}
+
+	public enum JsonDateTimeSerializationMode : int
+	{
+		Local = 0,
+		Utc = 1,
+		Unspecified = 2,
+		RoundtripKind = 3,
+	}
+}
