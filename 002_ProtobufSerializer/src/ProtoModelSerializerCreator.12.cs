@@ -21,12 +21,12 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 			int num = o.result;
 			// The header byte is (field << 3) | wire type. Field 1 as a varint gives (1 << 3) | 0
 			// = 0x08.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
 			int num = o.is_upgrade;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
@@ -139,7 +139,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 						SubItemToken token = ProtoReader.StartSubItem(reader);
 						// Each element is read into a new instance (null is passed) so elements
 						// never share state.
-						com_pb_goods_info item = Read(null, reader);
+						com_pb_goods_info item = Read((com_pb_goods_info)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(item);
 					} while (reader.TryReadFieldHeader(num));
@@ -155,7 +155,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 					{
 						List<pb_fellow_info> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						pb_fellow_info item = Read(null, reader);
+						pb_fellow_info item = Read((pb_fellow_info)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(item);
 					} while (reader.TryReadFieldHeader(num));
@@ -185,12 +185,12 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 		if (o.GetType() != typeof(pb_star_fellow_info)) ThrowUnexpectedSubtype(typeof(pb_star_fellow_info), o.GetType());
 		{
 			int num = o.id;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
 			int num = o.num;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		ProtoWriter.AppendExtensionData(o, writer);
@@ -247,7 +247,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 		if (o.GetType() != typeof(star_fellow_request)) ThrowUnexpectedSubtype(typeof(star_fellow_request), o.GetType());
 		{
 			int num = o.fellow_id;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
@@ -304,7 +304,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 					{
 						List<pb_star_fellow_info> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						pb_star_fellow_info item = Read(null, reader);
+						pb_star_fellow_info item = Read((pb_star_fellow_info)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(item);
 					} while (reader.TryReadFieldHeader(num));
@@ -332,12 +332,12 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 		if (o.GetType() != typeof(star_fellow_reply)) ThrowUnexpectedSubtype(typeof(star_fellow_reply), o.GetType());
 		{
 			int num = o.result;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
 			int num = o.star_change;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
@@ -425,7 +425,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 					{
 						List<pb_fellow_info> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						pb_fellow_info item = Read(null, reader);
+						pb_fellow_info item = Read((pb_fellow_info)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(item);
 					} while (reader.TryReadFieldHeader(num));
@@ -441,7 +441,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 					{
 						List<com_pb_goods_info> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						com_pb_goods_info item = Read(null, reader);
+						com_pb_goods_info item = Read((com_pb_goods_info)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(item);
 					} while (reader.TryReadFieldHeader(num));
@@ -467,7 +467,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 		if (o.GetType() != typeof(notify_fellow_info)) ThrowUnexpectedSubtype(typeof(notify_fellow_info), o.GetType());
 		{
 			int num = o.result;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
@@ -541,12 +541,12 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 		if (o.GetType() != typeof(active_halo_request)) ThrowUnexpectedSubtype(typeof(active_halo_request), o.GetType());
 		{
 			int num = o.fellow_id;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
 			int num = o.halo_id;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		ProtoWriter.AppendExtensionData(o, writer);
@@ -601,7 +601,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 		if (o.GetType() != typeof(active_halo_reply)) ThrowUnexpectedSubtype(typeof(active_halo_reply), o.GetType());
 		{
 			int num = o.result;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
@@ -659,7 +659,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 					{
 						List<pb_fellow_info> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						pb_fellow_info item = Read(null, reader);
+						pb_fellow_info item = Read((pb_fellow_info)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(item);
 					} while (reader.TryReadFieldHeader(num));
@@ -685,12 +685,12 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 		if (o.GetType() != typeof(compose_star_book_request)) ThrowUnexpectedSubtype(typeof(compose_star_book_request), o.GetType());
 		{
 			int num = o.material_tid;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
 			int num = o.type_id;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		ProtoWriter.AppendExtensionData(o, writer);
@@ -746,7 +746,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 		if (o.GetType() != typeof(compose_star_book_reply)) ThrowUnexpectedSubtype(typeof(compose_star_book_reply), o.GetType());
 		{
 			int num = o.result;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num, writer);
 		}
 		{
@@ -803,7 +803,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 					{
 						List<com_pb_goods_info> list2 = list;
 						SubItemToken token = ProtoReader.StartSubItem(reader);
-						com_pb_goods_info item = Read(null, reader);
+						com_pb_goods_info item = Read((com_pb_goods_info)null, reader);
 						ProtoReader.EndSubItem(token, reader);
 						list2.Add(item);
 					} while (reader.TryReadFieldHeader(num));

@@ -289,7 +289,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Each element is read with a null instance, so every companion
                             // becomes a fresh object rather than merging into an existing one.
-                            list10.Add(Read(null, source));
+                            list10.Add(Read((proto.com_pb_list_fellow)null, source));
                             ProtoReader.EndSubItem(token, source);
                         } while (source.TryReadFieldHeader(num13));
                     }

@@ -11,15 +11,15 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         int num = obj.unit_id;
         // Every scalar is written even when it is zero, so the output always carries fields 2, 3
         // and 4. Example: field 2 as a varint gives the header byte (2 << 3) | 0 = 0x10.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         // WriteInt32 sign-extends negative values, so a negative number such as -1 takes ten bytes
         // on the wire, while 0 to 127 take one.
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         int num2 = obj.buffer_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         int num3 = obj.remain;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         // Retained unknown fields are appended after all known fields. Readers match on field
         // number, not position, so this order does not matter when decoding.
@@ -73,16 +73,16 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
     private static void Write(proto.pb_status_change obj, global::ProtoBuf.ProtoWriter writer) {
         if((object) ((object)obj).GetType() != typeof(proto.pb_status_change)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.pb_status_change), ((object)obj).GetType());
         int num = obj.unit_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         int num2 = obj.hp;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         int num3 = obj.mp;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         int num4 = obj.reason;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
     }
@@ -132,19 +132,19 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
     private static void Write(proto.pb_attack_damage obj, global::ProtoBuf.ProtoWriter writer) {
         if((object) ((object)obj).GetType() != typeof(proto.pb_attack_damage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.pb_attack_damage), ((object)obj).GetType());
         int num = obj.index;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         int num2 = obj.target_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         int num3 = obj.damage;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         int num4 = obj.damage_type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
         int num5 = obj.damage_reason;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num5, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
     }
@@ -199,10 +199,10 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
     private static void Write(proto.pb_battle_once obj, global::ProtoBuf.ProtoWriter writer) {
         if((object) ((object)obj).GetType() != typeof(proto.pb_battle_once)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.pb_battle_once), ((object)obj).GetType());
         int num = obj.battle_index;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         int num2 = obj.attacker_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         System.Collections.Generic.List<proto.pb_status_change> pre_battle_change = obj.pre_battle_change;
         // A single token variable is reused for every nested item. Each StartSubItem is paired
@@ -237,10 +237,10 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
             }
         }
         int num3 = obj.skip_battle;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         int num4 = obj.attacker_skill;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
         // Each element of attack_list is written as its own field 6 sub-message.
         System.Collections.Generic.List<proto.pb_attack_damage> attack_list = obj.attack_list;
@@ -309,7 +309,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         }
         // Field 9 comes after all the repeated fields, but readers do not depend on that position.
         int num5 = obj.battle_circul;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num5, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
     }
@@ -433,16 +433,16 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
     private static void Write(proto.pb_battle_drop obj, global::ProtoBuf.ProtoWriter writer) {
         if((object) ((object)obj).GetType() != typeof(proto.pb_battle_drop)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.pb_battle_drop), ((object)obj).GetType());
         int num = obj.drop_type_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         int num2 = obj.color;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         int num3 = obj.num;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         int num4 = obj.sell_coin;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
     }
@@ -492,7 +492,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
     private static void Write(proto.pb_battle_info obj, global::ProtoBuf.ProtoWriter writer) {
         if((object) ((object)obj).GetType() != typeof(proto.pb_battle_info)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.pb_battle_info), ((object)obj).GetType());
         int num = obj.last_seconds;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // Units are written through the pb_battle_unit overload of Write, which lives elsewhere in
         // this class.
@@ -520,7 +520,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         // The battle result is written between the two lists so that the output keeps field-number
         // order.
         int num2 = obj.battle_result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         // Each round is nested as a field 4 sub-message, and each round contains its own nested
         // lists, so the nesting goes three levels deep.
@@ -546,10 +546,10 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         }
         // The exp and coin fields, numbered 5 and 6, are always written, even when they are zero.
         int num3 = obj.exp;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         int num4 = obj.coin;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
         // Each drop becomes its own field 7 sub-message.
         System.Collections.Generic.List<proto.pb_battle_drop> drop_list = obj.drop_list;

@@ -107,7 +107,7 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
         // Integer fields are always written, even when zero, so a zero result still costs two
         // bytes. For example, result = 5 gives the header byte 0x08 (1 << 3 | wire type 0)
         // followed by 0x05. A negative value is sign-extended to 64 bits and takes ten bytes.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(result, writer);
         // Unknown fields captured by Read are appended after all known fields. A message that is
         // read and written back therefore keeps data that has no case here.
@@ -164,7 +164,7 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
         // The field is named skill_set on both the request and the reply, but it sits at field 1
         // here and at field 2 in skill_list_reply.
         int skillSet = obj.skill_set;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(skillSet, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -217,10 +217,10 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.skill_list_reply), obj.GetType());
         }
         int result = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(result, writer);
         int skillSet = obj.skill_set;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(skillSet, writer);
         List<proto.com_pb_skill_info> skillList = obj.skill_list;
         // A null list writes nothing for field 3, exactly as an empty list does, so the receiver
@@ -344,13 +344,13 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.pb_role_halo), obj.GetType());
         }
         int index = obj.index;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(index, writer);
         int haloId = obj.halo_id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(haloId, writer);
         int haloType = obj.halo_type;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(haloType, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -427,7 +427,7 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.challenge_list_request), obj.GetType());
         }
         int arenaType = obj.arena_type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(arenaType, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -480,10 +480,10 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.challenge_list_reply), obj.GetType());
         }
         int result = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(result, writer);
         int arenaType = obj.arena_type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(arenaType, writer);
         // self_info and challenge_list share an element type and differ only in field number, 3
         // versus 4. Swapping the numbers would move entries from one list to the other on the
@@ -525,10 +525,10 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
         // Writing follows field-number order, not grouping. These two scalars come after the
         // repeated fields 3 and 4 and before the halos at 7.
         int challengeTime = obj.challenge_time;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(challengeTime, writer);
         int secondLeft = obj.second_left;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(secondLeft, writer);
         List<proto.pb_role_halo> halos = obj.halos;
         if (halos == null)
@@ -548,10 +548,10 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
                 }
         }
         int param1 = obj.param1;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(param1, writer);
         int param2 = obj.param2;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteInt32(param2, writer);
         string param3 = obj.param3;
         // A null string is skipped entirely. An empty string is still written, as the header 0x52
@@ -805,7 +805,7 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.buy_challenge_request), obj.GetType());
         }
         int arenaType = obj.arena_type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(arenaType, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -866,7 +866,7 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.buy_challenge_reply), obj.GetType());
         }
         int result = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(result, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -923,7 +923,7 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.pb_challenge_info), obj.GetType());
         }
         int chaType = obj.cha_type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(chaType, writer);
         // timestamp travels as a string, not an integer. When it is null, field 2 (header byte
         // 0x12, from 2 << 3 | 2) is left out.
@@ -937,7 +937,7 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
             ProtoWriter.WriteString(timestamp, writer);
         }
         int enermyId = obj.enermy_id;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(enermyId, writer);
         // A null enermy_nick drops field 4 entirely, while the ints around it are always written.
         string enermyNick = obj.enermy_nick;
@@ -952,19 +952,19 @@ public sealed partial class ProtoModelSerializerCreator:TypeModel
         // is_win is an Int32 varint, not a bool. Any value is written as given, and values 0 to
         // 127 take one byte after the 0x28 header (5 << 3 | 0).
         int isWin = obj.is_win;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(isWin, writer);
         int oldRank = obj.old_rank;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(oldRank, writer);
         int newRank = obj.new_rank;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(newRank, writer);
         int enermySex = obj.enermy_sex;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(enermySex, writer);
         int enermyCareer = obj.enermy_career;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteInt32(enermyCareer, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }

@@ -15,10 +15,10 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
             // The header for field 1 with wire type Varint is the single byte 0x08. The value
             // follows as a varint: 300 takes two bytes (0xAC 0x02), and a negative int32 takes
             // ten.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num2, b);
             int num3 = a.role_state;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num3, b);
             // A null list and an empty list both write nothing, so after a round trip the reader
             // cannot tell them apart.
@@ -179,10 +179,10 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         // Both ints are always written, so the smallest encoding is four bytes: 0x08 0x00 0x10
         // 0x00.
         int num = a.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(num, b);
         int num2 = a.role_state;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(num2, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -272,10 +272,10 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.cancel_group_battle_reply), a.GetType());
         }
         int num = a.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(num, b);
         int num2 = a.role_state;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(num2, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -361,10 +361,10 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.gb_build_team_reply), a.GetType());
         }
         int num = a.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(num, b);
         int num2 = a.role_state;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(num2, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -422,7 +422,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         {
             System.Collections.Generic.List<int> list;
             int num2 = a.id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num2, b);
             string name = a.name;
             // A null name is omitted entirely. An empty string is still written, as header 0x12
@@ -433,14 +433,14 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
                 ProtoBuf.ProtoWriter.WriteString(name, b);
             }
             int num3 = a.sex;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num3, b);
             int num4 = a.career;
             // The header for field 5 with wire type Varint is (5 << 3) | 0 = 0x28.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num4, b);
             int num5 = a.fight_force;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num5, b);
             if ((list = a.skill_ids) != null)
             {
@@ -451,7 +451,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
                         int num6 = enumerator.Current;
                         // Skill ids are written unpacked. Three ids produce three separate 0x38
                         // headers, each followed by its varint.
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, b);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, b);
                         ProtoBuf.ProtoWriter.WriteInt32(num6, b);
                     }
                 }
@@ -543,7 +543,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
                         // HasSubValue stays true until the block's length is used up. An empty
                         // block (length 0) adds nothing.
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, b))
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
                         {
                             list.Add(b.ReadInt32());
                         }
@@ -625,11 +625,11 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         {
             System.Collections.Generic.List<proto.pb_gb_team_member_info> list;
             int num2 = a.result;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num2, b);
             // kick_num is always sent, including 0, ahead of the member list.
             int num3 = a.kick_num;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
             ProtoBuf.ProtoWriter.WriteInt32(num3, b);
             if ((list = a.members) != null)
             {
@@ -735,7 +735,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         }
         // The id is always written, so even id 0 is sent explicitly as 0x08 0x00.
         int num = a.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(num, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -785,7 +785,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.gb_kick_member_reply), a.GetType());
         }
         int num = a.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(num, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }
@@ -838,28 +838,28 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.pb_guild_battle_crystal_info), a.GetType());
         }
         int state = a.state;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(state, b);
         int round = a.round;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(round, b);
         int remain_seconds = a.remain_seconds;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(remain_seconds, b);
         // is_join_battle is sent as an int32 rather than a bool, so any integer value passes
         // through unchanged.
         int is_join_battle = a.is_join_battle;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(is_join_battle, b);
         // The hp values are int32 on the wire. A negative value is written as a ten-byte varint.
         int role_total_hp = a.role_total_hp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(role_total_hp, b);
         int role_cur_hp = a.role_cur_hp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(role_cur_hp, b);
         int role_max_round = a.role_max_round;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, b);
         ProtoBuf.ProtoWriter.WriteInt32(role_max_round, b);
         ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
     }

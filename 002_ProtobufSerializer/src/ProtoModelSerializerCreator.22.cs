@@ -170,10 +170,10 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
 			// Scalars are written even when zero. Field 1 with varint wire type has the one-byte
 			// tag (1 << 3) | 0 = 8, so goods_tid = 0 still costs 2 bytes. A negative value is
 			// sign-extended and takes 10 bytes plus the tag.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o, dest);
 			int o0 = obj.goods_num;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o0, dest);
 			// Extension data captured on read is appended after the known fields, so unknown
 			// fields survive a read and write round trip.
@@ -227,13 +227,13 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         private static void Write(proto.pb_gpa_info obj, ProtoBuf.ProtoWriter dest) {
 			if(obj.GetType() != typeof (proto.pb_gpa_info)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.pb_gpa_info), obj.GetType());
 			int o1 = obj.gpa_type;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o1, dest);
 			int o2 = obj.gpa_cur_id;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o2, dest);
 			int o3 = obj.state;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o3, dest);
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -321,7 +321,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         private static void Write(proto.gpa_award_list_reply obj, ProtoBuf.ProtoWriter dest) {
 			if(obj.GetType() != typeof (proto.gpa_award_list_reply)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.gpa_award_list_reply), obj.GetType());
 			int o4 = obj.result;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o4, dest);
 			// A null list writes nothing and so does an empty one. On read, both come back with no
 			// elements.
@@ -402,7 +402,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         private static void Write(proto.gpa_award_notify obj, ProtoBuf.ProtoWriter dest) {
 			if(obj.GetType() != typeof (proto.gpa_award_notify)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.gpa_award_notify), obj.GetType());
 			int o5 = obj.result;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o5, dest);
 			System.Collections.Generic.List<proto.pb_gpa_info> c_ = obj.gpa_infos;
 			if(c_ != null) {
@@ -473,7 +473,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         private static void Write(proto.get_gpa_award_request obj, ProtoBuf.ProtoWriter dest) {
 			if(obj.GetType() != typeof (proto.get_gpa_award_request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.get_gpa_award_request), obj.GetType());
 			int o6 = obj.gpa_type;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o6, dest);
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -513,7 +513,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         private static void Write(proto.get_gpa_award_reply obj, ProtoBuf.ProtoWriter dest) {
 			if(obj.GetType() != typeof (proto.get_gpa_award_reply)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.get_gpa_award_reply), obj.GetType());
 			int o7 = obj.result;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o7, dest);
 			// The lists follow the scalar in ascending field-number order: awards (2) before
 			// new_info (3).
@@ -620,16 +620,16 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         private static void Write(proto.pb_daily_activity obj, ProtoBuf.ProtoWriter dest) {
 			if(obj.GetType() != typeof (proto.pb_daily_activity)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.pb_daily_activity), obj.GetType());
 			int o8 = obj.state;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o8, dest);
 			int o9 = obj.activity_id;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o9, dest);
 			int o10 = obj.num;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o10, dest);
 			int o11 = obj.max_num;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o11, dest);
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
@@ -728,7 +728,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
         private static void Write(proto.daily_activity_list_reply obj, ProtoBuf.ProtoWriter dest) {
 			if(obj.GetType() != typeof (proto.daily_activity_list_reply)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(proto.daily_activity_list_reply), obj.GetType());
 			int o12 = obj.result;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(o12, dest);
 			// Activities are written in list order, and a reader appending in wire order gets back
 			// the same sequence.
@@ -747,7 +747,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
 			if(c_2 != null) {
 			using (var arr = c_2.GetEnumerator()) {
 				while(arr.MoveNext()) {
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 				// Negative ids are sign-extended by WriteInt32, so each one takes 10 bytes after
 				// its tag.
 				int elem = (int) arr.Current;

@@ -8,7 +8,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
 	/// type, and value must be an instance of that exact type. Each case casts and forwards to the
 	/// Write overload for that type, so the key alone decides which layout goes onto dest.
 	/// </summary>
-	protected internal override void Serialize(int key, object value, ProtoWriter dest)
+	protected override void Serialize(int key, object value, ProtoWriter dest)
 	{
 		// Keys run without gaps from 0 to 307, one per message type. A key must keep meaning the
 		// same type wherever both ends read and write these messages. Renumbering, inserting or

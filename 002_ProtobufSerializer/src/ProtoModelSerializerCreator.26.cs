@@ -11,7 +11,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel
     /// returned object is the filled instance, which the caller uses in place of the one it passed
     /// in.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
     {
         // Each index is bound to one message type. The numbering must agree with the order in
         // which the same types are listed wherever this model assigns keys. Inserting, removing or

@@ -15,7 +15,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
     // Integer fields are always written, even when zero, so the reader sees every one of them. For
     // field 1 as a varint the header byte is (1 << 3) | 0 = 0x08. A value of 300 then follows as
     // 0xAC 0x02, while any negative value takes ten bytes.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp60, dest);
     var tmp66 = obj.nick;
     // A null string writes nothing, so the field is simply absent on the wire. An empty string
@@ -25,16 +25,16 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
       ProtoWriter.WriteString(tmp66, dest);
     }
     int tmp73 = obj.sex;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp73, dest);
     int tmp80 = obj.career;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp80, dest);
     int tmp87 = obj.level;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp87, dest);
     int tmp94 = obj.guild_pos;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp94, dest);
     var tmp100 = obj.last_login_time;
     if (tmp100 != null) {
@@ -42,13 +42,13 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
       ProtoWriter.WriteString(tmp100, dest);
     }
     int tmp107 = obj.fight_force;
-    ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp107, dest);
     int tmp114 = obj.online_flag;
-    ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp114, dest);
     int tmp121 = obj.contri_active;
-    ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp121, dest);
     
     // Unknown fields retained from an earlier read are written after the known ones, keeping their
@@ -192,7 +192,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
     // write fields
     int tmp176 = obj.result;
     // result is written even when zero, so the reply always carries field 1.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp176, dest);
     // A null guild_info writes no entries, and an empty list writes none either, so the two cannot
     // be told apart on the wire.
@@ -292,7 +292,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
     if(obj.GetType() != typeof(proto.guild_info_reply)) ThrowUnexpectedSubtype(typeof(proto.guild_info_reply), obj.GetType());
     // write fields
     int tmp248 = obj.result;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp248, dest);
     var tmp254 = obj.guild_info;
     if (tmp254 != null) {
@@ -350,7 +350,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
     // write fields
     int tmp320 = obj.guild_id;
     // guild_id goes out as a plain varint even when zero.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp320, dest);
     
     ProtoWriter.AppendExtensionData(obj, dest);
@@ -381,7 +381,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
     if(obj.GetType() != typeof(proto.guild_apply_reply)) ThrowUnexpectedSubtype(typeof(proto.guild_apply_reply), obj.GetType());
     // write fields
     int tmp352 = obj.result;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp352, dest);
     var tmp358 = obj.guild_info;
     if (tmp358 != null) {
@@ -438,7 +438,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
     if(obj.GetType() != typeof(proto.guild_kick_request)) ThrowUnexpectedSubtype(typeof(proto.guild_kick_request), obj.GetType());
     // write fields
     int tmp424 = obj.player_id;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp424, dest);
     
     ProtoWriter.AppendExtensionData(obj, dest);
@@ -471,10 +471,10 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
     int tmp456 = obj.result;
     // result is field 1 and player_id field 2 here, while in guild_kick_request player_id is field
     // 1, so the two messages are not interchangeable on the wire.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp456, dest);
     int tmp463 = obj.player_id;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp463, dest);
     
     ProtoWriter.AppendExtensionData(obj, dest);
@@ -512,7 +512,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
     if(obj.GetType() != typeof(proto.guild_kick_out_notify)) ThrowUnexpectedSubtype(typeof(proto.guild_kick_out_notify), obj.GetType());
     // write fields
     int tmp503 = obj.result;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp503, dest);
     
     ProtoWriter.AppendExtensionData(obj, dest);
@@ -564,7 +564,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
     if(obj.GetType() != typeof(proto.guild_disband_reply)) ThrowUnexpectedSubtype(typeof(proto.guild_disband_reply), obj.GetType());
     // write fields
     int tmp529 = obj.result;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp529, dest);
     var tmp535 = obj.guild_info;
     if (tmp535 != null) {
@@ -621,7 +621,7 @@ public sealed partial class ProtoModelSerializerCreator : TypeModel {
     if(obj.GetType() != typeof(proto.guild_be_disband_notify)) ThrowUnexpectedSubtype(typeof(proto.guild_be_disband_notify), obj.GetType());
     // write fields
     int tmp600 = obj.result;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(tmp600, dest);
     
     ProtoWriter.AppendExtensionData(obj, dest);

@@ -191,7 +191,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                             // Passing null makes the element reader build a fresh instance for
                             // each entry, so no two list entries share one object.
-                            proto.pb_guild_info val = Read(null, reader);
+                            proto.pb_guild_info val = Read((proto.pb_guild_info)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             avoid.Add(val);
                         } while (reader.TryReadFieldHeader(fieldNumber));
@@ -341,7 +341,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
                         {
                             List<proto.pb_guild_info> avoid = vals;
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            proto.pb_guild_info val = Read(null, reader);
+                            proto.pb_guild_info val = Read((proto.pb_guild_info)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             avoid.Add(val);
                         } while (reader.TryReadFieldHeader(fieldNumber));
@@ -471,7 +471,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
                         {
                             List<proto.pb_guild_list_one> avoid = vals;
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            proto.pb_guild_list_one val = Read(null, reader);
+                            proto.pb_guild_list_one val = Read((proto.pb_guild_list_one)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             avoid.Add(val);
                         } while (reader.TryReadFieldHeader(fieldNumber));
@@ -640,7 +640,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
                         {
                             List<proto.pb_guild_list_one> avoid = vals;
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            proto.pb_guild_list_one val = Read(null, reader);
+                            proto.pb_guild_list_one val = Read((proto.pb_guild_list_one)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             avoid.Add(val);
                         } while (reader.TryReadFieldHeader(fieldNumber));
@@ -770,7 +770,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
                         {
                             List<proto.pb_guild_member_one> avoid = vals;
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            proto.pb_guild_member_one val = Read(null, reader);
+                            proto.pb_guild_member_one val = Read((proto.pb_guild_member_one)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             avoid.Add(val);
                         } while (reader.TryReadFieldHeader(fieldNumber));
@@ -919,7 +919,7 @@ public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeMode
                         {
                             List<proto.pb_guild_info> avoid = vals;
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            proto.pb_guild_info val = Read(null, reader);
+                            proto.pb_guild_info val = Read((proto.pb_guild_info)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             avoid.Add(val);
                         } while (reader.TryReadFieldHeader(fieldNumber));

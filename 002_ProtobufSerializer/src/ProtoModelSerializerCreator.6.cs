@@ -18,7 +18,7 @@ public sealed partial class ProtoModelSerializerCreator: TypeModel
         var t0 = obj.result;
         // The header byte is (field << 3) | wire type, here (1 << 3) | 0 = 0x08. A negative result
         // is sign-extended and takes ten bytes as a varint.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t0, writer);
         var t1 = obj.guild_info;
         // A null list and an empty list both write nothing for field 2, so the reader cannot tell
@@ -135,7 +135,7 @@ public sealed partial class ProtoModelSerializerCreator: TypeModel
             ThrowUnexpectedSubtype(typeof(proto.guild_auto_boss_set_request),
                 obj.GetType());
         var t0 = obj.is_auto;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t0, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -190,7 +190,7 @@ public sealed partial class ProtoModelSerializerCreator: TypeModel
             ThrowUnexpectedSubtype(typeof(proto.guild_auto_boss_set_reply),
                 obj.GetType());
         var t0 = obj.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t0, writer);
         var t1 = obj.guild_info;
         if (t1 != null)
@@ -318,7 +318,7 @@ public sealed partial class ProtoModelSerializerCreator: TypeModel
             ThrowUnexpectedSubtype(typeof(proto.boss_battle_prepair_reply),
                 obj.GetType());
         var t0 = obj.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t0, writer);
         var t1 = obj.guild_info;
         if (t1 != null)
@@ -406,7 +406,7 @@ public sealed partial class ProtoModelSerializerCreator: TypeModel
             ThrowUnexpectedSubtype(typeof(proto.guild_has_apply_notify),
                 obj.GetType());
         var t0 = obj.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t0, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -461,10 +461,10 @@ public sealed partial class ProtoModelSerializerCreator: TypeModel
             ThrowUnexpectedSubtype(typeof(proto.guild_set_member_pos_request),
                 obj.GetType());
         var t0 = obj.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t0, writer);
         var t3 = obj.pos;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t3, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -528,7 +528,7 @@ public sealed partial class ProtoModelSerializerCreator: TypeModel
             ThrowUnexpectedSubtype(typeof(proto.guild_set_member_pos_reply),
                 obj.GetType());
         var t0 = obj.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t0, writer);
         var t1 = obj.member_list;
         if (t1 != null)
@@ -619,10 +619,10 @@ public sealed partial class ProtoModelSerializerCreator: TypeModel
             ThrowUnexpectedSubtype(typeof(proto.pb_sign_awards_goods),
                 obj.GetType());
         var t0 = obj.goods_tid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t0, writer);
         var t3 = obj.goods_num;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t3, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -725,10 +725,10 @@ public sealed partial class ProtoModelSerializerCreator: TypeModel
             ThrowUnexpectedSubtype(typeof(proto.guild_sign_reply),
                 obj.GetType());
         var t0 = obj.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t0, writer);
         var t3 = obj.guild_exp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(t3, writer);
         var t1 = obj.awards;
         if (t1 != null)

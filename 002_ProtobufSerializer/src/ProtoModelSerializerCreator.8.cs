@@ -73,7 +73,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
     int result = obj.result;
     // The key byte is (field << 3) | wire type. For field 1 as a varint that is (1 << 3) | 0 = 8,
     // so result 7 goes out as 08 07.
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     // result is written even when it is 0, so a zero result still costs two bytes. A negative
     // int32 is sign-extended to a 10-byte varint.
     global::ProtoBuf.ProtoWriter.WriteInt32(result, writer);
@@ -153,7 +153,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   private static void Write(equip_wash_request obj, global::ProtoBuf.ProtoWriter writer) {
     if(obj.GetType() != typeof(equip_wash_request)) _root_.ThrowUnexpectedSubtype(typeof(equip_wash_request), obj.GetType());
     int id = obj.id;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -190,7 +190,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   private static void Write(equip_wash_reply obj, global::ProtoBuf.ProtoWriter writer) {
     if(obj.GetType() != typeof(equip_wash_reply)) _root_.ThrowUnexpectedSubtype(typeof(equip_wash_reply), obj.GetType());
     int result = obj.result;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(result, writer);
     global::System.Collections.Generic.List<com_pb_goods_info> newInfo = obj.new_info;
     if(newInfo != null) {
@@ -257,15 +257,15 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   private static void Write(pb_sell_goods_info obj, global::ProtoBuf.ProtoWriter writer) {
     if(obj.GetType() != typeof(pb_sell_goods_info)) _root_.ThrowUnexpectedSubtype(typeof(pb_sell_goods_info), obj.GetType());
     int typeId = obj.type_id;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(typeId, writer);
     // num is written as a plain int32 varint. A negative count takes 10 bytes rather than being
     // zigzag-encoded.
     int num = obj.num;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
     int coin = obj.coin;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(coin, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -379,7 +379,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   private static void Write(sell_goods_reply obj, global::ProtoBuf.ProtoWriter writer) {
     if(obj.GetType() != typeof(sell_goods_reply)) _root_.ThrowUnexpectedSubtype(typeof(sell_goods_reply), obj.GetType());
     int result = obj.result;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(result, writer);
     global::System.Collections.Generic.List<pb_sell_goods_info> sellInfos = obj.sell_infos;
     if(sellInfos != null) {
@@ -446,10 +446,10 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   private static void Write(equip_make_hole_request obj, global::ProtoBuf.ProtoWriter writer) {
     if(obj.GetType() != typeof(equip_make_hole_request)) _root_.ThrowUnexpectedSubtype(typeof(equip_make_hole_request), obj.GetType());
     int id = obj.id;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
     int hole = obj.hole;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(hole, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -498,7 +498,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   private static void Write(equip_make_hole_reply obj, global::ProtoBuf.ProtoWriter writer) {
     if(obj.GetType() != typeof(equip_make_hole_reply)) _root_.ThrowUnexpectedSubtype(typeof(equip_make_hole_reply), obj.GetType());
     int result = obj.result;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(result, writer);
     global::System.Collections.Generic.List<com_pb_goods_info> newInfo = obj.new_info;
     if(newInfo != null) {
@@ -561,13 +561,13 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   private static void Write(embed_stone_request obj, global::ProtoBuf.ProtoWriter writer) {
     if(obj.GetType() != typeof(embed_stone_request)) _root_.ThrowUnexpectedSubtype(typeof(embed_stone_request), obj.GetType());
     int equipId = obj.equip_id;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(equipId, writer);
     int stoneId = obj.stone_id;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(stoneId, writer);
     int hole = obj.hole;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(hole, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -622,7 +622,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   private static void Write(embed_stone_reply obj, global::ProtoBuf.ProtoWriter writer) {
     if(obj.GetType() != typeof(embed_stone_reply)) _root_.ThrowUnexpectedSubtype(typeof(embed_stone_reply), obj.GetType());
     int result = obj.result;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(result, writer);
     global::System.Collections.Generic.List<com_pb_goods_info> newInfo = obj.new_info;
     if(newInfo != null) {
@@ -688,10 +688,10 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   private static void Write(proto.remove_stone_request obj, global::ProtoBuf.ProtoWriter writer) {
     if(obj.GetType() != typeof(proto.remove_stone_request)) _root_.ThrowUnexpectedSubtype(typeof(proto.remove_stone_request), obj.GetType());
     int id = obj.id;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
     int hole = obj.hole;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(hole, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }

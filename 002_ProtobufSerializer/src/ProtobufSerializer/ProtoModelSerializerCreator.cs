@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace ProtobufSerializer{public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeModel{
+public sealed partial class ProtoModelSerializerCreator : ProtoBuf.Meta.TypeModel{
 
 /// <summary>
 /// Fills obj when the caller passes one, otherwise creates it lazily on the first field. NoteObject
@@ -101,7 +101,7 @@ bool flag39 = fieldNumber == 3;if (flag39){if ( obj == null) {obj = new proto.gu
 // Each element is read with a null target, so it gets its own new instance. TryReadFieldHeader
 // consumes the next header only when it is field 3 again and leaves any other header for the outer
 // loop.
-do {List<proto.pb_guild_battle_crystal_info> list27 = list26;ProtoBuf.SubItemToken token25 = ProtoBuf.ProtoReader.StartSubItem(reader);proto.pb_guild_battle_crystal_info item25 = Read(null, reader);ProtoBuf.ProtoReader.EndSubItem(token25, reader);list27.Add(item25);}while ( reader.TryReadFieldHeader(num59));
+do {List<proto.pb_guild_battle_crystal_info> list27 = list26;ProtoBuf.SubItemToken token25 = ProtoBuf.ProtoReader.StartSubItem(reader);proto.pb_guild_battle_crystal_info item25 = Read((proto.pb_guild_battle_crystal_info)null, reader);ProtoBuf.ProtoReader.EndSubItem(token25, reader);list27.Add(item25);}while ( reader.TryReadFieldHeader(num59));
 continue; }
 bool flag40 = fieldNumber == 4;if (flag40){if ( obj == null) {obj = new proto.guild_battle_crystal_info_reply(); ProtoBuf.ProtoReader.NoteObject(obj, reader);} obj.reborn_time = reader.ReadInt32(); continue; }
 bool flag41 = fieldNumber == 5;if (flag41){if ( obj == null) {obj = new proto.guild_battle_crystal_info_reply(); ProtoBuf.ProtoReader.NoteObject(obj, reader);} obj.reborn_buy = reader.ReadInt32(); continue; }
@@ -317,5 +317,4 @@ ProtoBuf.ProtoWriter.EndSubItem(token29, writer);
 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
 ProtoBuf.ProtoWriter.WriteString(self_settle_time, writer);
 }ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer); }
-}
 }

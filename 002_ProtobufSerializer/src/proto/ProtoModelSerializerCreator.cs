@@ -1,4 +1,3 @@
-namespace proto {
   public sealed partial class ProtoModelSerializerCreator : global::ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// This fills obj if one is passed in and otherwise creates a new instance. Fields absent from
@@ -73,7 +72,7 @@ namespace proto {
       int writeValue__arena_type = value.arena_type;
       // A header byte is (field << 3) | wire type, so field 1 as Varint is 0x08. The value is
       // written even when it is 0, so every scalar field is always on the wire.
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       // Int32 goes out as a plain varint, so 300 becomes 0xAC 0x02. A negative value is
       // sign-extended to 64 bits and always takes the full 10 bytes.
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__arena_type, dest);
@@ -106,10 +105,10 @@ namespace proto {
     private static void Write(global::proto.challengelist_reply value, global::ProtoBuf.ProtoWriter dest) {
       if(((object)value).GetType() != typeof(global::proto.challengelist_reply)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.challengelist_reply), ((object)value).GetType());
       int writeValue__result = value.result;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__result, dest);
       int writeValue__arena_type = value.arena_type;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__arena_type, dest);
       global::System.Collections.Generic.List<global::proto.pb_challenge_info> __getinfo_list = value.info_list;
       // A null list writes nothing, and an empty list also writes nothing, so the reader cannot
@@ -165,7 +164,7 @@ namespace proto {
               // must follow before the next entry, because it checks that the nested message ended
               // exactly there.
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              __obj_info_list_row = proto.ProtoModelSerializerCreator.Read(__obj_info_list_row, source);
+              __obj_info_list_row = ProtoModelSerializerCreator.Read(__obj_info_list_row, source);
               // TryReadFieldHeader consumes the next header only if it carries this same field
               // number. That lets a run of adjacent list entries be read in one loop, while any
               // other header is left for the outer while.
@@ -183,7 +182,7 @@ namespace proto {
     private static void Write(global::proto.switch_dungeon_request value, global::ProtoBuf.ProtoWriter dest) {
       if(((object)value).GetType() != typeof(global::proto.switch_dungeon_request)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.switch_dungeon_request), ((object)value).GetType());
       int writeValue__dungeon_id = value.dungeon_id;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__dungeon_id, dest);
 
     global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -208,10 +207,10 @@ namespace proto {
     private static void Write(global::proto.switch_dungeon_reply value, global::ProtoBuf.ProtoWriter dest) {
       if(((object)value).GetType() != typeof(global::proto.switch_dungeon_reply)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.switch_dungeon_reply), ((object)value).GetType());
       int writeValue__result = value.result;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__result, dest);
       int writeValue__dungeon_id = value.dungeon_id;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__dungeon_id, dest);
 
     global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -240,10 +239,10 @@ namespace proto {
     private static void Write(global::proto.clean_boss_request value, global::ProtoBuf.ProtoWriter dest) {
       if(((object)value).GetType() != typeof(global::proto.clean_boss_request)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.clean_boss_request), ((object)value).GetType());
       int writeValue__dungeon_id = value.dungeon_id;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__dungeon_id, dest);
       int writeValue__clean_type = value.clean_type;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__clean_type, dest);
 
     global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -276,13 +275,13 @@ namespace proto {
     private static void Write(global::proto.clean_boss_reply value, global::ProtoBuf.ProtoWriter dest) {
       if(((object)value).GetType() != typeof(global::proto.clean_boss_reply)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.clean_boss_reply), ((object)value).GetType());
       int writeValue__result = value.result;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__result, dest);
       int writeValue__exp = value.exp;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__exp, dest);
       int writeValue__coin = value.coin;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__coin, dest);
       global::System.Collections.Generic.List<global::proto.pb_battle_drop> __getdrop_list = value.drop_list;
       if(((object)__getdrop_list) is object)
@@ -349,7 +348,7 @@ namespace proto {
             do {
               __obj_drop_list_row = default(global::proto.pb_battle_drop);
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              __obj_drop_list_row = proto.ProtoModelSerializerCreator.Read(__obj_drop_list_row, source);
+              __obj_drop_list_row = ProtoModelSerializerCreator.Read(__obj_drop_list_row, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);readValue__drop_list.Add(__obj_drop_list_row);} while(source.TryReadFieldHeader(readPacked__drop_list));
             break;
           case 5:
@@ -362,7 +361,7 @@ namespace proto {
             do {
               __obj_new_goods_row = default(global::proto.com_pb_goods_info);
               global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-              __obj_new_goods_row = proto.ProtoModelSerializerCreator.Read(__obj_new_goods_row, source);
+              __obj_new_goods_row = ProtoModelSerializerCreator.Read(__obj_new_goods_row, source);
               global::ProtoBuf.ProtoReader.EndSubItem(token, source);readValue__new_goods.Add(__obj_new_goods_row);} while(source.TryReadFieldHeader(readPacked__new_goods));
             break;
           default:
@@ -377,19 +376,19 @@ namespace proto {
     private static void Write(global::proto.battle_stastic_notify value, global::ProtoBuf.ProtoWriter dest) {
       if(((object)value).GetType() != typeof(global::proto.battle_stastic_notify)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.battle_stastic_notify), ((object)value).GetType());
       int writeValue__result = value.result;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__result, dest);
       int writeValue__avg_time = value.avg_time;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__avg_time, dest);
       int writeValue__avg_win = value.avg_win;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__avg_win, dest);
       int writeValue__avg_exp = value.avg_exp;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__avg_exp, dest);
       int writeValue__avg_coin = value.avg_coin;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__avg_coin, dest);
 
     global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -454,7 +453,7 @@ namespace proto {
     private static void Write(global::proto.passed_advance_dungeon_list_reply value, global::ProtoBuf.ProtoWriter dest) {
       if(((object)value).GetType() != typeof(global::proto.passed_advance_dungeon_list_reply)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.passed_advance_dungeon_list_reply), ((object)value).GetType());
       int writeValue__result = value.result;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__result, dest);
       // A null id list writes no field-2 entries, the same as an empty one.
       global::System.Collections.Generic.List<int> __getdungeon_ids = value.dungeon_ids;
@@ -466,7 +465,7 @@ namespace proto {
             int writeItem__dungeon_ids = writeItemEnumerator__dungeon_ids.Current;
             // Unpacked, each id costs a header byte 0x10 plus its varint. For example, [3, 300]
             // writes 0x10 0x03 0x10 0xAC 0x02.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(writeItem__dungeon_ids, dest);
           }
         }
@@ -504,7 +503,7 @@ namespace proto {
               // HasSubValue turns false once the block's length is used up, so this loop reads
               // exactly the varints inside it. For example, ids 3 and 300 packed are 0x12 0x03
               // 0x03 0xAC 0x02.
-              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) { readValue__dungeon_ids.Add(source.ReadInt32()); }
+              while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) { readValue__dungeon_ids.Add(source.ReadInt32()); }
               // EndSubItem checks that the packed block ended exactly at its stated length before
               // the outer loop resumes.
               global::ProtoBuf.ProtoReader.EndSubItem(packedToken, source);
@@ -522,7 +521,7 @@ namespace proto {
     private static void Write(global::proto.clean_advance_boss_request value, global::ProtoBuf.ProtoWriter dest) {
       if(((object)value).GetType() != typeof(global::proto.clean_advance_boss_request)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.clean_advance_boss_request), ((object)value).GetType());
       int writeValue__dungeon_id = value.dungeon_id;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(writeValue__dungeon_id, dest);
 
     global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -544,4 +543,3 @@ namespace proto {
       if(obj is object) {} else { global::ProtoBuf.ProtoReader.NoteObject(obj = new global::proto.clean_advance_boss_request(), source); }
       return obj;
     }  }
-}

@@ -1,0 +1,30 @@
+namespace proto
+{
+  using global::System;
+  using global::System.Collections.Generic;
+  using global::ProtoBuf;
+
+  [global::System.Serializable, ProtoContract(Name=@"active_halo_request")]
+  public partial class active_halo_request : IExtensible
+  {
+
+    private int _fellow_id;
+    [ProtoMember(1, IsRequired = true, Name=@"fellow_id", DataFormat = DataFormat.TwosComplement)]
+    public int fellow_id
+    {
+      get { return _fellow_id; }
+      set { _fellow_id = value; }
+    }
+    private int _halo_id;
+    [ProtoMember(2, IsRequired = true, Name=@"halo_id", DataFormat = DataFormat.TwosComplement)]
+    public int halo_id
+    {
+      get { return _halo_id; }
+      set { _halo_id = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}

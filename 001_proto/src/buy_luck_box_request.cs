@@ -1,0 +1,30 @@
+namespace proto
+{
+  using global::System;
+  using global::System.Collections.Generic;
+  using global::ProtoBuf;
+
+  [global::System.Serializable, ProtoContract(Name=@"buy_luck_box_request")]
+  public partial class buy_luck_box_request : IExtensible
+  {
+
+    private int _buy_type;
+    [ProtoMember(1, IsRequired = true, Name=@"buy_type", DataFormat = DataFormat.TwosComplement)]
+    public int buy_type
+    {
+      get { return _buy_type; }
+      set { _buy_type = value; }
+    }
+    private int _buy_time;
+    [ProtoMember(2, IsRequired = true, Name=@"buy_time", DataFormat = DataFormat.TwosComplement)]
+    public int buy_time
+    {
+      get { return _buy_time; }
+      set { _buy_time = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}

@@ -1,0 +1,15 @@
+namespace proto
+{
+  using global::System;
+  using global::System.Collections.Generic;
+  using global::ProtoBuf;
+
+  [global::System.Serializable, ProtoContract(Name=@"create_account_request")]
+  public partial class create_account_request : IExtensible
+  {
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}

@@ -1,0 +1,23 @@
+namespace proto
+{
+  using global::System;
+  using global::System.Collections.Generic;
+  using global::ProtoBuf;
+
+  [global::System.Serializable, ProtoContract(Name=@"equip_wash_request")]
+  public partial class equip_wash_request : IExtensible
+  {
+
+    private int _id;
+    [ProtoMember(1, IsRequired = true, Name=@"id", DataFormat = DataFormat.TwosComplement)]
+    public int id
+    {
+      get { return _id; }
+      set { _id = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}

@@ -1,0 +1,30 @@
+namespace proto
+{
+  using global::System;
+  using global::System.Collections.Generic;
+  using global::ProtoBuf;
+
+  [global::System.Serializable, ProtoContract(Name=@"set_key")]
+  public partial class set_key : IExtensible
+  {
+
+    private string _custom_key;
+    [ProtoMember(1, IsRequired = true, Name=@"custom_key", DataFormat = DataFormat.Default)]
+    public string custom_key
+    {
+      get { return _custom_key; }
+      set { _custom_key = value; }
+    }
+    private string _custom_val;
+    [ProtoMember(2, IsRequired = true, Name=@"custom_val", DataFormat = DataFormat.Default)]
+    public string custom_val
+    {
+      get { return _custom_val; }
+      set { _custom_val = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}
