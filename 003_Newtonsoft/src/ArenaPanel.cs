@@ -117,10 +117,11 @@ public class ArenaPanel : BasePanel
 
     public override void InitUIData()
     {	
-		// Both handlers are removed again in DestroyUIData; subscribing here on each show keeps
+		// The handlers are removed again in DestroyUIData; subscribing here on each show keeps
 		// the count balanced.
 		io.networkManager.OnReceiveMessage +=ReceiveMessage;
 		io.networkManager.OnReceiveMessage += MarketReceiveMeesage;
+		io.networkManager.OnReceiveMessage += RankListReceiveMeesage;
 		
 		if (Param != null)
 		{
@@ -158,10 +159,7 @@ public class ArenaPanel : BasePanel
 		
 		io.networkManager.OnReceiveMessage -= ReceiveMessage;
 		io.networkManager.OnReceiveMessage -= MarketReceiveMeesage;
-				
-		// The rank-list handler is subscribed on destroy and never unsubscribed, so each close
-		// adds one more subscription.
-		io.networkManager.OnReceiveMessage += RankListReceiveMeesage;
+		io.networkManager.OnReceiveMessage -= RankListReceiveMeesage;
 	}
 	
 	
@@ -436,7 +434,10 @@ public class ArenaPanel : BasePanel
 	
 	private void LookOtherPlayerInfo(int id)
 	{
-		
+		// The reply opens OtherPlayerInfoPanel (RankListReceiveMeesage).
+		player_other_info_request r = new player_other_info_request();
+		r.player_id = id;
+		io.networkManager.Send(Package.playerOtherInfo, io.protoManager.Serialize(r));
 	}
 
 	/// <summary>
@@ -584,13 +585,11 @@ public class ArenaPanel : BasePanel
     {
         if (isOk)
         {
-			if (io.protoManager.ConvertVipPanel(FunctionsType.arenaHasBuyTimes, string.Empty))
+			if (io.protoManager.ConvertVipPanel(FunctionsType.playerArenaHasBuyTimes, string.Empty))
 			{
 				return;
 			}
-			// The gold check reads arenaHasBuyTimes, while the dialog priced the purchase with
-			// playerArenaHasBuyTimes.
-			int hasBuyTimes = io.dbManager.GetFunctionUsedTimes(FunctionsType.arenaHasBuyTimes);
+			int hasBuyTimes = io.dbManager.GetFunctionUsedTimes(FunctionsType.playerArenaHasBuyTimes);
 			if (io.protoManager.ConvertGoldPanel(io.dbManager.GetBuyChallengePlayerCost(hasBuyTimes + 1),string.Empty))
 			{
 				return;

@@ -25,13 +25,13 @@ public class BackPackEquPrefabs : NGUIPopulatorBaseItem
         eff.gameObject.SetActive(false);
         eff2.gameObject.SetActive(false);
         eff3.gameObject.SetActive(false);
-        DBManager db = DBManager.Instance;
+        DBManager db = io.dbManager;
         GoodInfo gf = data as GoodInfo;
         info = gf.info;
         //装备图标，装备等级，装备背景色，装备强化
-        icon.spriteName = DBManager.Instance.GetEquipment(info.tid).icon;
+        icon.spriteName = io.dbManager.GetEquipment(info.tid).icon;
         colorback.spriteName = "color" + info.color;
-        Lv.text = "Lv" + (DBManager.Instance.GetEquipment(info.tid).level).ToString();
+        Lv.text = "Lv" + (io.dbManager.GetEquipment(info.tid).level).ToString();
         // Cleared for the same reuse reason; only a strengthening level above zero shows "+n".
         stre.text = string.Empty;
         if (info.stren > 0)
@@ -78,10 +78,10 @@ public class BackPackEquPrefabs : NGUIPopulatorBaseItem
         //宝石
         for (int i = 0; i < info.stones.Count; i++)
         {
-            BaseStone basestone = DBManager.Instance.GetStone(info.stones[i].stone_tid);
+            BaseStone basestone = io.dbManager.GetStone(info.stones[i].stone_tid);
             // Stone hole numbers start at 1, so hole 1 fills socket 0; a hole of 0 or above the
             // socket count would index out of range.
-            gemGroove[info.stones[i].hole - 1].spriteName = DBManager.Instance.GetStoneIcon(basestone.subtype);
+            gemGroove[info.stones[i].hole - 1].spriteName = io.dbManager.GetStoneIcon(basestone.subtype);
         }
         // Deferred to run after the socket objects have been toggled, so the table lays out only
         // the visible sockets.
@@ -98,7 +98,7 @@ public class BackPackEquPrefabs : NGUIPopulatorBaseItem
         // info is set only by DoSetData, so a cell never filled opens nothing.
         if (info != null)
         {
-            logic.panelManager.ShowPanel("BackPackEquipmentDetails", info);
+            io.panelManager.ShowPanel("BackPackEquipmentDetails", info);
         }
 
     }

@@ -42,7 +42,7 @@ public class BackPackEquipmentDetailsPanel : BasePanel
     {
         this.panelName = panelName;
         //主要界面切换时需要关闭的界面，约束界面出现的互斥
-        GameService.Instance.panelManager.SetPanelMutexType(this.panelName, "equipmen");
+        io.panelManager.SetPanelMutexType(this.panelName, "equipmen");
         //预设资源我放在了resources下，
         gemOjb = Resources.Load("Prefabs/GroovePrefab") as GameObject;
         tween = gameObject.GetComponent<TweenScale>();
@@ -52,8 +52,8 @@ public class BackPackEquipmentDetailsPanel : BasePanel
     {
         // Must be paired with the removal in DestroyUIData, or a closed panel keeps reacting to
         // replies.
-        GameService.Instance.networkManager.OnReceiveMessage += ReceiveMeesage;
-        db = DBManager.Instance;
+        io.networkManager.OnReceiveMessage += ReceiveMeesage;
+        db = io.dbManager;
         // A fresh request each time the panel opens, so sell_list only holds items added since
         // opening.
         SellOutEqus = new proto.sell_goods_request();
@@ -86,13 +86,13 @@ public class BackPackEquipmentDetailsPanel : BasePanel
 
     public override void DestroyUIData()
     {
-        GameService.Instance.networkManager.OnReceiveMessage -= ReceiveMeesage;
+        io.networkManager.OnReceiveMessage -= ReceiveMeesage;
         tween.ResetToBeginning();
     }
 
     public void ColsePanel()
     {
-        GameService.Instance.panelManager.HidePanel(panelName);
+        io.panelManager.HidePanel(panelName);
     }
 
     /****** BackPackEquipmentDetailsPanel界面数据处理 ******/
@@ -183,9 +183,9 @@ public class BackPackEquipmentDetailsPanel : BasePanel
 
         for (int a = 0; a < info.stones.Count; a++)
         {
-            BaseStone basestone = GameService.Instance.dbManager.GetStone(info.stones[a].stone_tid);
+            BaseStone basestone = io.dbManager.GetStone(info.stones[a].stone_tid);
             // Hole numbers are 1-based, as in the list cell.
-            gemsList[info.stones[a].hole - 1].spriteName = GameService.Instance.dbManager.GetStoneIcon(basestone.subtype);
+            gemsList[info.stones[a].hole - 1].spriteName = io.dbManager.GetStoneIcon(basestone.subtype);
         }
         Invoke("Reposition",0);
         // Fusion is offered only for exactly one special attribute.
@@ -208,7 +208,7 @@ public class BackPackEquipmentDetailsPanel : BasePanel
 
     private void InitEquipNameLable()
     {
-        Equipment equip = DBManager.Instance.GetEquipment(info.tid);
+        Equipment equip = io.dbManager.GetEquipment(info.tid);
         string content = "Lv" + equip.level.ToString() + " " + equip.name;
         if (info.stren > 0)
         {
@@ -225,7 +225,7 @@ public class BackPackEquipmentDetailsPanel : BasePanel
     {
         int i = 0;
 
-        Object infoAsset = GameService.Instance.LoadPrefab("Prefabs/EquAttributes_attr");
+        Object infoAsset = io.LoadPrefab("Prefabs/EquAttributes_attr");
         ClearAttributeTable(infotable);
         foreach (KeyValuePair<AttrLabelType, string> item in Utils.EquipmentAttributeMosaic(info, 2))
         {
@@ -270,8 +270,8 @@ public class BackPackEquipmentDetailsPanel : BasePanel
             }
             for (int j = 0; j < info.stones.Count; j++)
             {
-                dmu.gemstones[info.stones[j].hole - 1].spriteName = DBManager.Instance.GetStone(info.stones[j].stone_tid).icon;
-                dmu.gemGroove[info.stones[j].hole - 1].spriteName = "color" + DBManager.Instance.GetStone(info.stones[j].stone_tid).color;
+                dmu.gemstones[info.stones[j].hole - 1].spriteName = io.dbManager.GetStone(info.stones[j].stone_tid).icon;
+                dmu.gemGroove[info.stones[j].hole - 1].spriteName = "color" + io.dbManager.GetStone(info.stones[j].stone_tid).color;
             }
         }
         // Layout is chained over deferred calls: inner table first, then the outer table, so the
@@ -307,9 +307,9 @@ public class BackPackEquipmentDetailsPanel : BasePanel
         {
             case Package.sellEquip:
                 // Only a successful sell closes the panel.
-                if (GameService.Instance.dbManager.SellGoodsReply.result == 1)
+                if (io.dbManager.SellGoodsReply.result == 1)
                 {
-                    GameService.Instance.panelManager.HidePanel(panelName);
+                    io.panelManager.HidePanel(panelName);
                 }
                 break;
             case Package.mackEquipHole:
@@ -346,66 +346,66 @@ public class BackPackEquipmentDetailsPanel : BasePanel
         // Equipment is sold one at a time.
         goodsuse.num = 1;
         SellOutEqus.sell_list.Add(goodsuse);
-        GameService.Instance.networkManager.Send(Package.sellEquip, GameService.Instance.protoManager.Serialize(SellOutEqus));
+        io.networkManager.Send(Package.sellEquip, io.protoManager.Serialize(SellOutEqus));
     }
 
     //开始镶嵌
     public void EquSetStone()
     {
-        logic.panelManager.ShowPanel("EquipmentSetgemstonePanel", info);
+        io.panelManager.ShowPanel("EquipmentSetgemstonePanel", info);
     }
 
     //开始炼化
     public void EquSuccinct()
     {
         Debug.Log("ID" + info.id);
-        logic.panelManager.ShowPanel("EquipmentSuccinct", info);
+        io.panelManager.ShowPanel("EquipmentSuccinct", info);
     }
     //装备传承
     public void EquInheritance()
     {
-        logic.panelManager.ShowPanel("EquipmentArtifactInheritancePanel", info);
+        io.panelManager.ShowPanel("EquipmentArtifactInheritancePanel", info);
     }
     //装备强化
     public void EquipmentStrengthen()
     {
-        logic.panelManager.ShowPanel("EquipmentStrengthen", info);
+        io.panelManager.ShowPanel("EquipmentStrengthen", info);
     }
     //装备吞噬
     public void EquipmentArtifactDevoura()
     {
         ParamsArtifactDevour param = new ParamsArtifactDevour();
         param.info = info;
-        logic.panelManager.ShowPanel("EquipmentArtifactDevouraPanel", param);
+        io.panelManager.ShowPanel("EquipmentArtifactDevouraPanel", param);
     }
 
     public void EquipmentArtifactFusion()
     {
-        logic.panelManager.ShowPanel("EquipmentArtifactFusionPanel", info);
+        io.panelManager.ShowPanel("EquipmentArtifactFusionPanel", info);
     }
     //下架装备。
     public void DownEqu()
     {
         // Unequipping needs at least one free bag place, e.g. 50 places with 50 items shows text
         // 10020 instead.
-        if (DBManager.Instance.EquipBagNum - DBManager.Instance.EquipBag.Count>0)
+        if (io.dbManager.EquipBagNum - io.dbManager.EquipBag.Count>0)
         {
             proto.goods_equip_request getrequest = new proto.goods_equip_request();
             getrequest.action = (int)GoodsEquipReqType.dropOut;
             getrequest.id = info.id;
             getrequest.fellow_id = id;
-            GameService.Instance.networkManager.Send(Package.equipGoods, GameService.Instance.protoManager.Serialize(getrequest));
-            GameService.Instance.panelManager.HidePanel(panelName);
+            io.networkManager.Send(Package.equipGoods, io.protoManager.Serialize(getrequest));
+            io.panelManager.HidePanel(panelName);
         }
         else
         {
-            GameService.Instance.Tips(DBManager.Instance.GetText(10020));
+            io.Tips(io.dbManager.GetText(10020));
         }
         
     }
     //更换装备
     public void ChangeEqu()
     {
-        GameService.Instance.panelManager.ShowPanel("EquipmentChoosepanel", Param);
+        io.panelManager.ShowPanel("EquipmentChoosepanel", Param);
     }
 }

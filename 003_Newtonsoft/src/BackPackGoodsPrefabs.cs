@@ -14,14 +14,14 @@ public class BackPackGoodsPrefabs : NGUIPopulatorBaseItem
     private DBManager db;
     public void ButtonCallBack()
     {
-        db = DBManager.Instance;
+        db = io.dbManager;
         if (info != null)
         {
             UseGoodsParam _param = new UseGoodsParam();
             _param.info = info;
             // Type 1 is the value this cell always passes to UseGoodsPanel.
             _param.type = 1;
-            logic.panelManager.ShowPanel("UseGoodsPanel", _param);
+            io.panelManager.ShowPanel("UseGoodsPanel", _param);
         }
     }
 
@@ -37,8 +37,8 @@ public class BackPackGoodsPrefabs : NGUIPopulatorBaseItem
         // Kept so ButtonCallBack has the item; null until first filled, so a click before that
         // does nothing.
         info = goods;
-        db = DBManager.Instance;
-        icon.spriteName = DBManager.Instance.GetGoods(goods.tid).icon;
+        db = io.dbManager;
+        icon.spriteName = io.dbManager.GetGoods(goods.tid).icon;
         backcolor.spriteName = "color" + goods.color.ToString();
         count.text = "x" + goods.num.ToString();
         nameLabel.text = db.GetGoods(goods.tid).name;

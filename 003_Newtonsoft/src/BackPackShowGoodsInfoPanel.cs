@@ -15,7 +15,7 @@ public class BackPackShowGoodsInfoPanel : BasePanel
         this.panelName = panelName;
 
         // Registering the group makes this panel close other "main" panels when shown.
-        GameService.Instance.panelManager.SetPanelMutexType(this.panelName, "main");
+        io.panelManager.SetPanelMutexType(this.panelName, "main");
     }
 
     public override void InitUIData()

@@ -19,15 +19,15 @@ public class BackpackPanel : BasePanel
     public override void AppInit(string panelName)
     {
         this.panelName = panelName;
-        GameService.Instance.panelManager.SetPanelMutexType(this.panelName, "main");
-        db = DBManager.Instance;
+        io.panelManager.SetPanelMutexType(this.panelName, "main");
+        db = io.dbManager;
     }
 
     public override void InitUIData()
     {
-        GameService.Instance.networkManager.OnReceiveMessage += ReceiveMeesage;
+        io.networkManager.OnReceiveMessage += ReceiveMeesage;
         // The smelt hint listener is removed in DestroyUIData like the network listener.
-        GameService.Instance.dbManager.CheckSmelt += CheckSmelt;
+        io.dbManager.CheckSmelt += CheckSmelt;
         InitBackPackEquSV();
         InitBackPackGoodsSV();
         InitBagCount();
@@ -35,8 +35,8 @@ public class BackpackPanel : BasePanel
 
     public override void DestroyUIData()
     {
-        GameService.Instance.networkManager.OnReceiveMessage -= ReceiveMeesage;
-        GameService.Instance.dbManager.CheckSmelt -= CheckSmelt;
+        io.networkManager.OnReceiveMessage -= ReceiveMeesage;
+        io.dbManager.CheckSmelt -= CheckSmelt;
     }
 
     /// <summary>
@@ -44,14 +44,14 @@ public class BackpackPanel : BasePanel
     /// </summary>
     public void InitBackPackEquSV()
     {
-        DBManager manager = GameService.Instance.dbManager;
+        DBManager manager = io.dbManager;
         string param = null;
         List<com_pb_goods_info> equipl = new List<com_pb_goods_info>();
         // Param is either null for all equipment, or "color,n" or "<other>,subtype" as a filter.
         if (Param == null)
         {
 
-            foreach (com_pb_goods_info equ in GameService.Instance.dbManager.EquipBag)
+            foreach (com_pb_goods_info equ in io.dbManager.EquipBag)
             {
                 equipl.Add(equ);
             }
@@ -65,7 +65,7 @@ public class BackpackPanel : BasePanel
                 //橙色之前的按color显示
                 if (Colors[1] == "1" || Colors[1] == "2" || Colors[1] == "3" || Colors[1] == "4")
                 {
-                    foreach (com_pb_goods_info item in GameService.Instance.dbManager.EquipBag)
+                    foreach (com_pb_goods_info item in io.dbManager.EquipBag)
                     {
                         int temp = (int)item.color;
                         if (temp.ToString() == Colors[1])
@@ -77,7 +77,7 @@ public class BackpackPanel : BasePanel
 
                 if (Colors[1] == "5")
                 {
-                    foreach (com_pb_goods_info item in GameService.Instance.dbManager.EquipBag)
+                    foreach (com_pb_goods_info item in io.dbManager.EquipBag)
                     {
                         int temp = (int)item.color;
                         if (temp.ToString() == Colors[1])
@@ -91,7 +91,7 @@ public class BackpackPanel : BasePanel
                 }
                 if (Colors[1] == "6")
                 {
-                    foreach (com_pb_goods_info item in GameService.Instance.dbManager.EquipBag)
+                    foreach (com_pb_goods_info item in io.dbManager.EquipBag)
                     {
                         if (item.top_attrs.Count > 0)
                         {
@@ -103,9 +103,9 @@ public class BackpackPanel : BasePanel
             else
             {
                 //橙色以上的按类型显示
-                foreach (com_pb_goods_info item in GameService.Instance.dbManager.EquipBag)
+                foreach (com_pb_goods_info item in io.dbManager.EquipBag)
                 {
-                    if (GameService.Instance.dbManager.GetEquipment(item.tid).subtype == Colors[1])
+                    if (io.dbManager.GetEquipment(item.tid).subtype == Colors[1])
                     {
                         equipl.Add(item);
                     }
@@ -140,9 +140,9 @@ public class BackpackPanel : BasePanel
                 InitBackPackEquSV();
                 break;
             case Package.composeGoods:
-                if (DBManager.Instance.ComposeGoodsReply.result == 1)
+                if (io.dbManager.ComposeGoodsReply.result == 1)
                 {
-                    ShowAward(DBManager.Instance.ComposeGoodsReply.compose_goods);
+                    ShowAward(io.dbManager.ComposeGoodsReply.compose_goods);
                 }
                 InitBagCount();
                 InitBackPackGoodsSV();
@@ -150,10 +150,10 @@ public class BackpackPanel : BasePanel
                 break;
             case Package.battle:
                 // The bag is redrawn only when some drop in the first battle gave no coins.
-                if (DBManager.Instance.BattleReplay.battle_infos.Count > 0 && DBManager.Instance.BattleReplay.battle_infos[0].drop_list.Count > 0)
+                if (io.dbManager.BattleReplay.battle_infos.Count > 0 && io.dbManager.BattleReplay.battle_infos[0].drop_list.Count > 0)
                 {
                     bool isSell = false;
-                    foreach (pb_battle_drop item in DBManager.Instance.BattleReplay.battle_infos[0].drop_list)
+                    foreach (pb_battle_drop item in io.dbManager.BattleReplay.battle_infos[0].drop_list)
                     {
                         if (item.sell_coin <= 0)
                         {
@@ -172,39 +172,39 @@ public class BackpackPanel : BasePanel
             case Package.extendBag:
                 InitBagCount();
                 // The 50 is reported as a fixed figure with each bag extension.
-                GameService.Instance.TalkingData.AddBag(db.PlayerInfo.level, 50, "装备背包", db.Account.loginServerid);
+                io.TalkingData.AddBag(db.PlayerInfo.level, 50, "装备背包", db.Account.loginServerid);
                 break;
             case Package.usebox:
                 if (db.OpenGiftbagReply.result == 1)
                 {
-                    ShowAward(DBManager.Instance.OpenGiftbagReply.awards);
+                    ShowAward(io.dbManager.OpenGiftbagReply.awards);
                     InitBackPackGoodsSV();
                     InitBackPackEquSV();
                 }
                 break;
             case Package.sellEquip:
-                if (GameService.Instance.dbManager.SellGoodsReply.result == 1)
+                if (io.dbManager.SellGoodsReply.result == 1)
                 {
-                    foreach (pb_sell_goods_info item in GameService.Instance.dbManager.SellGoodsReply.sell_infos)
+                    foreach (pb_sell_goods_info item in io.dbManager.SellGoodsReply.sell_infos)
                     {
-                        GameService.Instance.Tips(string.Format(GameService.Instance.dbManager.GetText(10005), item.coin.ToString()));
+                        io.Tips(string.Format(io.dbManager.GetText(10005), item.coin.ToString()));
                     }
                 }
                 break;
             case Package.embedStone://装备镶嵌宝石
-                if (DBManager.Instance.EmbedStoneReply.result == 1)
+                if (io.dbManager.EmbedStoneReply.result == 1)
                 {
                     InitBackPackEquSV();
                 }
                 break;
             case Package.upgradeStone: //装备升级宝石
-                if (DBManager.Instance.UpgradeStoneReply.result == 1)
+                if (io.dbManager.UpgradeStoneReply.result == 1)
                 {
                     InitBackPackGoodsSV();
                 }
                 break;
             case Package.removeStone://移除宝石
-                if (DBManager.Instance.RemoveStoneReply.result == 1)
+                if (io.dbManager.RemoveStoneReply.result == 1)
                 {
                     InitBackPackEquSV();
                 }
@@ -225,9 +225,9 @@ public class BackpackPanel : BasePanel
     {
         // Shows the expansion button above 90% full, e.g. 46 of 50; the multiply by 1d avoids
         // integer division, and exactly 200 items never shows it.
-        BagCount.text = GameService.Instance.dbManager.EquipBag.Count.ToString() + "/" + GameService.Instance.dbManager.EquipBagNum.ToString();
-        if ((GameService.Instance.dbManager.EquipBag.Count * 1d / GameService.Instance.dbManager.EquipBagNum) > 0.9
-            && GameService.Instance.dbManager.EquipBag.Count != 200)
+        BagCount.text = io.dbManager.EquipBag.Count.ToString() + "/" + io.dbManager.EquipBagNum.ToString();
+        if ((io.dbManager.EquipBag.Count * 1d / io.dbManager.EquipBagNum) > 0.9
+            && io.dbManager.EquipBag.Count != 200)
         {
             Expansion.SetActive(true);
         }
@@ -242,8 +242,8 @@ public class BackpackPanel : BasePanel
     /// </summary>
     public void GetBackPackEquList()
     {
-        GameService.Instance.dbManager.CheckDataRefresh(RefreshDataType.equipBag);//装备背包
-        GameService.Instance.dbManager.CheckDataRefresh(RefreshDataType.goodsBag);//物品背包
+        io.dbManager.CheckDataRefresh(RefreshDataType.equipBag);//装备背包
+        io.dbManager.CheckDataRefresh(RefreshDataType.goodsBag);//物品背包
     }
 
     /// <summary>
@@ -266,7 +266,7 @@ public class BackpackPanel : BasePanel
     private void ShowAward(List<com_pb_award_show_goods> awardList)
     {
         List<AwardIconData> awardIconsList = new List<AwardIconData>();
-        DBManager db = DBManager.Instance;
+        DBManager db = io.dbManager;
         foreach (com_pb_award_show_goods item in awardList)
         {
             if (db.GetGoods(item.goods_tid) != null)
@@ -280,32 +280,30 @@ public class BackpackPanel : BasePanel
                 data.desc = goods.desc;
                 awardIconsList.Add(data);
             }
-            // Equipment awards are still read through GetGoods, so one award can add an entry more
-            // than once if it matches several tables.
+            // One award adds an entry for each table it is found in. Equipment and heroes have no
+            // desc.
             if (db.GetEquipment(item.goods_tid) != null)
             {
-                Goods Equipment = db.GetGoods(item.goods_tid);
+                Equipment Equipment = db.GetEquipment(item.goods_tid);
                 AwardIconData data = new AwardIconData();
                 data.icon = Equipment.icon;
                 data.num = "x" + item.goods_num;
                 data.color = "color" + Equipment.color;
                 data.namef = Equipment.name;
-                data.desc = Equipment.desc;
                 awardIconsList.Add(data);
             }
             if (db.GetFellowInfo(item.goods_tid) != null)
             {
-                Goods goods = db.GetGoods(item.goods_tid);
+                FellowInfo goods = db.GetFellowInfo(item.goods_tid);
                 AwardIconData data = new AwardIconData();
                 data.icon = goods.icon;
                 data.num = "x" + item.goods_num;
                 data.color = "color" + goods.color;
                 data.namef = goods.name;
-                data.desc = goods.desc;
                 awardIconsList.Add(data);
             }
             // The result panel is shown inside the loop, once per award with the list so far.
-            GameService.Instance.panelManager.ShowPanel("GpaAwardResult", awardIconsList);
+            io.panelManager.ShowPanel("GpaAwardResult", awardIconsList);
         }
     }
     /// <summary>
@@ -315,7 +313,7 @@ public class BackpackPanel : BasePanel
     {
         smeltMark.SetActive(false);
         // The hint appears once there are 20 or more ordinary equipment items.
-        if (GameService.Instance.dbManager.GetOrdEquipmentCount() >= 20)
+        if (io.dbManager.GetOrdEquipmentCount() >= 20)
         {
             smeltMark.SetActive(true);
         }
@@ -323,6 +321,6 @@ public class BackpackPanel : BasePanel
 
     public void ClickBack()
     {
-        GameService.Instance.panelManager.ShowPanel("UIHomePanel", null);
+        io.panelManager.ShowPanel("UIHomePanel", null);
     }
 }

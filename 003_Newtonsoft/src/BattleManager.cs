@@ -3,15 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using proto;
 
-/// <summary>
-/// 战斗类型
-/// </summary>
-public enum BattleType {
-  monster,  /** 玩家打怪战斗类型 */
-  boss,     /** 打Boss关卡类型 */
-  player,   /** 竞技场类型 */
-}
-
 public class BattleManager : MonoBehaviour {
   public event OneParamaterDelegate<BattleType> OnBattleTypeChange;
   public event NullParamaterDelegate OnBattleLogChange;

@@ -269,15 +269,13 @@ public class BottomButtonsPanel : BasePanel
     }
     
     public void ClickSkill() {
-        if (io.panelManager.IsPanelShown("SkillPanel"))
+        if (io.panelManager.IsPanelShown("SkillPanel2"))
         {
             return;
         }
         if (io.dbManager.IsSkillOpen)
         {
             HideAllPanel();
-            // The guard above checks "SkillPanel" but this opens "SkillPanel2", so a second tap
-            // reopens it.
             io.panelManager.ShowPanel("SkillPanel2", null);
         }
         else {

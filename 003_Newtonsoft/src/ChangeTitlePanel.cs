@@ -13,11 +13,13 @@ public class ChangeTitlePanel : BasePanel {
 	
 	public override void InitUIData() {
 		tween.PlayForward();
+		io.networkManager.OnReceiveMessage += ReceiveMessage;
 		// The title list is requested each time the panel opens.
 		io.networkManager.Send(Package.getTitleList,null);
 	}
 
 	public override void DestroyUIData() {
+		io.networkManager.OnReceiveMessage -= ReceiveMessage;
 		tween.ResetToBeginning();
 	}
 

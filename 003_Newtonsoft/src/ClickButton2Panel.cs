@@ -24,7 +24,7 @@ public class ClickButton2Panel : MonoBehaviour
 				io.panelManager.ShowPanel (panelName);
 		}
     
-		void OnDestrtoy ()
+		void OnDestroy ()
 		{
 				UIEventListener.Get (this.gameObject).onClick -= ClickButton;
 		}

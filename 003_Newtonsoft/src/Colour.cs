@@ -15,6 +15,8 @@ public class Colour{
 		public static string white = "[ffffff]";
 		public static string green = "[5ef51c]";
 		public static string darkGreen = "[50a01c]";
+		// Closes the colour tags above.
+		public static string End = "[-]";
 
 		/// <summary>
 		/// Ids 1 to 5 map to white, green, blue, violet and yellow. Any other id, including 0,

@@ -1974,12 +1974,12 @@ public class DBManager : MonoBehaviour
         int a = 0;
         int count = Equip.Count;
         // Returns 0 unless at least fullEquipNum items are worn; otherwise it returns the lowest
-        // strengthen level. A stren of 0 on the first item is replaced by the next item's level.
+        // strengthen level.
         if (count >= fullEquipNum)
         {
             foreach (com_pb_goods_info info in Equip)
             {
-                if (a == 0)
+                if (info == Equip[0])
                 {
                     a = info.stren;
                 }
@@ -2133,9 +2133,8 @@ public class DBManager : MonoBehaviour
         set
         {
             TimeSpan ts =  System.DateTime.UtcNow - new System.DateTime(1970, 1, 1, 0, 0, 0, 0);
-            // TimeSpan.Seconds is only the seconds component (0 to 59) of the span, not the total
-            // seconds since 1970; TotalSeconds would give the full count.
-            boxInfoUpdateTime = ts.Seconds;
+            // Seconds since 1970, when the box info arrived.
+            boxInfoUpdateTime = (int)ts.TotalSeconds;
             boxInfoReply = value;
 
             if (boxInfoReply.free_diamond_seconds == 0)
@@ -4088,9 +4087,8 @@ public class DBManager : MonoBehaviour
         }
         if (level > 80)
         {
-            // The result of this call is discarded, so levels above 80 still recurse through every
-            // lower level and need a table entry for each one.
-            GetTargetLevelExp(80);
+            // Levels above 80 are capped at 80.
+            return GetTargetLevelExp(80);
         }
         // Sums per-level costs downward until it reaches the next level, whose cost is the
         // remaining exp to the limit. Example: at level 10 with exp_limit 500 and exp 200, target

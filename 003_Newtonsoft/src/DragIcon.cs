@@ -116,7 +116,7 @@ public class DragIcon : MonoBehaviour
             }
         }
     }
-    void OnDestory()
+    void OnDestroy()
     {
         UIEventListener.Get(gameObject).onPress -= Press;
     }

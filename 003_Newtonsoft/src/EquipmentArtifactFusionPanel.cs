@@ -269,14 +269,15 @@ public class EquipmentArtifactFusionPanel : BasePanel {
             io.Tips(db.GetText(10031));
             return;
         }
-        // These checks stop the request only when prestige or coin is negative. They do not
-        // compare either value with the cost shown.
-        if(db.PlayerInfo.prestige < 0)
+        // The cost at the source's attribute level: element 1 is the coin cost EquPreview shows,
+        // element 0 is taken as the prestige cost.
+        BaseArtifactLevel cost = db.GetArtifactLevel(info.top_attrs[0].top_attr_level);
+        if(db.PlayerInfo.prestige < cost.combine_costList[0])
         {
             io.Tips(db.GetText(10032));
             return;
         }
-        if(db.PlayerInfo.coin < 0)
+        if(db.PlayerInfo.coin < cost.combine_costList[1])
         {
             io.Tips(db.GetText(10022));
             return;

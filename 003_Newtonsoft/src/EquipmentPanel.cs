@@ -385,7 +385,7 @@ public class EquipmentPanel : BasePanel
 		}
 		if(playerInfo.artifact_dodge>0)
 		{
-			string mcapture =string.Format(db.GetText(11087),Utils.FillColor((float)playerInfo.artifact_dodge));
+			string mcapture =string.Format(db.GetText(11088),Utils.FillColor((float)playerInfo.artifact_dodge));
 			par.lablelist.Add(addlable(fontsize,mcapture));
 		}
 		

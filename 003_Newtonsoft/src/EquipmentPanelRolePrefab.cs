@@ -29,3 +29,40 @@ public class EquipmentPanelRolePrefabParam
   public int id = 0;
   public int equip_id = 0;
 }
+
+/// <summary>
+/// Slot on the player's own sheet, the twin of EquipmentOrtherPanelRolePrefab. The GameObject's
+/// name is the subtype string this slot shows; New marks a wearable item in the bag.
+/// </summary>
+public class EquipmentPanelRolePrefab : MonoBehaviour
+{
+	public UISprite Icon;
+	public UILabel Stre;
+	public UILabel Lv;
+	public UISprite Eff;
+	public UISprite Backcolor;
+	public UISprite New;
+	public com_pb_goods_info info=null;
+
+	public void UpdateEquipmentPanelRolePrefab(EquipmentInfoParam param)
+	{
+		DBManager db = io.dbManager;
+		info = param.goodInfo;
+		// EquipmentPanel.InitEquipment switches the marker on again where it is due.
+		New.gameObject.SetActive(false);
+		Eff.gameObject.SetActive(false);
+		if(info==null)
+		{
+			Icon.spriteName = "image000";
+			Stre.text = string.Empty;
+			Backcolor.spriteName = "color1";
+			Lv.text = string.Empty;
+			return;
+		}
+		Icon.spriteName = db.GetEquipment(info.tid).icon;
+		Stre.text = info.stren>0 ? info.stren.ToString() : string.Empty;
+		Lv.text = "Lv" + db.GetEquipment(info.tid).level;
+		Backcolor.spriteName = "color" + info.color;
+		Eff.gameObject.SetActive(info.top_attrs.Count>0);
+	}
+}

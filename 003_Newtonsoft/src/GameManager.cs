@@ -46,6 +46,7 @@ public class GameManager : MonoBehaviour
 
     public void OnInitScene()
     {
+        io.dbManager.LoadLocalData();
         io.panelManager.ShowPanel("LoadingPanel");
         Debug.Log("OnInitScene-->>" + Application.loadedLevelName);
     }

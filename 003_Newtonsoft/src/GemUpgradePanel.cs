@@ -138,7 +138,7 @@ public class GemUpgradePanel : BasePanel
                     BaseStone baseinfo = db.GetStone(info.tid);
                     if (baseinfo.level >= 4)
                     {
-                        io.TalkingData.GemUpgrade(db.PlayerInfo.level, db.Account.loginAccountID, baseinfo.level);  
+                        io.TalkingData.GemUpgrade(db.PlayerInfo.level, db.Account.loginServerid, baseinfo.level);  
                     }
 
                     // The upgraded stone gets a new instance id, so the panel switches to that bag

@@ -129,7 +129,7 @@ public class GpaAwardPanel : BasePanel
     //刷新武将备用列表
     public void GetHeroList()
     {
-        io.networkManager.Send(Package.fellowBackupList);
+        io.networkManager.Send(Package.fellowBackupList, null);
     }
 
     void ReceiveMeesage(Package packageid)

@@ -75,7 +75,7 @@ public class GuideClickScript : MonoBehaviour
         trans.localPosition = tmpPos;
         // The screen point of the frame centre is cached here and used by every later raycast, so
         // trans must be positioned before this line.
-        center = GameManager.panelManager.uiCamera.WorldToScreenPoint(trans.position);
+        center = io.panelManager.uiCamera.WorldToScreenPoint(trans.position);
         StartTween();
         SetTipsContent(x, y, w, h, content);
         CheckClickCallBack();
@@ -204,7 +204,7 @@ public class GuideClickScript : MonoBehaviour
     void CheckClickCallBack()
     {
         RaycastHit raycasthit;
-        Ray ray = GameManager.panelManager.uiCamera.ScreenPointToRay(center);
+        Ray ray = io.panelManager.uiCamera.ScreenPointToRay(center);
         bool isRay = false;
         // Only objects on the "UI" layer can be hit.
         isRay = Physics.Raycast(ray, out raycasthit, 10000, 1 << LayerMask.NameToLayer("UI"));

@@ -152,14 +152,13 @@ public class HeroRaiseAstralPanel : BasePanel {
 
 		remind.text = db.GetText (100101);
 		remind2.text = db.GetText (100102);
-		// A zero exp need only sets these values briefly; the lines below always run and overwrite
-		// them.
 		if(db.GetFellowStar(parameters.star).exp_need == 0){
 			expSprite.fillAmount = 0;
 			expContent.text = "0/0";
+		}else{
+			expSprite.fillAmount = parameters.star_exp * 1.0f/db.GetFellowStar(parameters.star).exp_need;
+			expContent.text = parameters.star_exp+"/"+db.GetFellowStar(parameters.star).exp_need;
 		}
-		expSprite.fillAmount = parameters.star_exp * 1.0f/db.GetFellowStar(parameters.star).exp_need;
-		expContent.text = parameters.star_exp+"/"+db.GetFellowStar(parameters.star).exp_need;
 		int starNum = parameters.star;
 		// Lit stars fill up to the current star; the loop after it sets the remaining slots to the
 		// empty sprite from the end.

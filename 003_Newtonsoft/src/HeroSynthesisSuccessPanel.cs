@@ -129,6 +129,6 @@ public class HeroSynthesisSuccessPanel : BasePanel
         if (Close != null)
             Close();
 
-        io.panelManager.DestoryPanel(PanelName);
+        io.panelManager.DestoryPanel(panelName);
     }
 }

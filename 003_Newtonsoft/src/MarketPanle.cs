@@ -222,9 +222,7 @@ public class MarketPanle : BasePanel {
 
         }
         if (packageid == Package.playerFeatureTimes) {
-            if (db.PlayerStatusUpdateReply.result == 1) {
-                InitMarketBuyCoin();
-            }
+            InitMarketBuyCoin();
         }
     }
 

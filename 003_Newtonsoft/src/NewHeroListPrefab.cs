@@ -119,7 +119,7 @@ public class NewHeroListPrefab : MonoBehaviour {
 		}
 
 		bool IsInTeam(FellowTeamType type) {
-		pb_fellow_team_response response = io.dbManager.GetFellowTeamList(type);
+		fellow_team_reply response = io.dbManager.GetFellowTeamList(type);
 		foreach(pb_team_fellow_info info in response.team_fellows){
 			if(info.fellow_id == data.id){
 				return true;

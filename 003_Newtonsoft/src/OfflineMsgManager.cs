@@ -93,28 +93,26 @@ public class OfflineMsgManager
         int iNeedTime = 0;
 
         System.TimeSpan ts = System.DateTime.UtcNow - new System.DateTime(1970, 1, 1, 0, 0, 0, 0);//当地之间为seconds
-        // TimeSpan.Seconds is only the 0 to 59 seconds component, not the total seconds since the
-        // epoch.
-        int timeSeconds = ts.Seconds;
+        int timeSeconds = (int)ts.TotalSeconds;
 
         switch (msg.message_type) 
         {
-            case (int)OfflineMsgType.Feature:
+            case (int)OfflineMsgType.featureOpen:
                 iNeedTime = CalcFeatureTime(msg);
                 break;
-            case (int)OfflineMsgType.FullBag:
+            case (int)OfflineMsgType.equipBagFull:
                 iNeedTime = CalcFullBagTime();
                 break;
-            case (int)OfflineMsgType.FreeChest:
+            case (int)OfflineMsgType.boxTimer:
                 iNeedTime = Mathf.Max(0, io.dbManager.BoxInfoReply.free_diamond_seconds - (timeSeconds - io.dbManager.boxInfoUpdateTime));
                 break;
-            case (int)OfflineMsgType.TreasureHunt1:
+            case (int)OfflineMsgType.offline24Hour:
                 iNeedTime = 60*60*24;
                 break;
-            case (int)OfflineMsgType.TreasureHunt2:
+            case (int)OfflineMsgType.offline3Days:
                 iNeedTime = 60*60*24*3;
                 break;
-            case (int)OfflineMsgType.TreasureHunt3:
+            case (int)OfflineMsgType.offline7Days:
                 iNeedTime = 60*60*24*7;
                 break;
             default:

@@ -639,7 +639,15 @@ public class PanelManager : MonoBehaviour
 
     void CheckPanelState()
     {
-
+        // Drops the shown panels whose GameObject was destroyed, so a later show loads them again.
+        for (int i = shownPanels.Count - 1; i >= 0; i--)
+        {
+            if (panelsList.ContainsKey(shownPanels[i]) && panelsList[shownPanels[i]].panelGameObject == null)
+            {
+                panelsList.Remove(shownPanels[i]);
+                shownPanels.RemoveAt(i);
+            }
+        }
     }
 
     /// <summary>

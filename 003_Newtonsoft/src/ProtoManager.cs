@@ -1483,8 +1483,9 @@ public class ProtoManager:MonoBehaviour{
             flag=io.dbManager.GetSelfVipFuctionTimes(VipFunctionType.quickBattleTimes)<=io.dbManager.GetFunctionUsedTimes(FunctionsType.quickBattleTimes);
             break;
         case FunctionsType.arenaHasBuyTimes:
+        case FunctionsType.playerArenaHasBuyTimes:
             flag=dBManager.GetVipFunctionTimes(dBManager.PlayerInfo.vip,VipFunctionType.buychallengetime)
-                <=dBManager.GetFunctionUsedTimes(FunctionsType.arenaHasBuyTimes);
+                <=dBManager.GetFunctionUsedTimes(type);
             break;
         case FunctionsType.advanceDungeonBuyTimes:
             flag=dBManager.GetVipFunction(dBManager.PlayerInfo.vip).buy_advance_dungeon_time<=dBManager.GetFunctionUsedTimes(type);
@@ -1798,6 +1799,12 @@ public class ProtoManager:MonoBehaviour{
 
     private void UpdateRankingList()
     {
+        // The arena rankings: 101 is the team arena, 102 the solo one.
+        proto.rank_list_request request = new proto.rank_list_request();
+        request.rank_type = 101;
+        io.networkManager.Send(Package.rankingList, io.protoManager.Serialize(request));
+        request.rank_type = 102;
+        io.networkManager.Send(Package.rankingList, io.protoManager.Serialize(request));
     }
     private void GetSkillData()
     {

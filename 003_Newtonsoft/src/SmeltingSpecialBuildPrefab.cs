@@ -96,7 +96,7 @@ public class SmeltingSpecialBuildPrefab : NGUIPopulatorBaseItem
         }
     }
 
-    void Ondestory()
+    void OnDestroy()
     {
 
     }

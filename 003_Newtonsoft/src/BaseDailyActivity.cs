@@ -1,0 +1,6 @@
+/// <summary>
+/// Value type of DBManager.DailyActivity.
+/// </summary>
+public class BaseDailyActivity
+{
+}

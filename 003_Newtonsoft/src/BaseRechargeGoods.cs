@@ -1,0 +1,7 @@
+/// <summary>
+/// One row of Data/base_charge.
+/// </summary>
+public class BaseRechargeGoods
+{
+    public int id;
+}

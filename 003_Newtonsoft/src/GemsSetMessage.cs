@@ -1,0 +1,7 @@
+
+/// <summary>
+/// Param of GemsSelectPanel.
+/// </summary>
+public class GemsSetMessage
+{
+}

@@ -1,0 +1,7 @@
+
+/// <summary>
+/// Data of a tooltip (GoodTipsData, BaseSkill); each BaseTips casts it to its own type.
+/// </summary>
+public interface ITipsData
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// One row of Data/news.
+/// </summary>
+public class News
+{
+    public string notice;
+}
