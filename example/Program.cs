@@ -1,0 +1,53 @@
+// The start: does the engine's part for the game scripts and no more. It sets the Resources
+// folder, registers the prefabs that the start path loads, creates the scene's GlobalGenerator
+// object and runs frames for the seconds given (default 5) or until the game quits. The stand-in
+// engine prints the game's log.
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+namespace Example
+{
+    public static class Program
+    {
+        static void Main(string[] args)
+        {
+            EngineHost.ResourcesFolder = Path.Combine(Root(), "003_Newtonsoft", "Resources");
+            RegisterPrefabs();
+            new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
+            EngineHost.RunFor(args.Length > 0 ? float.Parse(args[0]) : 5f);
+        }
+
+        // The checkout's root, where this source file was compiled (the build output may be elsewhere).
+        public static string Root([CallerFilePath] string file = "")
+        {
+            return Path.GetDirectoryName(Path.GetDirectoryName(file));
+        }
+
+        // "Prefabs/GameManager" carries the managers that io hands out; "Prefabs/UI Root" has the
+        // "Camera" child that PanelManager looks up. Both are built inactive, so that no Awake runs
+        // on the prefabs themselves.
+        public static void RegisterPrefabs()
+        {
+            GameObject manager = new GameObject("GameManager");
+            manager.SetActive(false);
+            manager.AddComponent<DBManager>();
+            manager.AddComponent<NetworkManager>();
+            manager.AddComponent<ProtoManager>();
+            manager.AddComponent<PanelManager>();
+            manager.AddComponent<BroadManager>();
+            manager.AddComponent<BattleManager>();
+            manager.AddComponent<JsonManager>();
+            manager.AddComponent<GameManager>();
+            EngineHost.RegisterPrefab("Prefabs/GameManager", manager);
+
+            GameObject root = new GameObject("UI Root");
+            root.SetActive(false);
+            root.AddComponent<UIRoot>();
+            GameObject camera = new GameObject("Camera");
+            camera.transform.parent = root.transform;
+            camera.AddComponent<Camera>();
+            EngineHost.RegisterPrefab("Prefabs/UI Root", root);
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The start as the example does it, with the game server stand-in in-process on a free
+    // loopback port, the tables loaded and the server list pointed at the stand-in. Tests that
+    // use the game join [Collection("Game")], so they run one at a time.
+    public class GameFixture : IDisposable
+    {
+        public readonly GameServer.Server Server = new GameServer.Server();
+
+        public GameFixture()
+        {
+            EngineHost.Reset();
+            EngineHost.ResourcesFolder = Path.Combine(Example.Program.Root(), "003_Newtonsoft", "Resources");
+            Example.Program.RegisterPrefabs();
+            Server.Start(0);
+            new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
+            EngineHost.RunFrames(2);
+            io.dbManager.LoadLocalData();
+            io.dbManager.ServerList[0].port = Server.Port;
+        }
+
+        // Runs frames (letting the socket threads work between them) until the condition holds;
+        // false if it still does not after `seconds` of real time.
+        public static bool RunUntil(Func<bool> condition, float seconds = 5)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                    return false;
+                EngineHost.RunFrame();
+                Thread.Sleep(5);
+            }
+            return true;
+        }
+
+        public void Dispose()
+        {
+            io.networkManager.Close();
+            Server.Stop();
+        }
+    }
+
+    [CollectionDefinition("Game")]
+    public class GameCollection : ICollectionFixture<GameFixture>
+    {
+    }
+}
