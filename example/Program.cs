@@ -19,9 +19,14 @@ namespace Example
         }
 
         // The checkout's root, where this source file was compiled (the build output may be elsewhere).
-        public static string Root([CallerFilePath] string file = "")
+        public static string Root()
         {
-            return Path.GetDirectoryName(Path.GetDirectoryName(file));
+            return Path.GetDirectoryName(Path.GetDirectoryName(SourceFile()));
+        }
+
+        static string SourceFile([CallerFilePath] string file = "")
+        {
+            return file;
         }
 
         // "Prefabs/GameManager" carries the managers that io hands out; "Prefabs/UI Root" has the

@@ -7,7 +7,7 @@ using Xunit;
 namespace Game.Tests
 {
     // The start as the example does it, with the game server stand-in in-process on a free
-    // loopback port, the tables loaded and the server list pointed at the stand-in. Tests that
+    // loopback port and the server list (loaded with the tables) pointed at it. Tests that
     // use the game join [Collection("Game")], so they run one at a time.
     public class GameFixture : IDisposable
     {
@@ -21,7 +21,6 @@ namespace Game.Tests
             Server.Start(0);
             new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
             EngineHost.RunFrames(2);
-            io.dbManager.LoadLocalData();
             io.dbManager.ServerList[0].port = Server.Port;
         }
 

@@ -76,6 +76,7 @@ namespace Game.Tests
             {
                 io.networkManager.SendConnect();
                 Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
+                EngineHost.RunFrame();
                 io.networkManager.OnReceiveMessage += record;
                 other.Stop();
                 Assert.True(GameFixture.RunUntil(() => got.Contains(Package.reconnectFail)));
