@@ -5,6 +5,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Reflection;
 
+[System.Serializable]
 public class EventDelegate
 {
     public delegate void Callback();
@@ -40,6 +41,14 @@ public class EventDelegate
 
     public static void Add(List<EventDelegate> list, Callback callback)
     {
+        // A handler already in the list is not added again.
+        foreach (EventDelegate del in list)
+        {
+            if (del.mCallback == callback)
+            {
+                return;
+            }
+        }
         list.Add(new EventDelegate(callback));
     }
 
@@ -154,7 +163,7 @@ public class UIToggle : UIWidgetContainer
         return null;
     }
 
-    // onChange runs only when the value changes.
+    // onChange runs only when the value changes, on a toggle in the shown hierarchy.
     public void Set(bool state)
     {
         if (mValue == state)
@@ -172,6 +181,11 @@ public class UIToggle : UIWidgetContainer
             }
         }
         mValue = state;
+        // A toggle not shown (a list row not yet shown, say) only takes the value.
+        if (!gameObject.activeInHierarchy)
+        {
+            return;
+        }
         UIToggle previous = current;
         current = this;
         EventDelegate.Execute(onChange);

@@ -247,7 +247,7 @@ namespace UnityEngine
         }
     }
 
-    // No Android here: each call is logged and does nothing.
+    // No Android here: each call is logged with its arguments and does nothing.
     public class AndroidJavaObject : IDisposable
     {
         protected readonly string className;
@@ -259,7 +259,7 @@ namespace UnityEngine
 
         public void CallStatic(string methodName, params object[] args)
         {
-            Debug.LogWarning("AndroidJavaObject " + className + "." + methodName + ": no Android here");
+            Debug.LogWarning("AndroidJavaObject " + className + "." + methodName + "(" + string.Join(", ", args) + "): no Android here");
         }
 
         public void Dispose()

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): objects, components, game objects and the
 // transform tree, headless. Destroy takes effect at the end of the frame (DestroyImmediate at
 // once); a destroyed object compares equal to null. Instantiate clones a GameObject tree: each
-// component is created anew and its fields are copied (shallow; arrays and lists are copied, and
+// component is created anew and its fields are copied (shallow; arrays, lists and serializable classes are copied, and
 // references to objects of the cloned tree point to their clones). A transform keeps its local
 // position and scale when its parent changes; rotation is stored, not applied.
 using System;
@@ -136,8 +136,36 @@ namespace UnityEngine
                 }
                 return copy;
             }
+            // A serializable class of a script (an NGUI event delegate, say) is copied by value, as
+            // serialized data is; a delegate in it bound to an object of the tree is bound to its clone.
+            if (value != null && value.GetType().IsClass && value.GetType().IsDefined(typeof(SerializableAttribute), false)
+                && value.GetType().Assembly != typeof(object).Assembly)
+            {
+                object copy = MemberwiseCopy.Invoke(value, null);
+                for (Type type = value.GetType(); type != typeof(object); type = type.BaseType)
+                {
+                    foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        object item = field.GetValue(value);
+                        Delegate call = item as Delegate;
+                        Object target = call == null ? null : call.Target as Object;
+                        Object mappedTarget;
+                        if ((object)target != null && map.TryGetValue(target, out mappedTarget))
+                        {
+                            field.SetValue(copy, Delegate.CreateDelegate(call.GetType(), mappedTarget, call.Method));
+                        }
+                        else
+                        {
+                            field.SetValue(copy, CopyValue(item, map));
+                        }
+                    }
+                }
+                return copy;
+            }
             return value;
         }
+
+        private static readonly MethodInfo MemberwiseCopy = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
 
         public static void Destroy(Object obj)
         {

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs 15-17: the idle battle loop, the boss challenge and the offline battle report
+    // (BattleManager), from the server's battle replies.
+    [Collection("Game")]
+    public class BattleTests : IDisposable
+    {
+        readonly GameFixture game;
+        readonly DBManager db = io.dbManager;
+
+        public BattleTests(GameFixture game)
+        {
+            this.game = game;
+            game.Server.Script = new JObject();
+            Play.Connect();
+            Play.FreshBattleManager();
+        }
+
+        // The loop runs as long as the game does; a fresh BattleManager (as after a scene load)
+        // keeps it from going on into the other tests.
+        public void Dispose()
+        {
+            Play.FreshBattleManager();
+        }
+
+        static JObject Fight(int type, int result, string enemy, int hp)
+        {
+            return JObject.Parse(@"{ battle_type: " + type + @", battle_infos: [ { last_seconds: 4, battle_result: " + result + @",
+                exp: 120, coin: 300, drop_list: [ { drop_type_id: 10001, color: 2, num: 1, sell_coin: 15 } ],
+                units: [ { unit_id: 1, name: 'Hero', level: 5, hp: 100, mp: 50 }, { unit_id: 5, name: '" + enemy + "', level: 3, hp: " + hp + @", mp: 0 } ],
+                info_list: [ { attacker_id: 1, battle_circul: 1, attack_list: [ { target_id: 5, damage: 30, damage_type: 1 } ] },
+                    { attacker_id: 5, battle_circul: 1, attack_list: [ { target_id: 1, damage: 10, damage_type: 1 } ],
+                      post_battle_change: [ { unit_id: 1, hp: 95, mp: 40 } ] } ] } ] }");
+        }
+
+        string Log()
+        {
+            return string.Join("\n", io.battleManager.BattleLog.Cast<string>());
+        }
+
+        [Fact]
+        public void FirstPlayerInfoStartsTheLoopWhichPlaysStepsAndLogsTheResult()
+        {
+            game.Server.Script["13001"] = Fight(2, 1, "Wolf", 80);
+            BattleManager bm = io.battleManager;
+            int before = game.Server.Received.Count;
+            Play.Player(game, 12);
+            Assert.True(GameFixture.RunUntil(() => bm.IsBattling));
+            Assert.Equal(BattleType.monster, bm.CurBattleType);
+            Assert.Contains("Lv3 Wolf (HP:80)", Log());
+
+            // A reply that arrives during playback is ignored; a second player info starts nothing.
+            NetworkManager.AddEvent(13001, game.Server.Frame(13001, Fight(2, 0, "Bear", 999)).Skip(4).ToArray());
+            io.protoManager.InitNetWorkData();
+            Assert.True(GameFixture.RunUntil(() => bm.GetUnitsState(5).hp == 50));
+            Assert.True(GameFixture.RunUntil(() => bm.GetUnitsState(1).hp == 95 && bm.GetUnitsState(1).mp == 40));
+            Assert.True(GameFixture.RunUntil(() => !bm.IsBattling));
+            string log = Log();
+            Assert.Contains("Hero", log);
+            Assert.Contains(db.GetText(217), log);
+            Assert.Contains(string.Format(db.GetText(218), 120), log);
+            Assert.Contains(string.Format(db.GetText(220), db.GetColorValue((ColorType)2), "铁剑", 1), log);
+            Assert.Contains(string.Format(db.GetText(221), 15), log);
+            Assert.DoesNotContain("Bear", log);
+            Assert.True(bm.BattleRestTime >= 3);
+            Assert.True(db.IsDataNeedRefresh(RefreshDataType.equipBag));
+            Assert.Single(game.Server.Received.Skip(before).ToArray(), r => r.Key == 13001);
+
+            // After the rest time the loop asks for the next battle by itself.
+            Assert.True(GameFixture.RunUntil(() => game.Server.Received.Skip(before).Count(r => r.Key == 13001) == 2));
+        }
+
+        [Fact]
+        public void BossChallengeSendsTheRequestAndTheNextBattleIsTheBossFight()
+        {
+            game.Server.Script["13001"] = Fight(2, 1, "Bandit King", 300);
+            BattleManager bm = io.battleManager;
+            List<bool> finished = new List<bool>();
+            List<string> broad = new List<string>();
+            OneParamaterDelegate<BroadMessage> record = m => broad.Add(m.message);
+            bm.OnFinishBattle += win => finished.Add(win);
+            io.broadManager.BroadMessage += record;
+            try
+            {
+                bm.ChallengeBoss(2, "Bandit King", 3);
+                Assert.True(GameFixture.RunUntil(() => game.Server.Received.Any(r => r.Value is proto.challenge_request)));
+                proto.challenge_request req = (proto.challenge_request)game.Server.Received.Last(r => r.Value is proto.challenge_request).Value;
+                Assert.Equal(3, req.type);
+                Assert.Equal(2, req.id);
+                Assert.Equal(BattleType.boss, bm.NextBattleType);
+
+                Play.Player(game, 12);
+                Assert.True(GameFixture.RunUntil(() => finished.Count > 0, 10));
+            }
+            finally
+            {
+                io.broadManager.BroadMessage -= record;
+            }
+            Assert.Equal(BattleType.boss, bm.CurBattleType);
+            Assert.True(finished[0]);
+            Assert.Contains("山谷中盘踞着强盗。", Log());
+            Assert.Contains(db.GetText(200156), broad);
+            Assert.Contains(db.GetText(200157), broad);
+            Assert.Equal(BattleType.monster, bm.NextBattleType);
+        }
+
+        [Fact]
+        public void OfflineReportOpensTheBigDialog()
+        {
+            BasePanel dialog = Play.Dialog("OkDialogBig");
+            // No report (an empty list): no dialog.
+            NetworkManager.AddEvent(13004, game.Server.Frame(13004, new JObject()).Skip(4).ToArray());
+            EngineHost.RunFrames(2);
+            Assert.False(io.panelManager.IsPanelShown("OkDialogBig"));
+
+            game.Server.Push(game.Server.Frame(13004, JObject.Parse(@"{ battle_info: [ { battle_duration: 7384, dungeon_id: 1,
+                total_battle: 40, win: 37, exp: 5000, coin: 800, old_level: 11, new_level: 12,
+                drops: [ { drop_type_id: 10001, color: 2, num: 2 } ] } ] }")));
+            Assert.True(GameFixture.RunUntil(() => io.panelManager.IsPanelShown("OkDialogBig")));
+            OkParameters p = (OkParameters)dialog.Param;
+            Assert.Equal(db.GetText(530), p.title);
+            Assert.Contains(string.Format(db.GetText(234), 2, 3, "幽暗森林", 40), p.content);
+            Assert.Contains(string.Format(db.GetText(235), 11, 12), p.content);
+            Assert.Contains(string.Format(db.GetText(236), 37, 3), p.content);
+            Assert.Contains(string.Format(db.GetText(239), db.GetColorValue((ColorType)2), "铁剑", 2), p.content);
+            io.panelManager.HidePanel("OkDialogBig");
+        }
+    }
+
+    // What the jobs of these files rely on: the socket up, the logged-in player as the server
+    // sends it, the scene's broadcast ticker ("Borad Msg" under the UI camera, switched on by the
+    // login burst) and the dialogs that have no panel class here.
+    static class Play
+    {
+        public static void Connect()
+        {
+            if (!SocketClient.loggedIn)
+                io.networkManager.SendConnect();
+            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
+        }
+
+        public static void Player(GameFixture game, int level)
+        {
+            Ticker();
+            game.Server.Script["11001"] = JObject.Parse("{ player: { id: 7, nick: 'Tester', level: " + level + ", dungeon_id: 1, max_dungeon_id: 1 } }");
+            proto.player_info_reply old = io.dbManager.PlayerInfoReply;
+            io.protoManager.InitNetWorkData();
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.PlayerInfoReply != old && io.protoManager.IsPlayerInit));
+            Settle();
+        }
+
+        // Replies come in the order of the requests: once the server time asked now is back, every
+        // reply to what was sent before has been handled.
+        public static void Settle()
+        {
+            object before = io.dbManager.ServerTime;
+            io.networkManager.Send(Package.getServerTime, io.protoManager.Serialize(new proto.server_time_request()));
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.ServerTime != before));
+        }
+
+        public static BroadMsgPanel Ticker()
+        {
+            Transform camera = io.panelManager.uiCamera.transform;
+            Transform found = camera.FindChild("Borad Msg");
+            if (found != null)
+                return found.GetComponent<BroadMsgPanel>();
+            BroadMsgPanel ticker = Ui.Build<BroadMsgPanel>("Borad Msg");
+            ticker.transform.parent = camera;
+            ticker.tran2.localPosition = new Vector3(-0.1f, 0, 0);
+            ticker.tran3.localPosition = new Vector3(-0.2f, 0, 0);
+            return ticker;
+        }
+
+        public static BasePanel Dialog(string name)
+        {
+            BasePanel panel = Ui.Build<BasePanel>(name);
+            io.panelManager.AddPanelGameObject(name, panel.gameObject);
+            return panel;
+        }
+
+        public static void FreshBattleManager()
+        {
+            GameObject manager = io.gameManager.gameObject;
+            UnityEngine.Object.DestroyImmediate(io.battleManager);
+            manager.AddComponent<BattleManager>();
+            EngineHost.RunFrame();
+        }
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
+using proto;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs 51 (events list and event awards) and 52 (daily activity).
+    [Collection("Game")]
+    public class EventTests : IDisposable
+    {
+        readonly GameFixture game;
+        readonly DBManager db = io.dbManager;
+
+        public EventTests(GameFixture game)
+        {
+            this.game = game;
+            Views.Connect(game);
+        }
+
+        public void Dispose()
+        {
+            Views.Hide("EventListPanel", "EventHeroUpPanel", "ArenaListPanel");
+        }
+
+        [Fact]
+        public void EventListShowsTheServersActivitiesAndOpensTheAwardPanel()
+        {
+            int now = (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+            game.Server.Script = JObject.Parse("{ '17033': { 'activities': [ { 'activity_id': 1, 'end_time': " + (now + 3700)
+                + ", 'activities': [ { 'a_id': 1, 'a_sub_id': 1, 'state': 1 } ] }, { 'activity_id': 2, 'end_time': 1 } ] } }");
+            EngineHost.RegisterPrefab("Prefabs/Event_EventListItemPrefab", Ui.Build<EventListItemPrefab>().gameObject);
+            BasePanel award = Views.Stand("EventAwardPanel");
+
+            EventListItemPanel panel = Views.Show<EventListItemPanel>("EventListPanel");
+            Assert.True(GameFixture.RunUntil(() => panel.Table.transform.childCount == 2));
+            Views.Sent(game, 17033);
+            // Newest id first; a finished event shows no countdown, a reward ready to claim shows the mark.
+            EventListItemPrefab[] rows = panel.Table.GetComponentsInChildren<EventListItemPrefab>();
+            Assert.Equal(new[] { "英雄招募", "充值返利" }, Array.ConvertAll(rows, r => r.label.text));
+            Assert.Equal("", rows[0].Time.text);
+            Assert.Matches("^剩余时间：01:01:(39|40)后结算$", rows[1].Time.text);
+            Assert.False(rows[0].mark.activeSelf);
+            Assert.True(rows[1].mark.activeSelf);
+            rows[0].OneSecondsPassed();
+            Assert.Equal("", rows[0].Time.text);
+
+            rows[1].ButtonCallBack();
+            Assert.True(io.panelManager.IsPanelShown("EventAwardPanel"));
+            Assert.Equal(1, ((pb_activity_info)award.Param).activity_id);
+        }
+
+        [Fact]
+        public void AwardRowClaimsAReadyAwardAndTipsWhileNotReached()
+        {
+            EventawardItemPrefab row = Ui.Build<EventawardItemPrefab>();
+            row.awards = new List<EventGoodsItemPrefab> { Ui.Build<EventGoodsItemPrefab>(), Ui.Build<EventGoodsItemPrefab>() };
+            row.InitItemData(new pb_activity_cell_info { a_id = 1, a_sub_id = 1, state = 1 });
+            Assert.Equal("累计充值100钻石", row.title.text);
+            Assert.Equal("宝箱", row.awards[0].Type.text);
+            Assert.Equal("color4", row.awards[0].Color.spriteName);
+            Assert.Equal("x10", row.awards[1].num.text);
+            Assert.Equal("领取", row.buttonText.text);
+            Assert.Equal("10001", row.gameObject.name);
+
+            row.ButtonCallBack();
+            get_special_activity_award_request req = (get_special_activity_award_request)Views.Sent(game, 17031);
+            Assert.Equal(1, req.a_id);
+            Assert.Equal(1, req.a_sub_id);
+
+            // Sub id 2 has one reward: the second slot is hidden; not reached yet: a tip, no request.
+            row.InitItemData(new pb_activity_cell_info { a_id = 1, a_sub_id = 2, state = 0 });
+            Assert.False(row.awards[1].gameObject.activeSelf);
+            Assert.False(row.button.isEnabled);
+            Screen.ResetToasts();
+            row.ButtonCallBack();
+            Assert.Equal(new[] { "未达到领取条件" }, Screen.Toasts());
+            Assert.Equal(1, Views.Count(game, 17031));
+        }
+
+        [Fact]
+        public void HeroEventClaimShowsTheGoodsAndRefreshesTheActivity()
+        {
+            game.Server.Script = JObject.Parse(@"{ '17031': { 'awards': [ { 'goods_tid': 20001, 'goods_num': 5 } ] },
+                '17030': { 'activities': [ { 'activity_id': 6, 'activities': [ { 'a_id': 6, 'a_sub_id': 900, 'state': 2 }, { 'a_id': 6, 'a_sub_id': 901, 'state': 0 } ] } ] } }");
+            pb_activity_info info = new pb_activity_info { activity_id = 6 };
+            info.activities.Add(new pb_activity_cell_info { a_id = 6, a_sub_id = 901, state = 0 });
+            info.activities.Add(new pb_activity_cell_info { a_id = 6, a_sub_id = 900, state = 1 });
+            EventHeroUpPanel panel = Views.Add<EventHeroUpPanel>("EventHeroUpPanel");
+            panel.itemlist = new List<EventHeroUpItem> { Ui.Build<EventHeroUpItem>(), Ui.Build<EventHeroUpItem>() };
+            io.panelManager.ShowPanel("EventHeroUpPanel", info);
+
+            // Cells by sub id: 900 ready to claim, 901 not reached (its button does nothing).
+            Assert.Equal("900", panel.itemlist[0].name);
+            Assert.True(panel.itemlist[0].button.isEnabled);
+            Assert.Equal("未达成", panel.itemlist[1].label.text);
+            panel.itemlist[1].ClickButton();
+            Screen.ResetToasts();
+            panel.itemlist[0].ClickButton();
+            Assert.Equal(900, ((get_special_activity_award_request)Views.Sent(game, 17031)).a_sub_id);
+            Assert.Equal(6, ((get_special_activity_request)Views.Sent(game, 17030)).activity_id);
+            // Claimed, but without the hero it leads to there is nothing to open.
+            Assert.True(GameFixture.RunUntil(() => !panel.itemlist[0].button.isEnabled));
+            Assert.Equal(new[] { "[00ff00]强化石*[-][00ff00]5   [-]" }, Screen.Toasts());
+            Assert.Equal(1, Views.Count(game, 17031));
+        }
+
+        [Fact]
+        public void DailyActivityClaimUpdatesTheListAndTheHomeBadge()
+        {
+            game.Server.Script = JObject.Parse(@"{ '17010': { 'daily_activity_list': [ { 'activity_id': 1, 'state': 1 }, { 'activity_id': 2, 'state': 1 } ] },
+                '17011': { 'new_activity': [ { 'activity_id': 2, 'num': 1, 'max_num': 1, 'state': 2 } ] } }");
+            HomePanel home = Ui.Build<HomePanel>();
+            home.LivenessNum.AddComponent<UILabel>();
+            // A completed activity raises the flag; the home screen then fetches the list and counts.
+            game.Server.Push(game.Server.Frame(17012, JObject.Parse("{ 'has_complete': 1 }")));
+            Assert.True(GameFixture.RunUntil(() => db.DailyActivityFlag == 1));
+            home.CheckUpdateDailyActivity();
+            Assert.True(GameFixture.RunUntil(() => db.DailyActivityListReply.daily_activity_list.Count == 2));
+            home.CheckDailyActivity();
+            Assert.Equal("2", home.LivenessNum.GetComponent<UILabel>().text);
+
+            GiftPackagePrefab row = Ui.Build<GiftPackagePrefab>();
+            row.button.AddComponent<UIButton>();
+            row.itemlist = new[] { Ui.Build<GiftAwardItem>(), Ui.Build<GiftAwardItem>(), Ui.Build<GiftAwardItem>() };
+            row.SetData(new DailyActivityInfo { info = db.DailyActivityListReply.daily_activity_list[1] });
+            Assert.Equal("挑战竞技场", row.nameLabel.text);
+            Assert.Equal("奖励：光环石x1", row.awardLabel.text);
+            Assert.Equal("领取", row.buttonName.text);
+            Assert.True(row.itemlist[1].gameObject.activeSelf);
+            Assert.False(row.itemlist[2].gameObject.activeSelf);
+            row.ClickButton();
+            Assert.Equal(2, ((daily_activity_finish_request)Views.Sent(game, 17011)).award_id);
+            Assert.True(GameFixture.RunUntil(() => db.DailyActivityListReply.daily_activity_list[1].state == 2));
+            home.CheckDailyActivity();
+            Assert.Equal("1", home.LivenessNum.GetComponent<UILabel>().text);
+            row.SetData(new DailyActivityInfo { info = db.DailyActivityListReply.daily_activity_list[1] });
+            Assert.Equal("1/1", row.countLabel.text);
+            Assert.False(row.button.activeSelf);
+            Assert.True(row.sprite.activeSelf);
+
+            // Not done yet: the button leads to the activity's screen instead of claiming.
+            BasePanel arena = Views.Stand("ArenaListPanel");
+            row.SetData(new DailyActivityInfo { info = new pb_daily_activity { activity_id = 2, state = 0 } });
+            row.ClickButton();
+            Assert.True(io.panelManager.IsPanelShown("ArenaListPanel"));
+            Assert.Equal(1, Views.Count(game, 17011));
+        }
+    }
+}

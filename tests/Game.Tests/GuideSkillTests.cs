@@ -1,0 +1,175 @@
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs 61 skills data sync and drag icons, 62 guide/tutorial, 63 first-open badges.
+    [Collection("Game")]
+    public class GuideSkillTests
+    {
+        readonly GameFixture game;
+        readonly DBManager db = io.dbManager;
+
+        public GuideSkillTests(GameFixture game)
+        {
+            this.game = game;
+            game.Server.Script = new JObject();
+            Play.Connect();
+        }
+
+        T Last<T>() where T : class
+        {
+            return (T)game.Server.Received.Last(r => r.Value is T).Value;
+        }
+
+        void PushKey(string key, string value)
+        {
+            game.Server.Push(game.Server.Frame(11009, JObject.Parse("{ custom_key: '" + key + "', custom_val: '" + value + "' }")));
+        }
+
+        [Fact]
+        public void SkillListsSyncAfterPlayerInfoAndIconsDragOrShowTheirInfo()
+        {
+            int badges = 0;
+            NullParamaterDelegate badge = () => badges++;
+            db.CheckSkill += badge;
+            try
+            {
+                game.Server.Script["13007"] = JObject.Parse("{ skill_set: 1, skill_list: [ { index: 1, skill_tid: 101, skill_id: 101 } ] }");
+                Play.Player(game, 12);
+                db.SetDataNeedRefresh(RefreshDataType.battleMonsterSkill);
+                int sent = game.Server.Received.Count;
+                Play.Player(game, 12);
+                Assert.True(GameFixture.RunUntil(() => badges >= 4));
+                Assert.Equal(new[] { 0, 1, 2, 3 }, game.Server.Received.Skip(sent).Where(r => r.Key == 13007)
+                    .Select(r => ((proto.skill_list_requst)r.Value).skill_set).ToArray());
+                Assert.False(db.IsDataNeedRefresh(RefreshDataType.battleMonsterSkill));
+                // Already synced: the next player info asks for no skills.
+                sent = game.Server.Received.Count;
+                Play.Player(game, 12);
+                Assert.DoesNotContain(game.Server.Received.Skip(sent).ToArray(), r => r.Key == 13007);
+            }
+            finally
+            {
+                db.CheckSkill -= badge;
+            }
+
+            BasePanel info = Play.Dialog("SkillInfoPanel");
+            SkillPage.pagetype = SkillPage.PageType.skillpanel;
+            GameObject inPage = Icon("101", Vector3.zero);
+            UIEventListener.Get(inPage).onPress(inPage, true);
+            Assert.Equal(1, inPage.transform.parent.childCount);
+            UIEventListener.Get(inPage).onPress(inPage, false);
+            Assert.True(io.panelManager.IsPanelShown("SkillInfoPanel"));
+            Assert.Equal(101, info.Param);
+            io.panelManager.HidePanel("SkillInfoPanel");
+
+            GameObject other = Icon("102", new Vector3(1, 0, 0));
+            List<int> dropped = new List<int>();
+            UIEventListener.Get(other).onPress(other, true);
+            Assert.Equal(2, other.transform.parent.childCount);
+            db.dragObj.unpress = i => dropped.Add(i);
+            UIEventListener.Get(other).onPress(other, false);
+            EngineHost.RunFrame();
+            Assert.Equal(new[] { 102 }, dropped);
+            Assert.Null(db.dragObj);
+            Assert.Equal(1, other.transform.parent.childCount);
+            Assert.False(io.panelManager.IsPanelShown("SkillInfoPanel"));
+            Object.DestroyImmediate(inPage.transform.parent.gameObject);
+            Object.DestroyImmediate(other.transform.parent.gameObject);
+        }
+
+        static GameObject Icon(string tid, Vector3 position)
+        {
+            GameObject page = new GameObject("Page");
+            GameObject icon = new GameObject(tid);
+            icon.transform.parent = page.transform;
+            icon.AddComponent<UISprite>().depth = 3;
+            icon.AddComponent<DragIcon>();
+            icon.transform.position = position;
+            return icon;
+        }
+
+        [Fact]
+        public void GuideStartsAtTheSavedIdShowsItsStepsAndSkipSavesGuide100()
+        {
+            GuideClickScript click = Ui.Build<GuideClickScript>("Guide_GuideClick");
+            foreach (UISprite tip in new[] { click.tipsTop, click.tipsBottom, click.tipsLeft, click.tipsRight })
+                new GameObject("Text").AddComponent<UILabel>().transform.parent = tip.transform;
+            EngineHost.RegisterPrefab("Prefabs/Guide_GuideClick", click.gameObject);
+            BasePanel tips = Play.Dialog("GuideTipsPanel");
+            Guide guide = new GameObject("Guide").AddComponent<Guide>();
+            EngineHost.RunFrame();
+
+            PushKey("guideId", "1");
+            Assert.True(GameFixture.RunUntil(() => guide.IsWaitingGuideClick));
+            Assert.Equal("欢迎来到游戏，跟随指引开始冒险吧！", ((GuideTipsParam)tips.Param).content);
+            GuideClickScript shown = io.panelManager.PanelRoot.GetComponentsInChildren<GuideClickScript>(true).Last();
+            Assert.True(shown.gameObject.activeSelf);
+            Assert.Equal(new Vector3(-200, -300, 0), shown.trans.localPosition);
+            Assert.Equal("点击这里查看英雄", shown.GetComponentsInChildren<UILabel>().Single(l => l.gameObject.activeInHierarchy).text);
+            Assert.Equal(1, db.GuideValue);
+
+            shown.ClickButton();
+            Assert.True(GameFixture.RunUntil(() => game.Server.Received.Any(r => r.Value is proto.set_key s && s.custom_val == "100")));
+            Assert.Equal("guideId", Last<proto.set_key>().custom_key);
+            Assert.Equal(100, db.GuideValue);
+            Assert.False(shown.gameObject.activeSelf);
+            Assert.False(guide.IsWaitingGuideClick);
+            io.panelManager.HidePanel("GuideTipsPanel");
+            Object.DestroyImmediate(guide.gameObject);
+            Object.DestroyImmediate(shown.gameObject);
+        }
+
+        [Fact]
+        public void Guide2PointsAtTheOpenedPanelAndOnlyTheLastFinishSavesTheNextGuide()
+        {
+            EngineHost.RegisterPrefab("Prefabs/GuidePoint", Ui.Build<GuidePoint>("GuidePoint").gameObject);
+            Guide2 guide = new GameObject("Guide2").AddComponent<Guide2>();
+            EngineHost.RunFrame();
+            GuidePoint point = io.panelManager.PanelRoot.GetComponentsInChildren<GuidePoint>(true).Last();
+            db.GuideValue = 0;
+            PushKey("guideId", "0");
+            Assert.True(GameFixture.RunUntil(() => db.GuideValue == 1));
+
+            Play.Dialog("HeroPanel");
+            io.panelManager.ShowPanel("HeroPanel");
+            Assert.True(point.gameObject.activeSelf);
+            Assert.Equal(new Vector3(150, -250, 10), point.transform.localPosition);
+            int sent = game.Server.Received.Count;
+            point.finishClick(1);
+            point.finishClick(2);
+            Assert.True(GameFixture.RunUntil(() => game.Server.Received.Skip(sent).Any(r => r.Value is proto.set_key)));
+            Assert.Equal("2", Last<proto.set_key>().custom_val);
+            Assert.Single(game.Server.Received.Skip(sent).ToArray(), r => r.Value is proto.set_key);
+            Assert.Equal(2, db.GuideValue);
+            Assert.False(point.gameObject.activeSelf);
+            io.panelManager.HidePanel("HeroPanel");
+            io.panelManager.DestoryPanel("HeroPanel");
+            Object.DestroyImmediate(guide.gameObject);
+            Object.DestroyImmediate(point.gameObject);
+        }
+
+        [Fact]
+        public void FirstOpenFlagsLoadFromTheServerAndAChangedFlagIsSavedBack()
+        {
+            PushKey("LoginFirstOpen", "1,0,1");
+            Assert.True(GameFixture.RunUntil(() => db.GetCustomData("LoginFirstOpen") == "1,0,1"));
+            Assert.Equal(1, db.LoginState.smeltingState);
+            Assert.Equal(0, db.LoginState.shopState);
+
+            int sent = game.Server.Received.Count;
+            // Already opened once: nothing to save.
+            Assert.False(db.SetLoginOpenState(FirstOpenType.smelt));
+            Assert.True(db.SetLoginOpenState(FirstOpenType.shop));
+            Assert.True(GameFixture.RunUntil(() => game.Server.Received.Skip(sent).Any(r => r.Value is proto.set_key)));
+            proto.set_key req = Last<proto.set_key>();
+            Assert.Equal("LoginFirstOpen", req.custom_key);
+            Assert.Equal("1,0,1,0,1,0,0,0,0", req.custom_val);
+            Assert.Single(game.Server.Received.Skip(sent).ToArray(), r => r.Value is proto.set_key);
+        }
+    }
+}

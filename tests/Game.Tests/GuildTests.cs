@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Newtonsoft.Json.Linq;
+using proto;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs 55 (guild) and 56 (group and crystal battle).
+    [Collection("Game")]
+    public class GuildTests : IDisposable
+    {
+        readonly GameFixture game;
+        readonly DBManager db = io.dbManager;
+
+        public GuildTests(GameFixture game)
+        {
+            this.game = game;
+            Views.Connect(game);
+            db.PlayerInfo = new com_pb_player_info { id = 1001, nick = "阿明", level = 5, gold = 100 };
+        }
+
+        public void Dispose()
+        {
+            Views.Hide("UnionSearchPanel", "UnionRankPanel", "UnoinRankPanel", "OkCancelDialog");
+            db.GuildInfo = new pb_guild_info();
+        }
+
+        [Fact]
+        public void GuildInfoFromTheServerIsShownSignedAndClearedOnKickOut()
+        {
+            game.Server.Script = JObject.Parse(@"{ '18001': { 'guild_info': [ { 'guild_id': 88, 'guild_name': '龙骑士团', 'level': 3, 'exp': 50,
+                'exp_limit': 100, 'member_num': 20, 'member_max': 30, 'guild_boss_id': 2, 'total_boss_coin': 500, 'guild_pos': 1,
+                'notice': '周末攻城' } ] } }");
+            io.networkManager.Send(Package.guildinforequest, null);
+            Assert.True(GameFixture.RunUntil(() => db.GuildInfo != null && db.GuildInfo.guild_id == 88));
+            MyUnion union = Ui.Build<MyUnion>();
+            union.gameObject.SetActive(true);
+            EngineHost.RunFrame();
+            Assert.Equal("龙骑士团  Lv:3", union.vip.text);
+            Assert.Equal("人数：20/30", union.glimit.text);
+            Assert.Equal("水晶：500/2000", union.crystal.text);
+            Assert.Equal("攻城时间：12:00 20:00 ", union.bossAttackIntro.text);
+            Assert.Equal("周末攻城", union.gNotice.text);
+            Assert.Equal(0.5f, union.expBar.fillAmount);
+            Assert.True(union.manager.isEnabled);
+            Assert.True(union.signUp.isEnabled);
+
+            Screen.ResetToasts();
+            union.SignUp();
+            Assert.Null(Views.Sent(game, 18025));
+            Assert.Equal(new[] { "[00ff00]签到成功[-]" }, Screen.Toasts());
+            UnityEngine.Object.Destroy(union.gameObject);
+
+            // Kicked out: the client asks again and an empty answer clears the guild.
+            game.Server.Script = new JObject();
+            game.Server.Push(game.Server.Frame(18007, null));
+            Assert.True(GameFixture.RunUntil(() => db.GuildInfo == null));
+            Assert.Equal(2, Views.Count(game, 18001));
+        }
+
+        [Fact]
+        public void GuildButtonBelowTheLevelLimitOnlyTips()
+        {
+            Screen.ResetToasts();
+            Ui.Build<HomePanel>().ClickUnion();
+            Assert.Equal(new[] { "15级开放" }, Screen.Toasts());
+        }
+
+        [Fact]
+        public void GuildSearchSendsTheTextTipsOnNoResultAndClosesOnAResult()
+        {
+            UnionSearchPanel panel = Views.Show<UnionSearchPanel>("UnionSearchPanel");
+            panel.input.value = "";
+            panel.SearchUnion();
+            Screen.ResetToasts();
+            db.glist = new List<pb_guild_list_one> { new pb_guild_list_one() };
+            panel.input.value = "龙";
+            panel.SearchUnion();
+            Assert.Equal("龙", ((guild_search_request)Views.Sent(game, 18013)).search_str);
+            Assert.True(GameFixture.RunUntil(() => db.glist.Count == 0));
+            Assert.Equal(new[] { "[ff0000]没有找到该公会[-]" }, Screen.Toasts());
+            Assert.True(io.panelManager.IsPanelShown("UnionSearchPanel"));
+
+            game.Server.Script = JObject.Parse("{ '18013': { 'guild_list': [ { 'guild_id': 88, 'guild_name': '龙骑士团' } ] } }");
+            panel.SearchUnion();
+            Assert.True(GameFixture.RunUntil(() => !io.panelManager.IsPanelShown("UnionSearchPanel")));
+            Assert.Equal("龙骑士团", db.glist.Single().guild_name);
+            Assert.Equal(2, Views.Count(game, 18013));
+        }
+
+        [Fact]
+        public void GuildRankListPutsUnrankedGuildsLast()
+        {
+            game.Server.Script = JObject.Parse("{ '18026': { 'ranks': [ { 'guild_id': 1, 'rank': 3 }, { 'guild_id': 2, 'rank': 0 }, { 'guild_id': 3, 'rank': 1 } ] } }");
+            io.networkManager.Send(Package.guild_ranklist_request, null);
+            Assert.True(GameFixture.RunUntil(() => db.gRankList.Count == 3));
+            UnionRankPanel panel = Views.Add<UnionRankPanel>("UnionRankPanel");
+            panel.grid = Ui.Build<NGUIGridPopulator>();
+            panel.grid.transform.parent = panel.transform;
+            panel.grid.gameObject.SetActive(true);
+            panel.grid.TemplateItem = Ui.Build<NGUIPopulatorBaseItem>();
+            panel.grid.Container = Ui.Build<NGUIPopulatorContainer>();
+            io.panelManager.ShowPanel("UnionRankPanel");
+            List<IDataHolder> rows = panel.grid.GetDataSource();
+            Assert.Equal(new[] { "1", "3", "--" }, rows.Select(r => ((UnionListItemData)r).rank));
+            Assert.Equal(new[] { 3, 1, 2 }, rows.Select(r => ((UnionListItemData)r).id));
+
+            // The other rank panel shares the "union" mutex type.
+            UnoinRankPanel other = Views.Show<UnoinRankPanel>("UnoinRankPanel");
+            Assert.False(io.panelManager.IsPanelShown("UnionRankPanel"));
+            other.ColsePanel();
+            Assert.False(io.panelManager.IsPanelShown("UnoinRankPanel"));
+        }
+
+        [Fact]
+        public void BattleInfoRaisesTheBadgeAndTheCountdownAnnouncesTheStart()
+        {
+            game.Server.Script = JObject.Parse(@"{ '13040': { 'role_state': 1, 'info': [ { 'state': 1, 'remain_seconds': 3 } ] },
+                '13060': { 'role_state': 1, 'info': [ { 'state': 1, 'remain_seconds': 2 } ] } }");
+            bool badge = false;
+            OneParamaterDelegate<bool> onBadge = b => badge = b;
+            List<string> broad = new List<string>();
+            OneParamaterDelegate<BroadMessage> onBroad = m => broad.Add(m.message);
+            // Start from no battle info (another job's login burst may have stored infos without entries).
+            foreach (string field in new[] { "groupBattleInfoReply", "crystalBattleInfoReply" })
+            {
+                FieldInfo info = typeof(DBManager).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic);
+                info.SetValue(db, Activator.CreateInstance(info.FieldType));
+            }
+            db.CheckNewBattlefield += onBadge;
+            io.broadManager.BroadMessage += onBroad;
+            try
+            {
+                io.networkManager.Send(Package.groupBattleInfoReply, null);
+                Assert.True(GameFixture.RunUntil(() => badge));
+                for (int i = 0; i < 4; i++)
+                    db.GroupBattleOneSecondsPassed();
+                Assert.Equal(new[] { "集团战即将开始" }, broad);
+
+                // The crystal battle's countdown announces too (its badge needs level 20 and a guild).
+                io.networkManager.Send(Package.crystalBattleInfoReply, null);
+                Assert.True(GameFixture.RunUntil(() => db.CrystalBattleInfoReply.role_state == 1));
+                db.CrystalOneSecondsPassed();
+                db.CrystalOneSecondsPassed();
+                Assert.Equal("晶矿战即将开始", broad.Last());
+            }
+            finally
+            {
+                db.CheckNewBattlefield -= onBadge;
+                io.broadManager.BroadMessage -= onBroad;
+            }
+        }
+
+        [Fact]
+        public void TeamRowKicksAMemberForItsPriceAndPromptsWhenGoldIsShort()
+        {
+            EngineHost.RegisterPrefab("Prefabs/GroupBattleSkillPrefab", Ui.Build<UISprite>().gameObject);
+            GroupBattleItem row = Ui.Build<GroupBattleItem>();
+            row.gameObject.SetActive(true);
+            row.SetData(new GroupBattleItem.GroupBattleItemData { id = 9, name = "阿明", skillList = new List<int> { 101 } });
+            Assert.False(row.kick.activeSelf);
+            Assert.True(row.captain.activeSelf);
+            row.SetData(new GroupBattleItem.GroupBattleItemData { id = 9, name = "队友", fightForce = 1234, skillList = new List<int> { 101, 201 } });
+            Assert.True(row.kick.activeSelf);
+            Assert.False(row.captain.activeSelf);
+            Assert.Equal("1234", row.battlePower.text);
+            Assert.Equal(new[] { "icon_skill_101", "icon_skill_201" },
+                row.skillRootTrans.GetComponentsInChildren<UISprite>().Select(s => s.spriteName));
+
+            BasePanel dialog = Views.Stand("OkCancelDialog");
+            db.TeamMembersReply = new gb_team_members_reply { kick_num = 1 };
+            row.ClickKick();
+            OkCancelParameters param = (OkCancelParameters)dialog.Param;
+            Assert.Equal("踢出该队员需要20钻石，确定吗？", param.content);
+            param.callBack(true);
+            Assert.Equal(9, ((gb_kick_member_request)Views.Sent(game, 13045)).id);
+
+            // Past the end of the price list the last price holds; 50 is more than the player has.
+            db.TeamMembersReply = new gb_team_members_reply { kick_num = 3 };
+            db.PlayerInfo.gold = 30;
+            row.ClickKick();
+            param = (OkCancelParameters)dialog.Param;
+            Assert.Equal("踢出该队员需要50钻石，确定吗？", param.content);
+            param.callBack(true);
+            Assert.Equal("钻石不足，是否前往充值？", ((OkCancelParameters)dialog.Param).content);
+            Assert.Equal(1, Views.Count(game, 13045));
+        }
+
+        [Fact]
+        public void CrystalRankRowShowsMedalAndRewardByRank()
+        {
+            MemberRankItemPrefab row = Ui.Build<MemberRankItemPrefab>();
+            row.SetData(new CrystalRankInfo { rank = 1, name = "阿明", level = 30, round = 5, reward = "", bonus = "100", career = 2, sex = 1 });
+            Assert.Equal("career21", row.icon.spriteName);
+            Assert.Equal("排名奖励：光环石x5", row.rankReward.text);
+            Assert.Equal("img_178", row.medal.spriteName);
+            Assert.True(row.memberBigColor.gameObject.activeSelf);
+            Assert.Equal("[2ed3a3]奖励：[-]未解锁", row.memberReward.text);
+            Assert.Equal("[c5e519]分红：[-]100", row.memberBonus.text);
+
+            row.SetData(new CrystalRankInfo { rank = 4, name = "队友", reward = "金币x10", bonus = "" });
+            Assert.Equal("", row.rankReward.text);
+            Assert.False(row.medal.gameObject.activeSelf);
+            Assert.True(row.medal2.gameObject.activeSelf);
+            Assert.Equal("4", row.memberRank.text);
+        }
+    }
+}

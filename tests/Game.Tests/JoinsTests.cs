@@ -1,0 +1,133 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Newtonsoft.Json.Linq;
+using proto;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The joins that nothing else made: the title list reaching ChangeTitlePanel, the arena rank
+    // lists after login, and the stale entry of a destroyed panel. (The ranking row's click sending
+    // playerOtherInfo is run by ArenaTests.RankRowClickOpensPlayerInfoOncePerReply.)
+    [Collection("Game")]
+    public class JoinsTests
+    {
+        readonly GameFixture game;
+
+        public JoinsTests(GameFixture game)
+        {
+            this.game = game;
+            game.Server.Script = new JObject();
+            if (!SocketClient.loggedIn)
+                io.networkManager.SendConnect();
+            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
+        }
+
+        object[] Sent(int mark, Package cmd)
+        {
+            lock (game.Server.Received)
+                return game.Server.Received.Skip(mark).Where(r => r.Key == (int)cmd).Select(r => r.Value).ToArray();
+        }
+
+        // The arena boards asked for (the burst also asks for the class board, 20 + career).
+        int[] RankTypesSent(int mark)
+        {
+            return Sent(mark, Package.rankingList).Cast<rank_list_request>().Select(r => r.rank_type).Where(t => t > 100).ToArray();
+        }
+
+        static bool Listens(object target)
+        {
+            FieldInfo field = typeof(NetworkManager).GetField("OnReceiveMessage", BindingFlags.Instance | BindingFlags.NonPublic);
+            Delegate handlers = (Delegate)field.GetValue(io.networkManager);
+            return handlers != null && handlers.GetInvocationList().Any(d => d.Target == target);
+        }
+
+        [Fact]
+        public void TitleListReplyReachesTheShownChangeTitlePanel()
+        {
+            ChangeTitlePanel panel = Ui.Build<ChangeTitlePanel>("ChangeTitlePanel");
+            panel.gameObject.AddComponent<TweenScale>();
+            io.panelManager.AddPanelGameObject("ChangeTitlePanel", panel.gameObject);
+            int replies = 0;
+            ReceiveMessageDelegate count = p => replies += p == Package.getTitleList ? 1 : 0;
+            io.networkManager.OnReceiveMessage += count;
+            int mark = game.Server.Received.Count;
+            try
+            {
+                io.panelManager.ShowPanel("ChangeTitlePanel");
+                Assert.True(GameFixture.RunUntil(() => replies == 1));
+                Assert.Single(Sent(mark, Package.getTitleList));
+                // The reply went to the shown panel's handler (UpdateUI has no widget to fill).
+                Assert.True(Listens(panel));
+                io.panelManager.HidePanel("ChangeTitlePanel");
+                Assert.False(Listens(panel));
+            }
+            finally
+            {
+                io.networkManager.OnReceiveMessage -= count;
+                io.panelManager.HidePanel("ChangeTitlePanel");
+                io.panelManager.DestoryPanel("ChangeTitlePanel");
+            }
+        }
+
+        [Fact]
+        public void LoginAndAnArenaRankIntoTheTop20AskForBothArenaBoards()
+        {
+            DBManager db = io.dbManager;
+            // The UI Root prefab's child that the login burst shows.
+            Transform camera = io.panelManager.uiCamera.transform;
+            if (camera.FindChild("Borad Msg") == null)
+                new GameObject("Borad Msg").transform.parent = camera;
+            // The burst runs once per login; a reconnect (ReconnectSuccess) clears the guard, and
+            // the shared game may have logged in already.
+            typeof(ProtoManager).GetField("isInitPlayerInit", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(io.protoManager, false);
+            game.Server.Script["11001"] = JObject.Parse("{ 'player': { 'nick': 'me', 'level': 5, 'career': 1 } }");
+            int mark = game.Server.Received.Count;
+            io.protoManager.InitNetWorkData();
+            Assert.True(GameFixture.RunUntil(() => RankTypesSent(mark).Length >= 2));
+            Assert.Equal(new[] { 101, 102 }, RankTypesSent(mark));
+            Assert.True(io.protoManager.IsPlayerInit);
+
+            // The arena list: a rank moving within 21+ asks nothing, one entering the top 20 asks both.
+            db.ChallengerListReply = new challenge_list_reply { arena_type = 1, self_info = { new com_pb_player_list_info { rank = 35 } } };
+            foreach (int rank in new[] { 22, 18 })
+            {
+                mark = game.Server.Received.Count;
+                game.Server.Push(game.Server.Frame((int)Package.challengeList,
+                    JObject.Parse("{ 'arena_type': 1, 'self_info': [ { 'rank': " + rank + " } ] }")));
+                Assert.True(GameFixture.RunUntil(() => db.ChallengerListReply.self_info[0].rank == rank));
+                GameFixture.RunUntil(() => RankTypesSent(mark).Length >= 2, 0.5f);
+                Assert.Equal(rank <= 20 ? new[] { 101, 102 } : new int[0], RankTypesSent(mark));
+            }
+        }
+
+        [Fact]
+        public void DestroyedPanelIsNoLongerShownAndShowsAgain()
+        {
+            PanelManager pm = io.panelManager;
+            GameObject prefab = Ui.Build<ArenaMessagePanel>("ArenaMessagePanel").gameObject;
+            EngineHost.RegisterPrefab("Panels/ArenaMessagePanel", prefab);
+            try
+            {
+                pm.ShowPanel("ArenaMessagePanel");
+                Assert.True(pm.IsPanelShown("ArenaMessagePanel"));
+                GameObject first = GameObject.Find("ArenaMessagePanel");
+                UnityEngine.Object.Destroy(first);
+                EngineHost.RunFrame();
+                Assert.False(pm.IsPanelShown("ArenaMessagePanel"));
+
+                pm.ShowPanel("ArenaMessagePanel");
+                Assert.True(pm.IsPanelShown("ArenaMessagePanel"));
+                Assert.NotNull(GameObject.Find("ArenaMessagePanel"));
+            }
+            finally
+            {
+                pm.HidePanel("ArenaMessagePanel");
+                pm.DestoryPanel("ArenaMessagePanel");
+                EngineHost.RegisterPrefab("Panels/ArenaMessagePanel", null);
+            }
+        }
+    }
+}

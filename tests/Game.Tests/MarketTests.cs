@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using proto;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Shared by MarketTests and BagTests: panels the code opens, and the requests the server got.
+    static class Panels
+    {
+        // A panel that the job opens but that is not under test here ("OkCancelDialog" has no class):
+        // a plain BasePanel under that name, so the test reads what ShowPanel handed it.
+        public static BasePanel Stand(string name)
+        {
+            GameObject go = new GameObject(name);
+            go.SetActive(false);
+            BasePanel panel = go.AddComponent<BasePanel>();
+            io.panelManager.AddPanelGameObject(name, go);
+            return panel;
+        }
+
+        // The panel's object as its prefab would be (with its tween), added to the panel manager.
+        public static T Add<T>(string name) where T : BasePanel
+        {
+            T panel = Ui.Build<T>(name);
+            panel.gameObject.AddComponent<TweenScale>();
+            io.panelManager.AddPanelGameObject(name, panel.gameObject);
+            return panel;
+        }
+
+        // The decoded requests of one command that came in after the first `from` requests.
+        public static List<T> Sent<T>(GameFixture game, int cmd, int from)
+        {
+            lock (game.Server.Received)
+                return game.Server.Received.Skip(from).Where(r => r.Key == cmd).Select(r => (T)r.Value).ToList();
+        }
+
+        public static void Connect(GameFixture game, string script)
+        {
+            game.Server.Script = JObject.Parse(script);
+            if (!SocketClient.loggedIn)
+                io.networkManager.SendConnect();
+            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
+        }
+
+        public static void Player(int coin, int gold, int vip = 1, int level = 20)
+        {
+            io.dbManager.PlayerInfo = new com_pb_player_info { coin = coin, gold = gold, vip = vip, level = level };
+        }
+    }
+
+    // Jobs 28-30: the market (list, buy all, refresh), buying coins, lucky chests.
+    [Collection("Game")]
+    public class MarketTests
+    {
+        const string Shop = @"{ 'shop_id': 1, 'shop_info': [ { 'shop_id': 1, 'shop_goods': [
+            { 'shop_goods_id': 1, 'goods_tid': 20001, 'goods_color': 2, 'num': 5, 'price_type': 100, 'price': 100 },
+            { 'shop_goods_id': 2, 'goods_tid': 20002, 'goods_color': 2, 'num': 1, 'price_type': 200, 'price': 50 },
+            { 'shop_goods_id': 3, 'goods_tid': 20003, 'goods_color': 3, 'num': 1, 'price_type': 300, 'price': 10 },
+            { 'shop_goods_id': 4, 'goods_tid': 20004, 'goods_color': 3, 'num': 1, 'price_type': 100, 'price': 1 } ] } ] }";
+
+        readonly GameFixture game;
+        readonly DBManager db = io.dbManager;
+
+        public MarketTests(GameFixture game)
+        {
+            this.game = game;
+            Panels.Connect(game, "{ '12020': " + Shop + ", '12022': " + Shop + ", '12024': { 'buy_coin': 3000 } }");
+            // Before any playerStatus push, as the playerFeatureTimes case needs (slip 16).
+            db.PlayerStatusUpdateReply = new player_status_update_reply();
+            db.PlayerFeatureTimes[FunctionsType.storeRefreshTimes] = 0;
+            db.PlayerFeatureTimes[FunctionsType.buyCoinTimes] = 2;
+        }
+
+        MarketPanle ShowMarket()
+        {
+            EngineHost.RegisterPrefab("Prefabs/CommodityPrefab", Ui.Build<Commodity>().gameObject);
+            MarketPanle market = Panels.Add<MarketPanle>("MarketPanel");
+            io.panelManager.ShowPanel("MarketPanel", null);
+            Assert.True(GameFixture.RunUntil(() => market.Lv.text == "20"));
+            return market;
+        }
+
+        [Fact]
+        public void MarketListsBuysAllUntilTheFirstUnaffordableAndRefreshes()
+        {
+            Panels.Player(coin: 150, gold: 100);
+            int from = game.Server.Received.Count;
+            MarketPanle market = ShowMarket();
+
+            Assert.Equal(1, Panels.Sent<shop_info_request>(game, 12020, from).Single().shop_id);
+            Commodity first = market.table.transform.GetChild(0).GetComponent<Commodity>();
+            Assert.Equal(new[] { "强化石", "x5", "100", "icon_goods_1", "color2" },
+                new[] { first.nameLabel.text, first.num.text, first.price.text, first.icon.spriteName, first.colorframe.spriteName });
+            Assert.Equal(4, Enumerable.Range(0, 10).Count(i => market.table.transform.GetChild(i).gameObject.activeSelf));
+            Assert.Equal(new[] { "150", "100", "1" }, new[] { market.Coin.text, market.gold.text, market.VIPLv.text });
+
+            // Honour 0 cannot pay item 3, so buying all stops there; each bought item asks for the list again.
+            from = game.Server.Received.Count;
+            market.BuyAllGoods();
+            Assert.True(GameFixture.RunUntil(() => Panels.Sent<shop_info_request>(game, 12020, from).Count == 2));
+            Assert.Equal(new[] { 1, 2 }, Panels.Sent<shop_buy_request>(game, 12021, from).Select(r => r.shop_goods_id));
+
+            // Refresh: the confirmation shows the price, OK sends the request.
+            BasePanel dialog = Panels.Stand("OkCancelDialog");
+            market.RefreshShop();
+            OkCancelParameters ok = (OkCancelParameters)dialog.Param;
+            Assert.Equal(string.Format(db.GetText(10000), Utils.ReflushMarketCount(1, 0)), ok.content);
+            from = game.Server.Received.Count;
+            ok.callBack(true);
+            Assert.True(GameFixture.RunUntil(() => Panels.Sent<shop_refresh_request>(game, 12022, from).Count == 1));
+
+            // Fewer than 50 diamonds: the recharge prompt instead of a request.
+            Panels.Player(coin: 150, gold: 40);
+            market.RefreshShop();
+            ((OkCancelParameters)dialog.Param).callBack(true);
+            Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
+            EngineHost.RunFrames(5);
+            Assert.Single(Panels.Sent<shop_refresh_request>(game, 12022, from));
+            io.panelManager.HidePanel("OkCancelDialog");
+            io.panelManager.HidePanel("MarketPanel");
+        }
+
+        [Fact]
+        public void BuyCoinsOnceOrAllWithTheVipAndDiamondChecks()
+        {
+            Panels.Player(coin: 0, gold: 50);
+            MarketPanle market = ShowMarket();
+            // VIP 1 may buy 5 times a day, 2 are used; with 2 used the cost is 20; 1000 + 100 * level 20 coins.
+            Assert.Equal(string.Format(db.GetText(828), 3), market.BuyCount.text);
+            Assert.Equal(string.Format(db.GetText(827), 20), market.Price.text);
+            Assert.Equal(string.Format(db.GetText(826), 3000), market.CoinCount.text);
+
+            Screen.ResetToasts();
+            db.BuyCoinReply = new buy_coin_reply();
+            int from = game.Server.Received.Count;
+            market.BuyCallBack();
+            Assert.True(GameFixture.RunUntil(() => db.BuyCoinReply.buy_coin == 3000));
+            Assert.Equal(1, Panels.Sent<buy_coin_request>(game, 12024, from)[0].buy_type);
+            Assert.Contains(string.Format(db.GetText(10005), 3000), Screen.Toasts());
+
+            // Buying the 3 left costs 60 diamonds: with 50 the recharge prompt, with 60 the request.
+            BasePanel dialog = Panels.Stand("OkCancelDialog");
+            from = game.Server.Received.Count;
+            market.BuyAllCallBack();
+            Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
+            Panels.Player(coin: 0, gold: 60);
+            market.BuyAllCallBack();
+            Assert.True(GameFixture.RunUntil(() => Panels.Sent<buy_coin_request>(game, 12024, from).Count == 1));
+            Assert.Equal(2, Panels.Sent<buy_coin_request>(game, 12024, from)[0].buy_type);
+
+            // No purchases left: the VIP prompt.
+            db.PlayerFeatureTimes[FunctionsType.buyCoinTimes] = 5;
+            market.BuyCallBack();
+            Assert.Equal(string.Format(db.GetText(13123), 1), ((OkCancelParameters)dialog.Param).content);
+
+            // Slip 16: new feature times redraw the counters although no playerStatus reply came.
+            game.Server.Push(game.Server.Frame(11002, JObject.Parse(
+                "{ 'features': [ { 'type': " + (int)FunctionsType.buyCoinTimes + ", 'val': 4 } ] }")));
+            Assert.True(GameFixture.RunUntil(() => market.BuyCount.text == string.Format(db.GetText(828), 1)));
+            io.panelManager.HidePanel("OkCancelDialog");
+            io.panelManager.HidePanel("MarketPanel");
+        }
+
+        [Fact]
+        public void LuckyChestsShowPricesAndCountdownAndBuy()
+        {
+            game.Server.Script = JObject.Parse("{ '12101': { 'free_diamond_seconds': 3725, 'gold_time': 12 }, '12100': { 'box_result_infos': [ {} ] } }");
+            Panels.Player(coin: 500, gold: 100);
+            BuyChestsPanel chests = Panels.Add<BuyChestsPanel>("BuyChestsPanel");
+            int from = game.Server.Received.Count;
+            io.panelManager.ShowPanel("BuyChestsPanel");
+            Assert.True(GameFixture.RunUntil(() => chests.gold.text == "100"));
+
+            // Slip 3: the time the box info came is the seconds since 1970, not their 0-59 part.
+            double now = (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+            Assert.InRange(db.boxInfoUpdateTime, now - 10, now + 1);
+            Assert.Equal(new[] { "500", "100", "90", "300", "270" },
+                new[] { chests.playerGold.text, chests.playerCoin.text, chests.tenGold.text, chests.coin.text, chests.tenCoin.text });
+            Assert.StartsWith(db.GetText(200016) + "01:02:0", chests.coinRemind.text);
+            Assert.False(chests.Mark.activeSelf);
+            Assert.Equal(string.Format(db.GetText(200014), 1), chests.goldtenRemind.text);
+            Assert.True(chests.goldButton.isEnabled && chests.goldTenButton.isEnabled);
+
+            // A free gold chest: the request, then the result panel and the box info again.
+            BasePanel success = Panels.Stand("BuyChestsSuccessPanel");
+            from = game.Server.Received.Count;
+            chests.ClickBuyGoldBox();
+            Assert.True(GameFixture.RunUntil(() => io.panelManager.IsPanelShown("BuyChestsSuccessPanel")));
+            buy_luck_box_request req = Panels.Sent<buy_luck_box_request>(game, 12100, from).Single();
+            Assert.Equal(new[] { 1, 1 }, new[] { req.buy_type, req.buy_time });
+            Parameter result = (Parameter)success.Param;
+            Assert.Equal(new[] { 1, 1, 100 }, new[] { result.infoList.Count, result.buyType, result.price });
+            Assert.True(GameFixture.RunUntil(() => Panels.Sent<buy_box_info_request>(game, 12101, from).Count == 1));
+
+            // The diamond chest is not free yet and costs 300 diamonds: the recharge prompt.
+            BasePanel dialog = Panels.Stand("OkCancelDialog");
+            from = game.Server.Received.Count;
+            chests.ClickBuyCoinBox();
+            Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
+            EngineHost.RunFrames(5);
+            Assert.Empty(Panels.Sent<buy_luck_box_request>(game, 12100, from));
+            io.panelManager.HidePanel("OkCancelDialog");
+            io.panelManager.HidePanel("BuyChestsSuccessPanel");
+            io.panelManager.HidePanel("BuyChestsPanel");
+        }
+    }
+}

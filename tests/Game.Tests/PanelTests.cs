@@ -1,0 +1,152 @@
+#if WIP_tb
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs 8 (panel management), 10 (toast tips) and 12 (exit confirmation).
+    [Collection("Game")]
+    public class PanelTests
+    {
+        readonly PanelManager pm = io.panelManager;
+
+        public PanelTests(GameFixture game)
+        {
+        }
+
+        // A panel as its prefab would be, with a clipped UIPanel inside, added under `name`.
+        BasePanel Add(string name, string mutex = null)
+        {
+            BasePanel panel = Ui.Build<BasePanel>(name);
+            GameObject clip = new GameObject("Clip");
+            clip.transform.parent = panel.transform;
+            clip.AddComponent<UIPanel>();
+            pm.AddPanelGameObject(name, panel.gameObject);
+            pm.SetPanelMutexType(name, mutex);
+            return panel;
+        }
+
+        static UIPanel Clip(BasePanel panel)
+        {
+            return panel.GetComponentsInChildren<UIPanel>(true)[0];
+        }
+
+        [Fact]
+        public void MutexHidesTheOtherWithItsRelatedAndAClickClosesItsPanel()
+        {
+            pm.HideAll();
+            BasePanel a = Add("TbMutexA", "tb"), b = Add("TbMutexB", "tb"), c = Add("TbRelated");
+            pm.SetRelatedPanels("TbMutexA", new[] { "TbRelated" });
+            List<string> closed = new List<string>();
+            StringDelegate record = n => closed.Add(n);
+            pm.OnClosePanel += record;
+            pm.ShowPanel("TbMutexA");
+            pm.ShowPanel("TbRelated");
+            pm.ShowPanel("TbMutexB");
+            pm.OnClosePanel -= record;
+            Assert.Equal(new[] { "TbMutexA", "TbRelated" }, closed);
+            Assert.Equal(new[] { false, false, true }, new[] { a.gameObject.activeSelf, c.gameObject.activeSelf, b.gameObject.activeSelf });
+
+            // The close button of B's prefab.
+            GameObject close = new GameObject("Close");
+            close.transform.parent = b.transform;
+            close.AddComponent<Click2ClosePanel>().panelRoot = b.gameObject;
+            close.SendMessage("OnClick");
+            Assert.False(pm.IsPanelShown("TbMutexB"));
+
+            // A panel without a prefab: only the error, nothing shown.
+            List<string> log = new List<string>();
+            System.Action<LogType, string> listen = (t, s) => log.Add(s);
+            EngineHost.Logged += listen;
+            pm.ShowPanel("TbNoSuchPanel");
+            EngineHost.Logged -= listen;
+            Assert.Contains(" not found panel resource : TbNoSuchPanel", log);
+            Assert.False(pm.IsPanelShown("TbNoSuchPanel"));
+        }
+
+        [Fact]
+        public void DepthFollowsTheOrderShownWithTheLevelUpOnTopAndHideAllKeepsTheListed()
+        {
+            pm.HideAll();
+            BasePanel a = Add("TbFirst"), up = Add("PlayerLevelUpPanel"), b = Add("TbSecond");
+            pm.ShowPanel("TbFirst");
+            pm.ShowPanel("PlayerLevelUpPanel");
+            pm.ShowPanel("TbSecond");
+            EngineHost.RunFrames(3);
+            // Without the home screen: from depth 50, 30 apart per shown panel.
+            Assert.Equal(new[] { 50, 10, 899, 899, 110, 75 }, new[] { Clip(a).depth, Clip(a).sortingOrder,
+                Clip(up).depth, Clip(up).sortingOrder, Clip(b).depth, Clip(b).sortingOrder });
+
+            pm.HideAll(new List<string> { "TbSecond" });
+            Assert.Equal(new[] { false, false, true }, new[] { a.gameObject.activeSelf, up.gameObject.activeSelf, b.gameObject.activeSelf });
+            b.gameObject.SetActive(false);
+        }
+
+        [Fact]
+        public void HiddenPanelsAreDestroyedTwentySecondsLaterUnlessUnmanaged()
+        {
+            BasePanel a = Add("TbShortLived"), b = Add("TbKept");
+            pm.SetPanelUnmanagedResources("TbKept", true);
+            pm.ShowPanel("TbShortLived");
+            pm.ShowPanel("TbKept");
+            pm.HidePanel("TbShortLived");
+            pm.HidePanel("TbKept");
+            EngineHost.RunFrames(380);
+            Assert.True(a != null);
+            EngineHost.RunFrames(40);
+            Assert.True(a == null);
+            Assert.True(b != null);
+            pm.DestoryPanel("TbKept");
+        }
+
+        [Fact]
+        public void ToastsStackThenScrollFadeAndANewBurstClearsThem()
+        {
+            Screen.ResetToasts();
+            io.Tips("one");
+            io.Tips("two");
+            Assert.Equal(new[] { "one", "two" }, Screen.Toasts());
+            Transform root = GameObject.Find("TipsPanel").GetComponent<TipsPanel>().rootTrans;
+            Assert.Equal(new[] { 0f, -25f }, new[] { root.GetChild(0).localPosition.y, root.GetChild(1).localPosition.y });
+
+            EngineHost.RunFrames(3);
+            io.Tips("three");
+            Assert.Equal(new[] { "three" }, Screen.Toasts());
+
+            // Faded out after 3 s (and half a second of fading): back in the pool.
+            EngineHost.RunFrames(75);
+            Assert.Equal(0, root.childCount);
+
+            // A fifth at once scrolls the stack up one line.
+            foreach (string t in new[] { "1", "2", "3", "4", "5" })
+                io.Tips(t);
+            Assert.Equal(new[] { "1", "2", "3", "4", "5" }, Screen.Toasts());
+            EngineHost.RunFrames(3);
+            Assert.Equal(25f, root.localPosition.y, 3);
+        }
+
+        [Fact]
+        public void EscapeAsksBeforeQuittingAndOnlyOkQuits()
+        {
+            BasePanel dialog = Ui.Build<BasePanel>("OkCancelDialog");
+            pm.AddPanelGameObject("OkCancelDialog", dialog.gameObject);
+            EngineHost.RunFrame();
+            Assert.False(pm.IsPanelShown("OkCancelDialog"));
+
+            EngineHost.PressKey(KeyCode.Escape, true);
+            EngineHost.RunFrame();
+            EngineHost.PressKey(KeyCode.Escape, false);
+            Assert.True(pm.IsPanelShown("OkCancelDialog"));
+            OkCancelParameters ask = (OkCancelParameters)dialog.Param;
+            Assert.Equal("提示", ask.title);
+            Assert.StartsWith("[ffc100]您确定要退出游戏？[-]", ask.content);
+            ask.callBack(false);
+            Assert.False(Screen.TakeQuit());
+            ask.callBack(true);
+            Assert.True(Screen.TakeQuit());
+            pm.HidePanel("OkCancelDialog");
+        }
+    }
+}
+#endif

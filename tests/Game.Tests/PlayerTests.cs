@@ -1,0 +1,244 @@
+using System;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using proto;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Panels as their prefabs give them, for the event, player and guild screens.
+    static class Views
+    {
+        // The panel with its widgets and the TweenScale its prefab carries, added (not shown).
+        public static T Add<T>(string name) where T : BasePanel
+        {
+            T panel = Ui.Build<T>(name);
+            panel.gameObject.AddComponent<TweenScale>();
+            io.panelManager.AddPanelGameObject(name, panel.gameObject);
+            return panel;
+        }
+
+        public static T Show<T>(string name, object param = null) where T : BasePanel
+        {
+            T panel = Add<T>(name);
+            io.panelManager.ShowPanel(name, param);
+            return panel;
+        }
+
+        // A panel whose class is not in the files (a dialog, OtherPlayerInfoPanel...): a bare
+        // BasePanel under its name, so that what it is shown with can be read.
+        public static BasePanel Stand(string name)
+        {
+            BasePanel panel = Ui.Build<BasePanel>(name);
+            io.panelManager.AddPanelGameObject(name, panel.gameObject);
+            return panel;
+        }
+
+        // Connected, with the server's record and script cleared.
+        public static void Connect(GameFixture game)
+        {
+            game.Server.Script = new JObject();
+            lock (game.Server.Received)
+                game.Server.Received.Clear();
+            if (!SocketClient.loggedIn)
+                io.networkManager.SendConnect();
+            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
+        }
+
+        // The decoded request of the command once it has reached the server (null body: null).
+        public static object Sent(GameFixture game, int cmd)
+        {
+            Assert.True(GameFixture.RunUntil(() => Has(game, cmd)), "nothing sent: " + cmd);
+            lock (game.Server.Received)
+                return game.Server.Received.Last(r => r.Key == cmd).Value;
+        }
+
+        // How many requests of the command the server has received.
+        public static int Count(GameFixture game, int cmd)
+        {
+            lock (game.Server.Received)
+                return game.Server.Received.Count(r => r.Key == cmd);
+        }
+
+        static bool Has(GameFixture game, int cmd)
+        {
+            return Count(game, cmd) > 0;
+        }
+
+        public static void Hide(params string[] names)
+        {
+            foreach (string name in names)
+                io.panelManager.HidePanel(name);
+        }
+    }
+
+    // Jobs 53 (player info, signature, title, logout), 54 (bug report), 64 (view another player),
+    // 11 (help and notice dialogs), and ExchangeCDKPanel / ArenaMessagePanel as far as their code goes.
+    [Collection("Game")]
+    public class PlayerTests : IDisposable
+    {
+        readonly GameFixture game;
+        readonly DBManager db = io.dbManager;
+
+        public PlayerTests(GameFixture game)
+        {
+            this.game = game;
+            Views.Connect(game);
+            db.PlayerInfo = new com_pb_player_info { id = 1001, nick = "阿明", career = 2, sex = 1, level = 12, vip = 3, self_desc = "" };
+        }
+
+        public void Dispose()
+        {
+            Views.Hide("MyinfoPanel", "ChangeSignaturePanel", "OkCancelDialog", "OpinionandHelpPanel",
+                "SubmitBugPanel", "OtherPlayerInfoPanel", "ExchangeCDKPanel", "ArenaMessagePanel");
+            Views.Connect(game);
+        }
+
+        static MyinfoPanel ShowMyInfo()
+        {
+            MyinfoPanel panel = Ui.Build<MyinfoPanel>("MyinfoPanel");
+            panel.gameObject.AddComponent<TweenScale>();
+            panel.table = Ui.Build<PlayerInfo>();
+            io.panelManager.AddPanelGameObject("MyinfoPanel", panel.gameObject);
+            io.panelManager.ShowPanel("MyinfoPanel");
+            return panel;
+        }
+
+        [Fact]
+        public void MyInfoShowsThePlayerAndSavesANewSignature()
+        {
+            MyinfoPanel panel = ShowMyInfo();
+            Assert.Equal("career121", panel.playerIcon.spriteName);
+            Assert.Equal("3", panel.vipLevel.text);
+            Assert.Equal("编号: 1001", panel.table.id.text);
+            Assert.Equal("职业: 法师", panel.table.career.text);
+            Assert.Equal("点击输入签名", panel.sign.text);
+
+            ChangeSignaturePanel change = Views.Add<ChangeSignaturePanel>("ChangeSignaturePanel");
+            BasePanel dialog = Views.Stand("OkCancelDialog");
+            panel.ClickChangeSignBtn();
+            Assert.True(io.panelManager.IsPanelShown("ChangeSignaturePanel"));
+            // Blank after trimming: a dialog, nothing sent.
+            change.contentLabel.text = "   ";
+            change.ClickSaveButton();
+            Assert.Equal("签名不能为空", ((OkCancelParameters)dialog.Param).content);
+            change.contentLabel.text = " 今天也要加油 ";
+            change.ClickSaveButton();
+            Assert.Equal("今天也要加油", ((set_selfdesc_request)Views.Sent(game, 11011)).desc_info);
+            Assert.True(GameFixture.RunUntil(() => !io.panelManager.IsPanelShown("ChangeSignaturePanel")));
+            Assert.Equal(1, Views.Count(game, 11011));
+        }
+
+        [Fact]
+        public void MyInfoSoundTitleAndHelpButtons()
+        {
+            MyinfoPanel panel = ShowMyInfo();
+            panel.ClickSoundButton();
+            pb_game_setting setting = ((save_setting_request)Views.Sent(game, 11006)).settings.Single();
+            Assert.Equal(7, setting.type);
+            Assert.Equal(1, setting.val);
+            Assert.Equal("开", panel.openOrClose.text);
+
+            Screen.ResetToasts();
+            panel.ClickTitleButton();
+            Assert.Equal(new[] { Colour.yellow + "称号功能暂未开放" }, Screen.Toasts());
+
+            OpinionandHelpPanel help = Views.Add<OpinionandHelpPanel>("OpinionandHelpPanel");
+            panel.HelpButtonCallBack();
+            Assert.Equal("帮助", help.title.text);
+            Assert.Equal("主界面：英雄自动挂机战斗，获得经验、金币和装备。", help.content.text);
+        }
+
+        [Fact]
+        public void LogoutAsksFirstThenClosesTheConnectionAndGoesToLoading()
+        {
+            MyinfoPanel panel = ShowMyInfo();
+            BasePanel dialog = Views.Stand("OkCancelDialog");
+            panel.ClickCancellationButton();
+            OkCancelParameters param = (OkCancelParameters)dialog.Param;
+            Assert.Equal("确定要注销并返回登录界面吗？", param.content);
+            param.callBack(false);
+            Assert.True(SocketClient.loggedIn);
+            Assert.True(io.panelManager.IsPanelShown("MyinfoPanel"));
+
+            string logged = null;
+            Action<LogType, string> log = (type, text) => logged += text;
+            EngineHost.Logged += log;
+            param.callBack(true);
+            EngineHost.Logged -= log;
+            Assert.False(SocketClient.loggedIn);
+            Assert.False(io.panelManager.IsPanelShown("MyinfoPanel"));
+            Assert.Contains("not found panel resource : LoadingPanel", logged);
+        }
+
+        [Fact]
+        public void BugReportIsSentAndThankedAndTooLongIsRefused()
+        {
+            SubmitBugPanel panel = Views.Show<SubmitBugPanel>("SubmitBugPanel");
+            Screen.ResetToasts();
+            panel.input.value = new string('长', 107);
+            panel.SubmitContent();
+            Assert.Equal(new[] { Colour.yellow + "Please don't more than 320 characters" }, Screen.Toasts());
+
+            panel.input.value = "第三关卡住了";
+            panel.SubmitContent();
+            Assert.Equal("第三关卡住了", ((report_request)Views.Sent(game, 15100)).content);
+            Assert.True(GameFixture.RunUntil(() => !io.panelManager.IsPanelShown("SubmitBugPanel")));
+            Assert.Equal("", panel.input.value);
+            Assert.Equal(new[] { Colour.yellow + "感谢您的反馈" }, Screen.Toasts());
+            Assert.Equal(1, Views.Count(game, 15100));
+        }
+
+        [Fact]
+        public void ArenaLogAndTeamRowsOpenTheOtherPlayersInfo()
+        {
+            BasePanel other = Views.Stand("OtherPlayerInfoPanel");
+            ArenaLogItem log = Ui.Build<ArenaLogItem>();
+            log.SetData(new ArenaLogItem.ArenaLogItemData { type = 1, timestamp = "12:30 ", enermy_id = 77, enermy_nick = "对手",
+                is_win = 1, old_rank = 5, new_rank = 3, career = 3, sex = 1 });
+            Assert.Equal("career31", log.enemyIcon.spriteName);
+            Assert.Equal("12:30 你挑战了对手，胜利，排名由5升至3", log.content.text);
+            log.ClickOtherPlayer();
+            Assert.Equal(77, other.Param);
+
+            GroupBattleItem row = Ui.Build<GroupBattleItem>();
+            row.gameObject.SetActive(true);
+            row.SetData(new GroupBattleItem.GroupBattleItemData { id = 78, name = "队友" });
+            row.ClickOtherPlayer();
+            Assert.True(io.panelManager.IsPanelShown("OtherPlayerInfoPanel"));
+            Assert.Equal(78, other.Param);
+        }
+
+        [Fact]
+        public void HomeNoticeShowsTheFirstNewsAndMarksHelpSeen()
+        {
+            db.LoginState.helpState = 0;
+            OpinionandHelpPanel help = Views.Add<OpinionandHelpPanel>("OpinionandHelpPanel");
+            Ui.Build<HomePanel>().ClickNoticeButton();
+            Assert.Equal("游戏公告", help.title.text);
+            Assert.Equal("欢迎来到游戏！\n每日登录可领取奖励。", help.content.text);
+            Assert.Equal(1, db.LoginState.helpState);
+            bool closed = false;
+            NullParamaterDelegate onClose = () => closed = true;
+            OpinionandHelpPanel.closeCallBack += onClose;
+            help.ClosePanel();
+            OpinionandHelpPanel.closeCallBack -= onClose;
+            Assert.True(closed);
+            Assert.False(io.panelManager.IsPanelShown("OpinionandHelpPanel"));
+        }
+
+        [Fact]
+        public void ExchangeCodeAndArenaMessagePanelsOpenAndClose()
+        {
+            Views.Show<ExchangeCDKPanel>("ExchangeCDKPanel");
+            ArenaMessagePanel message = Views.Show<ArenaMessagePanel>("ArenaMessagePanel");
+            // Neither shares a mutex type with the other, so both stay up.
+            Assert.True(io.panelManager.IsPanelShown("ExchangeCDKPanel"));
+            Assert.True(io.panelManager.IsPanelShown("ArenaMessagePanel"));
+            message.ClosePanel();
+            Assert.False(io.panelManager.IsPanelShown("ArenaMessagePanel"));
+            Assert.True(io.panelManager.IsPanelShown("ExchangeCDKPanel"));
+        }
+    }
+}

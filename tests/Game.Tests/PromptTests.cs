@@ -1,0 +1,129 @@
+#if WIP_tb
+using Newtonsoft.Json.Linq;
+using proto;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs 4 (server error codes -> tip or dialog, from the notice table) and 9 (coin, gold and
+    // VIP shortage prompts).
+    [Collection("Game")]
+    public class PromptTests
+    {
+        readonly GameFixture game;
+        readonly PanelManager pm = io.panelManager;
+        readonly DBManager db = io.dbManager;
+
+        public PromptTests(GameFixture game)
+        {
+            this.game = game;
+            Panels.Connect(game, "{}");
+        }
+
+        // The server time asked for (with no body, as HomePanel asks), answered with the result
+        // code given and that code as the timestamp.
+        void TimeAnswered(int result)
+        {
+            game.Server.Script["11014"] = new JObject { ["result"] = result, ["timestamp"] = result.ToString() };
+            io.networkManager.Send(Package.getServerTime, null);
+        }
+
+        [Fact]
+        public void CodeWithATipOnlyTellsWhileErrTypeOneOrNoEntryStillStores()
+        {
+            Screen.ResetToasts();
+            server_time_reply before = db.ServerTime;
+            TimeAnswered(2);
+            Assert.Equal(new[] { "[ff0000]金币不足[-]" }, Screen.Toasts());
+            Assert.Same(before, db.ServerTime);
+            // 10: deal_type 0 (nothing shown), err_type 1: stored.
+            TimeAnswered(10);
+            Assert.True(GameFixture.RunUntil(() => db.ServerTime != null && db.ServerTime.timestamp == "10"));
+            // No entry in the notice table: stored as if it were fine.
+            TimeAnswered(99);
+            Assert.True(GameFixture.RunUntil(() => db.ServerTime.timestamp == "99"));
+        }
+
+        [Fact]
+        public void CodeWithADialogGoesHomeBackToLoginOrQuitsOnOk()
+        {
+            BasePanel ok = Panels.Stand("OkDialog"), bottom = Panels.Stand("BottomButtonsPanel"),
+                home = Panels.Stand("UIHomePanel"), loading = Panels.Stand("LoadingPanel");
+            TimeAnswered(7);
+            Assert.True(GameFixture.RunUntil(() => pm.IsPanelShown("OkDialog")));
+            OkParameters tell = (OkParameters)ok.Param;
+            Assert.Equal(new[] { "提示", "数据异常，请返回主界面" }, new[] { tell.title, tell.content });
+            tell.callBack();
+            Assert.Equal(new[] { false, true, true }, new[] { pm.IsPanelShown("OkDialog"), pm.IsPanelShown("BottomButtonsPanel"), pm.IsPanelShown("UIHomePanel") });
+
+            TimeAnswered(8);
+            Assert.True(GameFixture.RunUntil(() => pm.IsPanelShown("OkDialog")));
+            ((OkParameters)ok.Param).callBack();
+            Assert.False(SocketClient.loggedIn);
+            Assert.Equal(new[] { false, true }, new[] { pm.IsPanelShown("UIHomePanel"), pm.IsPanelShown("LoadingPanel") });
+
+            Panels.Connect(game, "{}");
+            TimeAnswered(9);
+            Assert.True(GameFixture.RunUntil(() => pm.IsPanelShown("OkDialog")));
+            Assert.Equal("服务器维护中，请稍后再来", ((OkParameters)ok.Param).content);
+            Assert.False(Screen.TakeQuit());
+            ((OkParameters)ok.Param).callBack();
+            Assert.True(Screen.TakeQuit());
+            pm.HidePanel("OkDialog");
+            pm.HidePanel("LoadingPanel");
+        }
+
+        [Fact]
+        public void CoinAndGoldShortagePromptOnlyAboveTheBalanceAndLeadToTheShops()
+        {
+            BasePanel ask = Panels.Stand("OkCancelDialog"), market = Panels.Stand("MarketPanel");
+            Panels.Stand("RechargePanel");
+            Panels.Stand("TbBuying");
+            db.PlayerInfo = new com_pb_player_info { coin = 100, gold = 50 };
+            Assert.False(io.protoManager.ConvertCoinPanel(100));
+            Assert.False(io.protoManager.ConvertGoldPanel(50));
+            Assert.False(pm.IsPanelShown("OkCancelDialog"));
+
+            Assert.True(io.protoManager.ConvertCoinPanel(101, "TbBuying"));
+            OkCancelParameters p = (OkCancelParameters)ask.Param;
+            Assert.Equal(new[] { "提示", db.GetText(13122) }, new[] { p.title, p.content });
+            p.callBack(true);
+            Assert.True(pm.IsPanelShown("MarketPanel"));
+            Assert.Equal("abc", market.Param);
+            // Cancel closes the panel that was buying.
+            pm.ShowPanel("TbBuying");
+            io.protoManager.ConvertCoinPanel(101, "TbBuying");
+            ((OkCancelParameters)ask.Param).callBack(false);
+            Assert.False(pm.IsPanelShown("TbBuying"));
+
+            Assert.True(io.protoManager.ConvertGoldPanel(51));
+            Assert.Equal(db.GetText(13121), ((OkCancelParameters)ask.Param).content);
+            ((OkCancelParameters)ask.Param).callBack(true);
+            Assert.True(pm.IsPanelShown("RechargePanel"));
+            foreach (string name in new[] { "OkCancelDialog", "MarketPanel", "RechargePanel" })
+                pm.HidePanel(name);
+        }
+
+        [Fact]
+        public void VipPromptOnceTheCoinBuysReachTheVipLimit()
+        {
+            BasePanel ask = Panels.Stand("OkCancelDialog");
+            Panels.Stand("VipinfoPanel");
+            db.PlayerInfo = new com_pb_player_info { vip = 1 };
+            // VIP 1 may buy coins 5 times a day (base_vip).
+            db.PlayerFeatureTimesReplay = new player_feature_times_reply { features = { new pb_player_feature_time { type = (int)FunctionsType.buyCoinTimes, val = 4 } } };
+            Assert.False(io.protoManager.ConvertVipPanel(FunctionsType.buyCoinTimes));
+            Assert.False(pm.IsPanelShown("OkCancelDialog"));
+            db.PlayerFeatureTimesReplay = new player_feature_times_reply { features = { new pb_player_feature_time { type = (int)FunctionsType.buyCoinTimes, val = 5 } } };
+            Assert.True(io.protoManager.ConvertVipPanel(FunctionsType.buyCoinTimes));
+            OkCancelParameters p = (OkCancelParameters)ask.Param;
+            Assert.Equal("当前VIP等级为1，提升VIP等级可获得更多次数", p.content);
+            p.callBack(true);
+            Assert.True(pm.IsPanelShown("VipinfoPanel"));
+            pm.HidePanel("OkCancelDialog");
+            pm.HidePanel("VipinfoPanel");
+        }
+    }
+}
+#endif

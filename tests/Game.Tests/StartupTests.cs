@@ -1,0 +1,229 @@
+#if WIP_tb
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using proto;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs 1 (start-up), 5 (reconnect: account check), 6 (account replies stored) and 7 (post-login
+    // sync), as the started game does them against the server stand-in.
+    [Collection("Game")]
+    public class StartupTests
+    {
+        // The log of the start's first frames, kept from before the fixture starts the game.
+        static readonly List<string> startLog = new List<string>();
+
+        [ModuleInitializer]
+        internal static void ListenToTheStart()
+        {
+            EngineHost.Logged += (type, text) =>
+            {
+                System.IO.File.AppendAllText("/tmp/tb-log.txt", type + ": " + text + "\n");
+                if (Time.frameCount <= 2)
+                    lock (startLog) startLog.Add(text);
+            };
+        }
+
+        readonly GameFixture game;
+
+        public StartupTests(GameFixture game)
+        {
+            this.game = game;
+            game.Server.Script = new JObject();
+            if (!SocketClient.loggedIn)
+                io.networkManager.SendConnect();
+            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
+            // The UI Root prefab's broadcast strip under the camera, which the login burst switches on.
+            Transform camera = io.panelManager.uiCamera.transform;
+            if (camera.FindChild("Borad Msg") == null)
+            {
+                GameObject strip = new GameObject("Borad Msg");
+                strip.SetActive(false);
+                strip.transform.parent = camera;
+            }
+        }
+
+        // The requests of command `cmd` that the server got from index `from` on.
+        object[] Got(Package cmd, int from)
+        {
+            lock (game.Server.Received)
+                return game.Server.Received.Skip(from).Where(r => r.Key == (int)cmd).Select(r => r.Value).ToArray();
+        }
+
+        int Mark()
+        {
+            lock (game.Server.Received) return game.Server.Received.Count;
+        }
+
+        // Lets the replies to the requests sent so far come in (the server answers in order)
+        // before the next test.
+        void Settle()
+        {
+            string mark = "settled " + Mark();
+            game.Server.Script["11014"] = new JObject { ["timestamp"] = mark };
+            io.networkManager.Send(Package.getServerTime, io.protoManager.Serialize(new server_time_request()));
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.ServerTime != null && io.dbManager.ServerTime.timestamp == mark));
+        }
+
+        [Fact]
+        public void StartSetsTheScreenLoadsTextsAndAsksForTheLoadingPanel()
+        {
+            // (Which managers io hands out is CoreTests'.)
+            Assert.Same(io.panelManager.PanelRoot.GetComponent<Camera>(), io.panelManager.uiCamera);
+            Assert.Equal(SleepTimeout.NeverSleep, UnityEngine.Screen.sleepTimeout);
+            Assert.Equal("提示", io.dbManager.GetText(11106));
+            lock (startLog)
+            {
+                // LoadingPanel has no prefab here: PanelManager says so, and the start goes on.
+                Assert.Contains(startLog, l => l.Contains("not found panel resource : LoadingPanel"));
+                Assert.Contains(startLog, l => l.StartsWith("OnInitScene-->>"));
+            }
+        }
+
+        [Fact]
+        public void ReconnectSuccessChecksTheAccountAndAsksForThePlayerOnlyWithARole()
+        {
+            io.dbManager.Account = new AccountData("acc-5", "pw") { t = "1700000005", sign = "sig-5" };
+            game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 0 } }");
+            int from = Mark();
+            // NetworkManager.Update hands on the -88 that it queues once a reconnect connects
+            // (the counting of attempts is NetworkTests').
+            io.protoManager.Deserialize((int)Package.reconnectSuccess, null);
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.AccountCheckReplay != null && Got(Package.accountCheck, from).Length == 1));
+            account_check_request check = (account_check_request)Got(Package.accountCheck, from)[0];
+            Assert.Equal(new object[] { "acc-5", 1, 1, "1700000005", "sig-5" },
+                new object[] { check.accid, check.server_id, check.reconnect, check.timestamp, check.safecode });
+            // No role on the account: the player is not asked for.
+            Thread.Sleep(50);
+            EngineHost.RunFrames(2);
+            Assert.Empty(Got(Package.playerInfo, from));
+
+            game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 7 }, '11001': { 'player': { 'level': 5, 'career': 1 } } }");
+            io.protoManager.Deserialize((int)Package.reconnectSuccess, null);
+            Assert.True(GameFixture.RunUntil(() => Got(Package.playerInfo, from).Length == 1));
+            Assert.Equal(7, io.dbManager.AccountCheckReplay.role_id);
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.PlayerInfo.level == 5));
+            Settle();
+        }
+
+        [Fact]
+        public void SpinnerTurnsWhileRequestsWaitForTheirReplies()
+        {
+            NetworkTips tips = Ui.Build<NetworkTips>();
+            tips.gameObject.SetActive(true);
+            EngineHost.RunFrame();
+            try
+            {
+                io.protoManager.GetGameSetting();
+                io.protoManager.GetGameSetting();
+                Assert.True(tips.tipsSprite.activeSelf);
+                Assert.True(GameFixture.RunUntil(() => !tips.tipsSprite.activeSelf));
+            }
+            finally
+            {
+                // Its handlers stay subscribed; inactive, it shows nothing.
+                tips.gameObject.SetActive(false);
+            }
+        }
+
+        [Fact]
+        public void AccountRepliesAreStoredAndAFailedLoginIsNot()
+        {
+            io.dbManager.Account = new AccountData("996", "pw");
+            Screen.ResetToasts();
+            game.Server.Push(game.Server.Frame(10500, JObject.Parse("{ 'username': 'guest1', 'password': 'g-pw' }")));
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.Account.loginNickName == "guest1"));
+            Assert.Equal("g-pw", io.dbManager.Account.password);
+            game.Server.Push(game.Server.Frame(10501, JObject.Parse("{ 'username': 'named1', 'password': 'n-pw' }")));
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.Account.loginNickName == "named1"));
+            Assert.Equal("n-pw", io.dbManager.Account.password);
+            game.Server.Push(game.Server.Frame(10502, JObject.Parse("{ 'accid': 'acc-6', 'username': 'named1', 'timestamp': '66', 'sign': 's6' }")));
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.Account.loginAccountID == "acc-6"));
+            Assert.Equal(new[] { "66", "s6" }, new[] { io.dbManager.Account.t, io.dbManager.Account.sign });
+            game.Server.Push(game.Server.Frame(10001, JObject.Parse("{ 'role_id': 61 }")));
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.AccountCheckReplay != null && io.dbManager.AccountCheckReplay.role_id == 61));
+            account_create_role_reply before = io.dbManager.AccountCreateRoleReplay;
+            game.Server.Push(game.Server.Frame(10002, null));
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.AccountCreateRoleReplay != before));
+
+            // A login refused with a code of the notice table (5, deal_type 1): a red tip, nothing stored.
+            game.Server.Push(game.Server.Frame(10502, JObject.Parse("{ 'result': 5, 'accid': 'acc-x', 'timestamp': '77' }")));
+            Assert.Equal(new[] { "[ff0000]等级不足[-]" }, Screen.Toasts());
+            Assert.Equal("acc-6", io.dbManager.Account.loginAccountID);
+        }
+
+        [Fact]
+        public void FirstPlayerInfoSendsTheLoginBurstOnceAndALevelChangeRaisesTheUpgrade()
+        {
+            Transform camera = io.panelManager.uiCamera.transform;
+            camera.FindChild("Borad Msg").gameObject.SetActive(false);
+            // A reconnect clears the once-only flag; no role, so nothing else follows.
+            game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 0 } }");
+            int from = Mark();
+            io.protoManager.Deserialize((int)Package.reconnectSuccess, null);
+            Assert.True(GameFixture.RunUntil(() => Got(Package.accountCheck, from).Length == 1));
+            List<int> upgrades = new List<int>();
+            OneParamaterDelegate<int> record = level => upgrades.Add(level);
+            io.protoManager.OnPlayerUpgrade += record;
+            try
+            {
+                // Stored at the same level, so this reply raises no upgrade.
+                io.dbManager.PlayerInfoReply = new player_info_reply { player = new com_pb_player_info { level = 12 } };
+                game.Server.Script = JObject.Parse("{ '11001': { 'player': { 'level': 12, 'career': 2, 'guild_id': 0 } } }");
+                from = Mark();
+                io.protoManager.GetPlayerInfo();
+                Assert.True(GameFixture.RunUntil(() => Got(Package.rankingList, from).Length == 3));
+                Assert.Equal(new[] { 3, 4, 1, 5 }, Got(Package.getGoodsList, from).Select(r => ((get_goods_list_request)r).location));
+                // Level 12 is above the arena limit (10) but not the role arena one (20).
+                Assert.Equal(new[] { 1 }, Got(Package.challengeList, from).Select(r => ((challenge_list_request)r).arena_type));
+                Assert.Equal(new[] { 101, 102, 22 }, Got(Package.rankingList, from).Select(r => ((rank_list_request)r).rank_type));
+                Assert.Equal(new[] { "guideId", "LoginFirstOpen" }, Got(Package.getCustomData, from).Select(r => ((get_key)r).custom_key));
+                Assert.Empty(Got(Package.guildinforequest, from));
+                Assert.Single(Got(Package.guild_list_request, from));
+                Assert.Single(Got(Package.mailList, from));
+                Assert.Single(Got(Package.specialMake, from));
+                Assert.True(camera.FindChild("Borad Msg").gameObject.activeSelf);
+
+                // Later infos: no second burst; a new level raises the upgrade and asks for forging again.
+                game.Server.Script = JObject.Parse("{ '11001': { 'player': { 'level': 13, 'career': 2 } } }");
+                from = Mark();
+                io.protoManager.GetPlayerInfo();
+                Assert.True(GameFixture.RunUntil(() => upgrades.Count == 1 && Got(Package.specialMake, from).Length == 1));
+                Assert.Equal(13, upgrades[0]);
+                Assert.Empty(Got(Package.getGoodsList, from));
+                Assert.Empty(Got(Package.mailList, from));
+            }
+            finally
+            {
+                io.protoManager.OnPlayerUpgrade -= record;
+                Settle();
+            }
+        }
+
+        [Fact]
+        public void StatusAndLevelUpRepliesUpdateThePlayer()
+        {
+            io.dbManager.PlayerInfoReply = new player_info_reply { player = new com_pb_player_info { level = 8, coin = 1, gold = 2 } };
+            BasePanel levelUp = Ui.Build<BasePanel>("PlayerLevelUpPanel");
+            io.panelManager.AddPanelGameObject("PlayerLevelUpPanel", levelUp.gameObject);
+            // BottomButtonsPanel, always shown in play, listens for the skill check of a level-up.
+            int checks = 0;
+            NullParamaterDelegate check = () => checks++;
+            io.dbManager.CheckSkill += check;
+            game.Server.Push(game.Server.Frame(11003, JObject.Parse("{ 'coin': 300, 'gold': 40, 'exp': 5 }")));
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.PlayerInfo.coin == 300));
+            Assert.Equal(new[] { 40, 5, 8 }, new[] { io.dbManager.PlayerInfo.gold, io.dbManager.PlayerInfo.exp, io.dbManager.PlayerInfo.level });
+            game.Server.Push(game.Server.Frame(11004, JObject.Parse("{ 'player': { 'level': 9, 'coin': 300 } }")));
+            Assert.True(GameFixture.RunUntil(() => io.panelManager.IsPanelShown("PlayerLevelUpPanel")));
+            io.dbManager.CheckSkill -= check;
+            Assert.Equal(new[] { 9, 1 }, new[] { io.dbManager.PlayerInfo.level, checks });
+            io.panelManager.HidePanel("PlayerLevelUpPanel");
+        }
+    }
+}
+#endif
