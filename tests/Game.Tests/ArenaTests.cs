@@ -1,4 +1,3 @@
-#if WIP_td
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -296,4 +295,3 @@ namespace Game.Tests
         }
     }
 }
-#endif

@@ -1,4 +1,3 @@
-#if WIP_tf
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -47,7 +46,7 @@ namespace Game.Tests
             ReceiveMessageDelegate see = p => seen |= p == cmd;
             io.networkManager.OnReceiveMessage += see;
             NetworkManager.AddEvent((int)cmd, io.protoManager.Serialize(msg));
-            GameFixture.RunUntil(() => seen);
+            Assert.True(GameFixture.RunUntil(() => seen));
             io.networkManager.OnReceiveMessage -= see;
         }
 
@@ -360,4 +359,3 @@ namespace Game.Tests
         }
     }
 }
-#endif

@@ -32,7 +32,7 @@ namespace Game.Tests
             game.Server.Script = JObject.Parse("{ '17033': { 'activities': [ { 'activity_id': 1, 'end_time': " + (now + 3700)
                 + ", 'activities': [ { 'a_id': 1, 'a_sub_id': 1, 'state': 1 } ] }, { 'activity_id': 2, 'end_time': 1 } ] } }");
             EngineHost.RegisterPrefab("Prefabs/Event_EventListItemPrefab", Ui.Build<EventListItemPrefab>().gameObject);
-            BasePanel award = Views.Stand("EventAwardPanel");
+            BasePanel award = Panels.Stand("EventAwardPanel");
 
             EventListItemPanel panel = Views.Show<EventListItemPanel>("EventListPanel");
             Assert.True(GameFixture.RunUntil(() => panel.Table.transform.childCount == 2));
@@ -88,7 +88,7 @@ namespace Game.Tests
             pb_activity_info info = new pb_activity_info { activity_id = 6 };
             info.activities.Add(new pb_activity_cell_info { a_id = 6, a_sub_id = 901, state = 0 });
             info.activities.Add(new pb_activity_cell_info { a_id = 6, a_sub_id = 900, state = 1 });
-            EventHeroUpPanel panel = Views.Add<EventHeroUpPanel>("EventHeroUpPanel");
+            EventHeroUpPanel panel = Panels.Add<EventHeroUpPanel>("EventHeroUpPanel");
             panel.itemlist = new List<EventHeroUpItem> { Ui.Build<EventHeroUpItem>(), Ui.Build<EventHeroUpItem>() };
             io.panelManager.ShowPanel("EventHeroUpPanel", info);
 
@@ -142,7 +142,7 @@ namespace Game.Tests
             Assert.True(row.sprite.activeSelf);
 
             // Not done yet: the button leads to the activity's screen instead of claiming.
-            BasePanel arena = Views.Stand("ArenaListPanel");
+            BasePanel arena = Panels.Stand("ArenaListPanel");
             row.SetData(new DailyActivityInfo { info = new pb_daily_activity { activity_id = 2, state = 0 } });
             row.ClickButton();
             Assert.True(io.panelManager.IsPanelShown("ArenaListPanel"));

@@ -1,4 +1,3 @@
-#if WIP_tf
 using System.Linq;
 using proto;
 using UnityEngine;
@@ -160,4 +159,3 @@ namespace Game.Tests
         }
     }
 }
-#endif

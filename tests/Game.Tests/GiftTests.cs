@@ -1,4 +1,3 @@
-#if WIP_tg
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -65,4 +64,3 @@ namespace Game.Tests
         }
     }
 }
-#endif

@@ -98,7 +98,7 @@ namespace Game.Tests
             game.Server.Script = JObject.Parse("{ '18026': { 'ranks': [ { 'guild_id': 1, 'rank': 3 }, { 'guild_id': 2, 'rank': 0 }, { 'guild_id': 3, 'rank': 1 } ] } }");
             io.networkManager.Send(Package.guild_ranklist_request, null);
             Assert.True(GameFixture.RunUntil(() => db.gRankList.Count == 3));
-            UnionRankPanel panel = Views.Add<UnionRankPanel>("UnionRankPanel");
+            UnionRankPanel panel = Panels.Add<UnionRankPanel>("UnionRankPanel");
             panel.grid = Ui.Build<NGUIGridPopulator>();
             panel.grid.transform.parent = panel.transform;
             panel.grid.gameObject.SetActive(true);
@@ -171,7 +171,7 @@ namespace Game.Tests
             Assert.Equal(new[] { "icon_skill_101", "icon_skill_201" },
                 row.skillRootTrans.GetComponentsInChildren<UISprite>().Select(s => s.spriteName));
 
-            BasePanel dialog = Views.Stand("OkCancelDialog");
+            BasePanel dialog = Panels.Stand("OkCancelDialog");
             db.TeamMembersReply = new gb_team_members_reply { kick_num = 1 };
             row.ClickKick();
             OkCancelParameters param = (OkCancelParameters)dialog.Param;

@@ -1,4 +1,3 @@
-#if WIP_tg
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -22,11 +21,11 @@ namespace Game.Tests
             db.CheckComposeHero += BottomBar;
         }
 
-        internal static void BottomBar(bool composable)
+        static void BottomBar(bool composable)
         {
         }
 
-        internal static pb_fellow_info Hero(int id, int tid, int level, params int[] teams)
+        static pb_fellow_info Hero(int id, int tid, int level, params int[] teams)
         {
             pb_fellow_info hero = new pb_fellow_info { id = id, type_id = tid, level = level, color = 2, career = 1, exp = 30, exp_limit = 500 };
             hero.teams.AddRange(teams);
@@ -34,7 +33,7 @@ namespace Game.Tests
         }
 
         // The hero replies as the login burst leaves them: the backup list and the five teams.
-        internal static get_backup_list_reply Heroes(int level, params pb_fellow_info[] heroes)
+        static get_backup_list_reply Heroes(int level, params pb_fellow_info[] heroes)
         {
             io.dbManager.PlayerInfo.level = level;
             get_backup_list_reply list = new get_backup_list_reply();
@@ -53,14 +52,14 @@ namespace Game.Tests
             return team;
         }
 
-        internal static void Bag(params com_pb_goods_info[] goods)
+        static void Bag(params com_pb_goods_info[] goods)
         {
             get_goods_list_reply bag = new get_goods_list_reply { location = 4 };
             bag.goods_list.AddRange(goods);
             io.dbManager.GetGoodsListReply = bag;
         }
 
-        internal static com_pb_goods_info Item(int id, int tid, int num)
+        static com_pb_goods_info Item(int id, int tid, int num)
         {
             return new com_pb_goods_info { id = id, tid = tid, num = num, location = 4, color = 2 };
         }
@@ -191,10 +190,9 @@ namespace Game.Tests
             });
             Settle();
             HeroTakeFieldPrefab[] rows = Rows<HeroTakeFieldPrefab>(panel.populator);
-            System.Console.WriteLine("ROWS " + string.Join(",", rows.Select(r => r.name + ":" + (r.data == null ? -1 : r.data.id) + ":" + r.gameObject.activeSelf + ":" + r.transform.parent.name)));
             HeroTakeFieldPrefab first = rows.Single(r => r.data.id == 1), second = rows.Single(r => r.data.id == 2);
             Assert.True(first.toggle.value);
-            // Level 1 opens one slot, so the second hero cannot be picked while the first is in.
+            // Level 5 opens one slot, so the second hero cannot be picked while the first is in.
             Assert.True(second.noClick.activeSelf);
 
             first.toggle.value = false;
@@ -293,6 +291,7 @@ namespace Game.Tests
 
             pb_fellow_info raised = Hero(1, 301, 10, 1);
             raised.star = 2;
+            raised.star_exp = 5;
             Reply(Package.fellowStar, new star_fellow_reply { star_change = 1, new_fellow = { raised } });
             FellowStar star2 = db.GetFellowStar(2);
             star2.exp_need = 0;
@@ -382,4 +381,3 @@ namespace Game.Tests
         }
     }
 }
-#endif

@@ -1,4 +1,3 @@
-#if WIP_td
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -158,6 +157,8 @@ namespace Game.Tests
             db.PlayerInfo.coin = 500;
             db.PlayerInfo.gold = 30;
             db.PlayerInfo.fight_force = 77;
+            db.CrystalBattleInfoReply = new guild_battle_crystal_info_reply { info = { new pb_guild_battle_crystal_info() } };
+            db.GroupBattleInfoReply = new group_battle_info_reply { info = { new pb_group_battle_info() } };
             db.MailListReply = new mail_list_reply { mail_list = { new pb_mail_one { mail_goods = { new pb_mail_goods_one() } }, new pb_mail_one() } };
             game.Server.Script = JObject.Parse("{ '11014': { 'timestamp': '13:05:09' }, '12101': { 'free_diamond_seconds': 0 } }");
             int mark = Mark();
@@ -177,7 +178,7 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => home.time.text.StartsWith("[b]13:05:1"), 2));
             Assert.Equal("1", home.mailNum.GetComponent<UILabel>().text);
             Assert.True(home.ChestMark.activeSelf);
-            Assert.True(home.ArenaMark.activeSelf == false);
+            Assert.False(home.BattleMark.activeSelf);
             HomePanelPrefab[] slots = home.homepanelPrefabList.ToArray();
             Assert.Equal(new[] { false, true }, slots.Select(s => s.mark.activeSelf));
 
@@ -206,7 +207,7 @@ namespace Game.Tests
             io.panelManager.AddPanelGameObject("SkillPanel2", Ui.Build<BasePanel>("SkillPanel2").gameObject);
             bar.ClickSkill();
             bar.ClickSkill();
-            Assert.True(new[] { "SkillPanel2" }.SequenceEqual(opened.Where(n => n != "BottomButtonsPanel")), string.Join(",", opened));
+            Assert.Equal(new[] { "SkillPanel2" }, opened.Where(n => n != "BottomButtonsPanel"));
 
             // Music off in the saved settings mutes the bar's music.
             game.Server.Script["11006"] = JObject.Parse("{ 'settings': [ { 'type': " + (int)GameSettingType.CloseMusic + ", 'val': 1 } ] }");
@@ -303,4 +304,3 @@ namespace Game.Tests
         }
     }
 }
-#endif

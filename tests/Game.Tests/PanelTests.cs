@@ -1,4 +1,3 @@
-#if WIP_tb
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
@@ -7,15 +6,25 @@ namespace Game.Tests
 {
     // Jobs 8 (panel management), 10 (toast tips) and 12 (exit confirmation).
     [Collection("Game")]
-    public class PanelTests
+    public class PanelTests : System.IDisposable
     {
         readonly PanelManager pm = io.panelManager;
+        readonly List<string> added = new List<string>();
 
         public PanelTests(GameFixture game)
         {
         }
 
-        // A panel as its prefab would be, with a clipped UIPanel inside, added under `name`.
+        public void Dispose()
+        {
+            foreach (string name in added)
+            {
+                pm.HidePanel(name);
+                pm.DestoryPanel(name);
+            }
+        }
+
+        // A panel as its prefab would be, with a UIPanel inside (depth), added under `name`.
         BasePanel Add(string name, string mutex = null)
         {
             BasePanel panel = Ui.Build<BasePanel>(name);
@@ -24,6 +33,7 @@ namespace Game.Tests
             clip.AddComponent<UIPanel>();
             pm.AddPanelGameObject(name, panel.gameObject);
             pm.SetPanelMutexType(name, mutex);
+            added.Add(name);
             return panel;
         }
 
@@ -80,7 +90,6 @@ namespace Game.Tests
 
             pm.HideAll(new List<string> { "TbSecond" });
             Assert.Equal(new[] { false, false, true }, new[] { a.gameObject.activeSelf, up.gameObject.activeSelf, b.gameObject.activeSelf });
-            b.gameObject.SetActive(false);
         }
 
         [Fact]
@@ -97,7 +106,6 @@ namespace Game.Tests
             EngineHost.RunFrames(40);
             Assert.True(a == null);
             Assert.True(b != null);
-            pm.DestoryPanel("TbKept");
         }
 
         [Fact]
@@ -129,8 +137,7 @@ namespace Game.Tests
         [Fact]
         public void EscapeAsksBeforeQuittingAndOnlyOkQuits()
         {
-            BasePanel dialog = Ui.Build<BasePanel>("OkCancelDialog");
-            pm.AddPanelGameObject("OkCancelDialog", dialog.gameObject);
+            BasePanel dialog = Add("OkCancelDialog");
             EngineHost.RunFrame();
             Assert.False(pm.IsPanelShown("OkCancelDialog"));
 
@@ -145,8 +152,6 @@ namespace Game.Tests
             Assert.False(Screen.TakeQuit());
             ask.callBack(true);
             Assert.True(Screen.TakeQuit());
-            pm.HidePanel("OkCancelDialog");
         }
     }
 }
-#endif

@@ -7,31 +7,15 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Panels as their prefabs give them, for the event, player and guild screens.
+    // With MarketTests' Panels: shown panels, the connection and the requests, for the event, player
+    // and guild screens.
     static class Views
     {
-        // The panel with its widgets and the TweenScale its prefab carries, added (not shown).
-        public static T Add<T>(string name) where T : BasePanel
-        {
-            T panel = Ui.Build<T>(name);
-            panel.gameObject.AddComponent<TweenScale>();
-            io.panelManager.AddPanelGameObject(name, panel.gameObject);
-            return panel;
-        }
-
+        // The panel (Panels.Add, MarketTests.cs) and shown.
         public static T Show<T>(string name, object param = null) where T : BasePanel
         {
-            T panel = Add<T>(name);
+            T panel = Panels.Add<T>(name);
             io.panelManager.ShowPanel(name, param);
-            return panel;
-        }
-
-        // A panel whose class is not in the files (a dialog, OtherPlayerInfoPanel...): a bare
-        // BasePanel under its name, so that what it is shown with can be read.
-        public static BasePanel Stand(string name)
-        {
-            BasePanel panel = Ui.Build<BasePanel>(name);
-            io.panelManager.AddPanelGameObject(name, panel.gameObject);
             return panel;
         }
 
@@ -41,9 +25,15 @@ namespace Game.Tests
             game.Server.Script = new JObject();
             lock (game.Server.Received)
                 game.Server.Received.Clear();
-            if (!SocketClient.loggedIn)
-                io.networkManager.SendConnect();
-            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
+            if (SocketClient.loggedIn)
+                return;
+            // Until the game has handled the connected event, so that none is left for later.
+            bool connected = false;
+            ReceiveMessageDelegate onConnected = p => connected |= p == Package.connected;
+            io.networkManager.OnReceiveMessage += onConnected;
+            io.networkManager.SendConnect();
+            Assert.True(GameFixture.RunUntil(() => connected));
+            io.networkManager.OnReceiveMessage -= onConnected;
         }
 
         // The decoded request of the command once it has reached the server (null body: null).
@@ -91,7 +81,7 @@ namespace Game.Tests
         public void Dispose()
         {
             Views.Hide("MyinfoPanel", "ChangeSignaturePanel", "OkCancelDialog", "OpinionandHelpPanel",
-                "SubmitBugPanel", "OtherPlayerInfoPanel", "ExchangeCDKPanel", "ArenaMessagePanel");
+                "SubmitBugPanel", "OtherPlayerInfoPanel", "ExchangeCDKPanel", "ArenaMessagePanel", "LoadingPanel");
             Views.Connect(game);
         }
 
@@ -115,8 +105,8 @@ namespace Game.Tests
             Assert.Equal("职业: 法师", panel.table.career.text);
             Assert.Equal("点击输入签名", panel.sign.text);
 
-            ChangeSignaturePanel change = Views.Add<ChangeSignaturePanel>("ChangeSignaturePanel");
-            BasePanel dialog = Views.Stand("OkCancelDialog");
+            ChangeSignaturePanel change = Panels.Add<ChangeSignaturePanel>("ChangeSignaturePanel");
+            BasePanel dialog = Panels.Stand("OkCancelDialog");
             panel.ClickChangeSignBtn();
             Assert.True(io.panelManager.IsPanelShown("ChangeSignaturePanel"));
             // Blank after trimming: a dialog, nothing sent.
@@ -144,7 +134,7 @@ namespace Game.Tests
             panel.ClickTitleButton();
             Assert.Equal(new[] { Colour.yellow + "称号功能暂未开放" }, Screen.Toasts());
 
-            OpinionandHelpPanel help = Views.Add<OpinionandHelpPanel>("OpinionandHelpPanel");
+            OpinionandHelpPanel help = Panels.Add<OpinionandHelpPanel>("OpinionandHelpPanel");
             panel.HelpButtonCallBack();
             Assert.Equal("帮助", help.title.text);
             Assert.Equal("主界面：英雄自动挂机战斗，获得经验、金币和装备。", help.content.text);
@@ -154,7 +144,7 @@ namespace Game.Tests
         public void LogoutAsksFirstThenClosesTheConnectionAndGoesToLoading()
         {
             MyinfoPanel panel = ShowMyInfo();
-            BasePanel dialog = Views.Stand("OkCancelDialog");
+            BasePanel dialog = Panels.Stand("OkCancelDialog");
             panel.ClickCancellationButton();
             OkCancelParameters param = (OkCancelParameters)dialog.Param;
             Assert.Equal("确定要注销并返回登录界面吗？", param.content);
@@ -162,14 +152,11 @@ namespace Game.Tests
             Assert.True(SocketClient.loggedIn);
             Assert.True(io.panelManager.IsPanelShown("MyinfoPanel"));
 
-            string logged = null;
-            Action<LogType, string> log = (type, text) => logged += text;
-            EngineHost.Logged += log;
+            Panels.Stand("LoadingPanel");
             param.callBack(true);
-            EngineHost.Logged -= log;
             Assert.False(SocketClient.loggedIn);
             Assert.False(io.panelManager.IsPanelShown("MyinfoPanel"));
-            Assert.Contains("not found panel resource : LoadingPanel", logged);
+            Assert.True(io.panelManager.IsPanelShown("LoadingPanel"));
         }
 
         [Fact]
@@ -193,7 +180,7 @@ namespace Game.Tests
         [Fact]
         public void ArenaLogAndTeamRowsOpenTheOtherPlayersInfo()
         {
-            BasePanel other = Views.Stand("OtherPlayerInfoPanel");
+            BasePanel other = Panels.Stand("OtherPlayerInfoPanel");
             ArenaLogItem log = Ui.Build<ArenaLogItem>();
             log.SetData(new ArenaLogItem.ArenaLogItemData { type = 1, timestamp = "12:30 ", enermy_id = 77, enermy_nick = "对手",
                 is_win = 1, old_rank = 5, new_rank = 3, career = 3, sex = 1 });
@@ -214,7 +201,7 @@ namespace Game.Tests
         public void HomeNoticeShowsTheFirstNewsAndMarksHelpSeen()
         {
             db.LoginState.helpState = 0;
-            OpinionandHelpPanel help = Views.Add<OpinionandHelpPanel>("OpinionandHelpPanel");
+            OpinionandHelpPanel help = Panels.Add<OpinionandHelpPanel>("OpinionandHelpPanel");
             Ui.Build<HomePanel>().ClickNoticeButton();
             Assert.Equal("游戏公告", help.title.text);
             Assert.Equal("欢迎来到游戏！\n每日登录可领取奖励。", help.content.text);

@@ -1,4 +1,3 @@
-#if WIP_tb
 using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
@@ -9,7 +8,7 @@ namespace Game.Tests
     // Jobs 4 (server error codes -> tip or dialog, from the notice table) and 9 (coin, gold and
     // VIP shortage prompts).
     [Collection("Game")]
-    public class PromptTests
+    public class PromptTests : System.IDisposable
     {
         readonly GameFixture game;
         readonly PanelManager pm = io.panelManager;
@@ -19,6 +18,18 @@ namespace Game.Tests
         {
             this.game = game;
             Panels.Connect(game, "{}");
+        }
+
+        // The dialogs and screens stood in for are taken away again, with the script.
+        public void Dispose()
+        {
+            foreach (string name in new[] { "OkDialog", "BottomButtonsPanel", "UIHomePanel", "LoadingPanel", "OkCancelDialog",
+                "MarketPanel", "RechargePanel", "VipinfoPanel", "TbBuying" })
+            {
+                pm.HidePanel(name);
+                pm.DestoryPanel(name);
+            }
+            game.Server.Script = new JObject();
         }
 
         // The server time asked for (with no body, as HomePanel asks), answered with the result
@@ -70,8 +81,6 @@ namespace Game.Tests
             Assert.False(Screen.TakeQuit());
             ((OkParameters)ok.Param).callBack();
             Assert.True(Screen.TakeQuit());
-            pm.HidePanel("OkDialog");
-            pm.HidePanel("LoadingPanel");
         }
 
         [Fact]
@@ -101,8 +110,6 @@ namespace Game.Tests
             Assert.Equal(db.GetText(13121), ((OkCancelParameters)ask.Param).content);
             ((OkCancelParameters)ask.Param).callBack(true);
             Assert.True(pm.IsPanelShown("RechargePanel"));
-            foreach (string name in new[] { "OkCancelDialog", "MarketPanel", "RechargePanel" })
-                pm.HidePanel(name);
         }
 
         [Fact]
@@ -121,9 +128,6 @@ namespace Game.Tests
             Assert.Equal("当前VIP等级为1，提升VIP等级可获得更多次数", p.content);
             p.callBack(true);
             Assert.True(pm.IsPanelShown("VipinfoPanel"));
-            pm.HidePanel("OkCancelDialog");
-            pm.HidePanel("VipinfoPanel");
         }
     }
 }
-#endif

@@ -1,8 +1,6 @@
-#if WIP_tb
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using System.Threading;
 using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
@@ -13,7 +11,7 @@ namespace Game.Tests
     // Jobs 1 (start-up), 5 (reconnect: account check), 6 (account replies stored) and 7 (post-login
     // sync), as the started game does them against the server stand-in.
     [Collection("Game")]
-    public class StartupTests
+    public class StartupTests : System.IDisposable
     {
         // The log of the start's first frames, kept from before the fixture starts the game.
         static readonly List<string> startLog = new List<string>();
@@ -23,7 +21,6 @@ namespace Game.Tests
         {
             EngineHost.Logged += (type, text) =>
             {
-                System.IO.File.AppendAllText("/tmp/tb-log.txt", type + ": " + text + "\n");
                 if (Time.frameCount <= 2)
                     lock (startLog) startLog.Add(text);
             };
@@ -38,14 +35,13 @@ namespace Game.Tests
             if (!SocketClient.loggedIn)
                 io.networkManager.SendConnect();
             Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
-            // The UI Root prefab's broadcast strip under the camera, which the login burst switches on.
-            Transform camera = io.panelManager.uiCamera.transform;
-            if (camera.FindChild("Borad Msg") == null)
-            {
-                GameObject strip = new GameObject("Borad Msg");
-                strip.SetActive(false);
-                strip.transform.parent = camera;
-            }
+            // The UI Root prefab's broadcast ticker under the camera, which the login burst switches on.
+            Play.Ticker();
+        }
+
+        public void Dispose()
+        {
+            game.Server.Script = new JObject();
         }
 
         // The requests of command `cmd` that the server got from index `from` on.
@@ -58,16 +54,6 @@ namespace Game.Tests
         int Mark()
         {
             lock (game.Server.Received) return game.Server.Received.Count;
-        }
-
-        // Lets the replies to the requests sent so far come in (the server answers in order)
-        // before the next test.
-        void Settle()
-        {
-            string mark = "settled " + Mark();
-            game.Server.Script["11014"] = new JObject { ["timestamp"] = mark };
-            io.networkManager.Send(Package.getServerTime, io.protoManager.Serialize(new server_time_request()));
-            Assert.True(GameFixture.RunUntil(() => io.dbManager.ServerTime != null && io.dbManager.ServerTime.timestamp == mark));
         }
 
         [Fact]
@@ -91,16 +77,15 @@ namespace Game.Tests
             io.dbManager.Account = new AccountData("acc-5", "pw") { t = "1700000005", sign = "sig-5" };
             game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 0 } }");
             int from = Mark();
+            account_check_reply before = io.dbManager.AccountCheckReplay;
             // NetworkManager.Update hands on the -88 that it queues once a reconnect connects
             // (the counting of attempts is NetworkTests').
             io.protoManager.Deserialize((int)Package.reconnectSuccess, null);
-            Assert.True(GameFixture.RunUntil(() => io.dbManager.AccountCheckReplay != null && Got(Package.accountCheck, from).Length == 1));
-            account_check_request check = (account_check_request)Got(Package.accountCheck, from)[0];
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.AccountCheckReplay != before));
+            account_check_request check = (account_check_request)Got(Package.accountCheck, from).Single();
             Assert.Equal(new object[] { "acc-5", 1, 1, "1700000005", "sig-5" },
                 new object[] { check.accid, check.server_id, check.reconnect, check.timestamp, check.safecode });
             // No role on the account: the player is not asked for.
-            Thread.Sleep(50);
-            EngineHost.RunFrames(2);
             Assert.Empty(Got(Package.playerInfo, from));
 
             game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 7 }, '11001': { 'player': { 'level': 5, 'career': 1 } } }");
@@ -108,7 +93,7 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => Got(Package.playerInfo, from).Length == 1));
             Assert.Equal(7, io.dbManager.AccountCheckReplay.role_id);
             Assert.True(GameFixture.RunUntil(() => io.dbManager.PlayerInfo.level == 5));
-            Settle();
+            Play.Settle();
         }
 
         [Fact]
@@ -164,9 +149,9 @@ namespace Game.Tests
             camera.FindChild("Borad Msg").gameObject.SetActive(false);
             // A reconnect clears the once-only flag; no role, so nothing else follows.
             game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 0 } }");
-            int from = Mark();
+            account_check_reply before = io.dbManager.AccountCheckReplay;
             io.protoManager.Deserialize((int)Package.reconnectSuccess, null);
-            Assert.True(GameFixture.RunUntil(() => Got(Package.accountCheck, from).Length == 1));
+            Assert.True(GameFixture.RunUntil(() => io.dbManager.AccountCheckReplay != before));
             List<int> upgrades = new List<int>();
             OneParamaterDelegate<int> record = level => upgrades.Add(level);
             io.protoManager.OnPlayerUpgrade += record;
@@ -175,7 +160,7 @@ namespace Game.Tests
                 // Stored at the same level, so this reply raises no upgrade.
                 io.dbManager.PlayerInfoReply = new player_info_reply { player = new com_pb_player_info { level = 12 } };
                 game.Server.Script = JObject.Parse("{ '11001': { 'player': { 'level': 12, 'career': 2, 'guild_id': 0 } } }");
-                from = Mark();
+                int from = Mark();
                 io.protoManager.GetPlayerInfo();
                 Assert.True(GameFixture.RunUntil(() => Got(Package.rankingList, from).Length == 3));
                 Assert.Equal(new[] { 3, 4, 1, 5 }, Got(Package.getGoodsList, from).Select(r => ((get_goods_list_request)r).location));
@@ -201,7 +186,7 @@ namespace Game.Tests
             finally
             {
                 io.protoManager.OnPlayerUpgrade -= record;
-                Settle();
+                Play.Settle();
             }
         }
 
@@ -223,7 +208,7 @@ namespace Game.Tests
             io.dbManager.CheckSkill -= check;
             Assert.Equal(new[] { 9, 1 }, new[] { io.dbManager.PlayerInfo.level, checks });
             io.panelManager.HidePanel("PlayerLevelUpPanel");
+            io.panelManager.DestoryPanel("PlayerLevelUpPanel");
         }
     }
 }
-#endif
