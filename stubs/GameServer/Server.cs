@@ -74,6 +74,7 @@ namespace GameServer
         readonly ProtoModelSerializerCreator model = new ProtoModelSerializerCreator();
         readonly List<NetworkStream> clients = new List<NetworkStream>();
         TcpListener listener;
+        bool stopped;
 
         static Dictionary<int, Type> Table(string text)
         {
@@ -108,6 +109,7 @@ namespace GameServer
             listener.Stop();
             lock (clients)
             {
+                stopped = true;
                 foreach (NetworkStream client in clients)
                     client.Close();
                 clients.Clear();
@@ -153,7 +155,18 @@ namespace GameServer
                 try { client = listener.AcceptTcpClient(); }
                 catch (Exception) { return; }
                 client.NoDelay = true;
-                new Thread(() => Serve(client.GetStream())) { IsBackground = true }.Start();
+                NetworkStream stream = client.GetStream();
+                // Listed at once, so that a Stop right after the client's connect closes it too.
+                lock (clients)
+                {
+                    if (stopped)
+                    {
+                        stream.Close();
+                        return;
+                    }
+                    clients.Add(stream);
+                }
+                new Thread(() => Serve(stream)) { IsBackground = true }.Start();
             }
         }
 
@@ -162,7 +175,6 @@ namespace GameServer
             Console.WriteLine("[server] client connected");
             lock (clients)
             {
-                clients.Add(stream);
                 foreach (JProperty push in (Script["push"] as JObject ?? new JObject()).Properties())
                     Send(stream, Frame(int.Parse(push.Name), push.Value));
             }
