@@ -5,6 +5,7 @@ using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -20,12 +21,6 @@ namespace Game.Tests
                 { 'shop_goods_id': 5, 'goods_tid': 20001, 'goods_color': 3, 'num': 2, 'price': 40 } ] } ] } }");
             db.PlayerInfo.gold = 15;
             db.PlayerInfo.honor = 60;
-        }
-
-        T Request<T>(int mark, Package cmd)
-        {
-            Assert.True(GameFixture.RunUntil(() => Sent(mark, cmd).Length > 0), cmd + " not sent");
-            return (T)Sent(mark, cmd).Last();
         }
 
         static string Reward(params int[] goods)
@@ -45,13 +40,13 @@ namespace Game.Tests
 
         ArenaPanel ShowArena(ArenaType type, string list)
         {
-            Row<ArenaItem>(type == ArenaType.group ? "Prefabs/Battle_ArenaItem" : "Prefabs/Battle_ArenaItem2");
-            Row<RankingItem>("Prefabs/Battle_RankingItem");
-            Row<ArenaHonorMarketPrefab>("Prefabs/ArenaHonorMarketPrefab");
+            RegisterPrefab<ArenaItem>(type == ArenaType.group ? "Prefabs/Battle_ArenaItem" : "Prefabs/Battle_ArenaItem2");
+            RegisterPrefab<RankingItem>("Prefabs/Battle_RankingItem");
+            RegisterPrefab<ArenaHonorMarketPrefab>("Prefabs/ArenaHonorMarketPrefab");
             game.Server.Script["13008"] = JObject.Parse(list);
-            int mark = Mark();
-            ArenaPanel arena = Show<ArenaPanel>("ArenaPanel", (int)type, p => p.halos = new List<UILabel> { new GameObject("halo").AddComponent<UILabel>() });
-            listRequest = Exchange<challenge_list_request>(mark, Package.challengeList);
+            int mark = RequestCount(game);
+            ArenaPanel arena = ShowPanel<ArenaPanel>("ArenaPanel", (int)type, p => p.halos = new List<UILabel> { new GameObject("halo").AddComponent<UILabel>() });
+            listRequest = Exchange<challenge_list_request>(game, Package.challengeList, mark);
             return arena;
         }
 
@@ -66,7 +61,7 @@ namespace Game.Tests
             db.ChallengerListReply = new challenge_list_reply { arena_type = 1, challenge_time = 2 };
             db.ChallengerListReply = new challenge_list_reply { arena_type = 2, challenge_time = 0 };
             db.PlayerInfo.level = 15;
-            ArenaListPanel list = Show<ArenaListPanel>("ArenaListPanel", null);
+            ArenaListPanel list = ShowPanel<ArenaListPanel>("ArenaListPanel", null);
             Assert.True(list.groupMark.activeSelf);
             Assert.False(list.playerMark.activeSelf);
 
@@ -92,34 +87,34 @@ namespace Game.Tests
             Assert.Equal(new[] { "Al", "Bo" }, rows.Select(r => r.nameLabel.text));
             Assert.Equal(db.GetText(269) + " " + Reward(20001, 5, 20003, 1), rows[1].reward.text);
 
-            int mark = Mark();
+            int mark = RequestCount(game);
             rows[1].ClickChallenge();
-            challenge_request challenge = Request<challenge_request>(mark, Package.challenge);
+            challenge_request challenge = WaitForRequests<challenge_request>(game, Package.challenge, mark).Last();
             Assert.Equal(new[] { 1, 8 }, new[] { challenge.type, challenge.id });
             Assert.Contains("BattlePanel", opened);
 
             // The rank tab asks for board 101 and lists its rows.
             game.Server.Script["11010"] = JObject.Parse("{ 'rank_type': 101, 'rank_list': [ { 'id': 4, 'nick': 'Cy', 'rank': 1, 'level': 9 } ] }");
-            mark = Mark();
+            mark = RequestCount(game);
             arena.ClickRankToggle();
-            Assert.Equal(101, Exchange<rank_list_request>(mark, Package.rankingList).rank_type);
+            Assert.Equal(101, Exchange<rank_list_request>(game, Package.rankingList, mark).rank_type);
             Assert.Equal("Lv.9 Cy", arena.RankListItemRootTrans.GetComponentInChildren<RankingItem>().nameLabel.text);
 
             // The next-challenge timer reaching 0 asks for the list again.
-            mark = Mark();
+            mark = RequestCount(game);
             arena.OneSecondsPassed3();
             Assert.Equal("00:00", arena.nextChallengerePly.text);
-            Request<challenge_list_request>(mark, Package.challengeList);
+            WaitForRequests<challenge_list_request>(game, Package.challengeList, mark);
         }
 
         [Fact]
         public void ChallengeWithoutAttemptsOnlyTells()
         {
             ArenaPanel arena = ShowArena(ArenaType.group, GroupList.Replace("{0}", "0"));
-            int mark = Mark();
+            int mark = RequestCount(game);
             Opponents(arena)[0].ClickChallenge();
             Assert.Equal(new[] { "[ff0000]" + db.GetText(270) + "[-]" }, Screen.Toasts());
-            Assert.Empty(Sent(mark, Package.challenge));
+            Assert.Empty(SentRequests<object>(game, Package.challenge, mark));
         }
 
         // Issue 9 slip 7: after the arena was shown and closed twice, a player-info reply opens
@@ -130,20 +125,20 @@ namespace Game.Tests
             for (int i = 0; i < 2; i++)
             {
                 ShowArena(ArenaType.group, GroupList.Replace("{0}", "1"));
-                io.panelManager.HidePanel("ArenaPanel");
+                HidePanels("ArenaPanel");
             }
             ArenaPanel arena = ShowArena(ArenaType.group, GroupList.Replace("{0}", "1"));
             game.Server.Script["11010"] = JObject.Parse("{ 'rank_type': 101, 'rank_list': [ { 'id': 4, 'nick': 'Cy', 'rank': 1 } ] }");
-            int mark = Mark();
+            int mark = RequestCount(game);
             arena.ClickRankToggle();
-            Exchange<rank_list_request>(mark, Package.rankingList);
-            mark = Mark();
+            Exchange<rank_list_request>(game, Package.rankingList, mark);
+            mark = RequestCount(game);
             opened.Clear();
             arena.RankListItemRootTrans.GetComponentInChildren<RankingItem>().ClickItem();
-            Assert.Equal(4, Exchange<player_other_info_request>(mark, Package.playerOtherInfo).player_id);
+            Assert.Equal(4, Exchange<player_other_info_request>(game, Package.playerOtherInfo, mark).player_id);
             Assert.Single(opened, "OtherPlayerInfoPanel");
 
-            io.panelManager.HidePanel("ArenaPanel");
+            HidePanels("ArenaPanel");
             opened.Clear();
             game.Server.Push(game.Server.Frame((int)Package.playerOtherInfo, null));
             GameFixture.RunUntil(() => false, 0.3f);
@@ -160,20 +155,20 @@ namespace Game.Tests
         {
             ArenaPanel arena = ShowArena(ArenaType.player, PlayerList);
             Assert.Equal(db.GetText(100200), arena.title.text);
-            BasePanel dialog = Dialog();
+            BasePanel dialog = StandInPanel("OkCancelDialog");
             foreach (int groupBought in new[] { 2, 3 })
             {
                 db.PlayerFeatureTimes[FunctionsType.arenaHasBuyTimes] = groupBought;
                 arena.ClickBuyChallengeTimes();
                 OkCancelParameters ask = (OkCancelParameters)dialog.Param;
                 Assert.Equal(string.Format(db.GetText(272), 0, 10, 3), ask.content);
-                int mark = Mark();
+                int mark = RequestCount(game);
                 ask.callBack(true);
-                Assert.Equal(2, Exchange<buy_challenge_request>(mark, Package.buyChallengeTimes).arena_type);
+                Assert.Equal(2, Exchange<buy_challenge_request>(game, Package.buyChallengeTimes, mark).arena_type);
             }
 
             // Out of VIP purchases, then short of diamonds: the prompts, nothing sent.
-            int before = Mark();
+            int before = RequestCount(game);
             db.PlayerFeatureTimes[FunctionsType.playerArenaHasBuyTimes] = 3;
             arena.ClickBuyChallengeTimes();
             ((OkCancelParameters)dialog.Param).callBack(true);
@@ -182,27 +177,27 @@ namespace Game.Tests
             arena.ClickBuyChallengeTimes();
             ((OkCancelParameters)dialog.Param).callBack(true);
             Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
-            Settle();
-            Assert.Empty(Sent(before, Package.buyChallengeTimes));
+            RunBriefly();
+            Assert.Empty(SentRequests<object>(game, Package.buyChallengeTimes, before));
         }
 
         [Fact]
         public void BuyGroupArenaAttemptsAndDefenceFirst()
         {
             ArenaPanel arena = ShowArena(ArenaType.group, GroupList.Replace("{0}", "3"));
-            BuyArenaTimes buy = Add<BuyArenaTimes>("BuyArenaTimes");
-            BasePanel dialog = Dialog();
+            BuyArenaTimes buy = AddPanel<BuyArenaTimes>("BuyArenaTimes");
+            BasePanel dialog = StandInPanel("OkCancelDialog");
             arena.ClickBuyChallengeTimes();
             Assert.Equal(db.GetText(266) + "3", buy.challengeTime.text);
             Assert.Equal(string.Format(db.GetText(100173), 2), buy.fistAckTime.text);
 
-            int mark = Mark();
+            int mark = RequestCount(game);
             buy.ClickChallenge();
             ((OkCancelParameters)dialog.Param).callBack(true);
             buy.ClickDefFirst();
             ((OkCancelParameters)dialog.Param).callBack(true);
-            Assert.True(GameFixture.RunUntil(() => Sent(mark, Package.buyChallengeTimes).Length == 2));
-            Assert.Equal(new[] { 1, 100 }, Sent(mark, Package.buyChallengeTimes).Select(r => ((buy_challenge_request)r).arena_type));
+            Assert.True(GameFixture.RunUntil(() => SentRequests<object>(game, Package.buyChallengeTimes, mark).Count == 2));
+            Assert.Equal(new[] { 1, 100 }, SentRequests<buy_challenge_request>(game, Package.buyChallengeTimes, mark).Select(r => r.arena_type));
         }
 
         [Fact]
@@ -211,7 +206,7 @@ namespace Game.Tests
             db.FellowBackupListReply = new get_backup_list_reply { fellows = { new pb_fellow_info { id = 7, type_id = 301, color = 2 } } };
             db.FellowTeamReply = new fellow_team_reply { team_type = (int)FellowTeamType.attack, team_fellows = { new pb_team_fellow_info { fellow_id = 7 } } };
             List<pb_role_halo> halos = new List<pb_role_halo> { new pb_role_halo { index = 1, halo_id = 1 }, new pb_role_halo { index = 2 } };
-            ArenaHaloSelectPanel select = Show<ArenaHaloSelectPanel>("ArenaHaloSelectPanel", halos, p =>
+            ArenaHaloSelectPanel select = ShowPanel<ArenaHaloSelectPanel>("ArenaHaloSelectPanel", halos, p =>
             {
                 p.haloItems = Enumerable.Range(0, 3).Select(i => Ui.Build<HaloItem1>()).ToList();
                 p.heroItems = Enumerable.Range(0, 2).Select(i => Ui.Build<HalosHeroItem>()).ToList();
@@ -223,16 +218,16 @@ namespace Game.Tests
             Assert.Equal(new[] { "icon_halo_1", "icon_halo_2" }, hero.halos.Select(h => h.spriteName));
 
             game.Server.Script["13018"] = JObject.Parse("{ 'halos': [ { 'index': 1, 'halo_id': 1 }, { 'index': 2, 'halo_id': 2 } ] }");
-            int mark = Mark();
+            int mark = RequestCount(game);
             hero.ClickHalo(hero.halos[1].gameObject);
-            Assert.Equal(new[] { 1, 2 }, Exchange<arena_role_halo_save_request>(mark, Package.arenaRoleHaloSave).halo_tid);
+            Assert.Equal(new[] { 1, 2 }, Exchange<arena_role_halo_save_request>(game, Package.arenaRoleHaloSave, mark).halo_tid);
             Assert.Equal(db.GetFellowHalo(2).name, select.haloItems[1].nameLabel.text);
 
             // An aura already in a slot: a tip, nothing sent.
-            mark = Mark();
+            mark = RequestCount(game);
             hero.ClickHalo(hero.halos[0].gameObject);
             Assert.Equal(new[] { "[ff0000]" + db.GetText(100181) + "[-]" }, Screen.Toasts());
-            Assert.Empty(Sent(mark, Package.arenaRoleHaloSave));
+            Assert.Empty(SentRequests<object>(game, Package.arenaRoleHaloSave, mark));
         }
 
         [Fact]
@@ -246,15 +241,15 @@ namespace Game.Tests
                 new[] { goods.nameLabel.text, goods.num.text, goods.price.text, goods.colorframe.spriteName });
             Assert.Equal(string.Format(db.GetText(808), 60), arena.ArenaNum.text);
 
-            int mark = Mark();
+            int mark = RequestCount(game);
             goods.BuyCommodity();
-            shop_buy_request buy = Exchange<shop_buy_request>(mark, Package.buycommodity);
+            shop_buy_request buy = Exchange<shop_buy_request>(game, Package.buycommodity, mark);
             Assert.Equal(new[] { 2, 5 }, new[] { buy.shop_id, buy.shop_goods_id });
 
-            BasePanel dialog = Dialog();
+            BasePanel dialog = StandInPanel("OkCancelDialog");
             arena.RefreshShop();
             ((OkCancelParameters)dialog.Param).callBack(true);
-            Assert.Equal(2, Exchange<shop_refresh_request>(mark, Package.refreshmarket).shop_id);
+            Assert.Equal(2, Exchange<shop_refresh_request>(game, Package.refreshmarket, mark).shop_id);
 
             // Under 50 honour: a tip, no dialog.
             db.PlayerInfo.honor = 40;
@@ -267,13 +262,13 @@ namespace Game.Tests
         [Fact]
         public void BattleLogListsTheFightsNewestFirst()
         {
-            Row<ArenaLogItem>("Prefabs/ArenaLogItem");
+            RegisterPrefab<ArenaLogItem>("Prefabs/ArenaLogItem");
             game.Server.Script["13010"] = JObject.Parse(@"{ 'arena_type': 1, 'info_list': [
                 { 'cha_type': 1, 'timestamp': 't1', 'enermy_id': 8, 'enermy_nick': 'Bo', 'is_win': 1, 'old_rank': 9, 'new_rank': 5 },
                 { 'cha_type': 2, 'timestamp': 't2', 'enermy_id': 9, 'enermy_nick': 'Al', 'is_win': 0, 'old_rank': 3, 'new_rank': 4, 'enermy_career': 3, 'enermy_sex': 1 } ] }");
-            int mark = Mark();
-            ArenaLogPanel log = Show<ArenaLogPanel>("ArenaLogPanel", null);
-            Assert.Equal(1, Exchange<challengelist_request>(mark, Package.challengeInfo).arena_type);
+            int mark = RequestCount(game);
+            ArenaLogPanel log = ShowPanel<ArenaLogPanel>("ArenaLogPanel", null);
+            Assert.Equal(1, Exchange<challengelist_request>(game, Package.challengeInfo, mark).arena_type);
             ArenaLogItem[] rows = log.Gird.GetComponentsInChildren<ArenaLogItem>();
             Assert.Equal("t2" + string.Format(db.GetText(200065), "Al") + db.GetText(200066) + string.Format(db.GetText(200068), 3, 4),
                 rows[0].content.text);
@@ -287,9 +282,9 @@ namespace Game.Tests
         public void RankRewardsListTheBracketsOfTheMode()
         {
             db.arenatype = ArenaType.group;
-            ArenaRankRewardPanel rewards = Show<ArenaRankRewardPanel>("ArenaRankRewardPanel", null, p => p.grid = Grid<ArenaRankRewardItem>(p));
+            ArenaRankRewardPanel rewards = ShowPanel<ArenaRankRewardPanel>("ArenaRankRewardPanel", null, p => p.grid = GridPopulator<ArenaRankRewardItem>(p));
             EngineHost.RunFrame();
-            ArenaRankRewardItem[] rows = Rows<ArenaRankRewardItem>(rewards.grid);
+            ArenaRankRewardItem[] rows = GridRows<ArenaRankRewardItem>(rewards.grid);
             Assert.Equal(new[] { "1", "2~10", "11~100" }, rows.Select(r => r.rank.text));
             Assert.Equal(db.GetText(269) + " " + Reward(20001, 10, 20003, 2), rows[0].reward.text);
         }

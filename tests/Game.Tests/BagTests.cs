@@ -4,6 +4,7 @@ using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -17,7 +18,7 @@ namespace Game.Tests
         public BagTests(GameFixture game)
         {
             this.game = game;
-            Panels.Connect(game, "{}");
+            Connect(game);
             // The bottom bar, shown in the game whenever a bag arrives, listens for a full bag and
             // for hero pieces enough to make a hero.
             db.CheckBag += BottomBar;
@@ -49,55 +50,54 @@ namespace Game.Tests
         [Fact]
         public void MailShowsTabsTakesAttachmentsDeletesAndTakesAll()
         {
-            Panels.Connect(game, @"{ '16001': { 'mail_list': [
+            Connect(game, @"{ '16001': { 'mail_list': [
                     { 'id': 7, 'content': 'hello', 'mail_type': 1, 'mail_goods': [ { 'goods_tid': 20001, 'goods_num': 3 } ] },
                     { 'id': 0, 'content': 'note', 'mail_type': 1 }, { 'id': 8, 'content': 'bye', 'mail_type': 99 } ] },
                 '16002': { 'goods_list': [ { 'goods_tid': 20001, 'goods_num': 3 } ] },
                 '16005': { 'goods_list': [ { 'goods_tid': 20002, 'goods_num': 1 } ] } }");
             EngineHost.RegisterPrefab("Prefabs/Mail_mailItem", Ui.Build<MailInfo>().gameObject);
-            MailPanel mail = Panels.Add<MailPanel>("MailPanel");
+            MailPanel mail = AddPanel<MailPanel>("MailPanel");
             MailInfo Row(int i) => mail.Gird.transform.GetChild(i).GetComponent<MailInfo>();
             db.SetDataNeedRefresh(RefreshDataType.mailList);
             Screen.ResetToasts();
-            int from = game.Server.Received.Count;
+            int from = RequestCount(game);
             io.panelManager.ShowPanel("MailPanel");
             Assert.True(GameFixture.RunUntil(() => mail.Gird.transform.childCount == 2 && Row(1).content.text == "note"));
-            Assert.Single(Panels.Sent<mail_list_request>(game, 16001, from));
+            Assert.Single(SentRequests<mail_list_request>(game, 16001, from));
             Assert.StartsWith("hello\n  ", Row(0).content.text);
             Assert.Contains("强化石*" + Colour.yellow + "3", Row(0).content.text);
             Assert.True(Row(0).goodsSign.activeSelf);
             Assert.False(Row(1).goodsSign.activeSelf);
 
             // A mail with goods: take them (a toast per item, then the list again). Id 0 sends nothing.
-            from = game.Server.Received.Count;
+            from = RequestCount(game);
             Row(1).ClickItem();
             Row(0).ClickItem();
-            Assert.True(GameFixture.RunUntil(() => Panels.Sent<mail_list_request>(game, 16001, from).Count == 1));
-            Assert.Equal(7, Panels.Sent<mail_get_attachment_request>(game, 16002, from).Single().id);
-            Assert.Empty(Panels.Sent<mail_delete_request>(game, 16004, from));
+            Assert.True(GameFixture.RunUntil(() => SentRequests<mail_list_request>(game, 16001, from).Count == 1));
+            Assert.Equal(7, SentRequests<mail_get_attachment_request>(game, 16002, from).Single().id);
+            Assert.Empty(SentRequests<mail_delete_request>(game, 16004, from));
             Assert.Contains(Colour.green + "强化石×3" + Colour.End, Screen.Toasts());
 
             // The system tab; a mail without goods is deleted.
             mail.ClickPage("system");
             Assert.Equal("bye", Row(0).content.text);
             Assert.False(Row(1).gameObject.activeSelf);
-            from = game.Server.Received.Count;
+            from = RequestCount(game);
             Row(0).ClickItem();
-            Assert.True(GameFixture.RunUntil(() => Panels.Sent<mail_list_request>(game, 16001, from).Count == 1));
-            Assert.Equal(8, Panels.Sent<mail_delete_request>(game, 16004, from).Single().id);
+            Assert.True(GameFixture.RunUntil(() => SentRequests<mail_list_request>(game, 16001, from).Count == 1));
+            Assert.Equal(8, SentRequests<mail_delete_request>(game, 16004, from).Single().id);
 
             // Take all: the award popup with what came; delete all: the list again.
-            BasePanel award = Panels.Stand("GpaAwardResult");
-            from = game.Server.Received.Count;
+            BasePanel award = StandInPanel("GpaAwardResult");
+            from = RequestCount(game);
             mail.ClickGetAllButton();
             Assert.True(GameFixture.RunUntil(() => io.panelManager.IsPanelShown("GpaAwardResult")));
             AwardIconData got = ((List<AwardIconData>)award.Param).Single();
             Assert.Equal(new[] { "经验药水", "x1", "color2", "icon_goods_2" }, new[] { got.namef, got.num, got.color, got.icon });
             mail.ClickDeleteAllButton();
-            Assert.True(GameFixture.RunUntil(() => Panels.Sent<mail_list_request>(game, 16001, from).Count == 2));
-            Assert.Single(Panels.Sent<object>(game, 16006, from));
-            io.panelManager.HidePanel("GpaAwardResult");
-            io.panelManager.HidePanel("MailPanel");
+            Assert.True(GameFixture.RunUntil(() => SentRequests<mail_list_request>(game, 16001, from).Count == 2));
+            Assert.Single(SentRequests<object>(game, 16006, from));
+            HidePanels("GpaAwardResult", "MailPanel");
         }
 
         // A grid populator as the prefab has it: under a UIPanel, with a container and a row template.
@@ -121,7 +121,7 @@ namespace Game.Tests
         [Fact]
         public void BackpackListsTheBagsOpensRowsAndShowsRewards()
         {
-            Panels.Connect(game, "{ '12001': { 'location': 3, 'cell_num': 3, 'goods_list': [ " +
+            Connect(game, "{ '12001': { 'location': 3, 'cell_num': 3, 'goods_list': [ " +
                 "{ 'id': 901, 'tid': 10006, 'color': 3, 'location': 3, 'num': 1, 'stren': 2, 'holes': 2 }, " +
                 "{ 'id': 902, 'tid': 10001, 'color': 1, 'location': 3, 'num': 1 }, { 'id': 903, 'tid': 10009, 'color': 4, 'location': 3, 'num': 1 } ] } }");
             EquipBag(50);
@@ -133,11 +133,11 @@ namespace Game.Tests
             io.panelManager.ShowPanel("BackpackPanel");
             Assert.Equal("0/50", bag.BagCount.text);
 
-            int from = game.Server.Received.Count;
+            int from = RequestCount(game);
             db.SetDataNeedRefresh(RefreshDataType.equipBag);
             bag.GetBackPackEquList();
             Assert.True(GameFixture.RunUntil(() => bag.BagCount.text == "3/3" && bag.populator.Items.Count == 3));
-            Assert.Contains(Panels.Sent<get_goods_list_request>(game, 12001, from), r => r.location == 3);
+            Assert.Contains(SentRequests<get_goods_list_request>(game, 12001, from), r => r.location == 3);
             Assert.True(bag.Expansion.activeSelf);
             EngineHost.RunFrame();
             BackPackEquPrefabs boots = bag.populator.Items.Cast<BackPackEquPrefabs>().Single(r => r.info.id == 901);
@@ -147,48 +147,47 @@ namespace Game.Tests
             Assert.Equal(new[] { "icon_goods_1", "强化石", "x1" }, new[] { stone.icon.spriteName, stone.nameLabel.text, stone.count.text });
 
             // Rows open the details and the use panel.
-            BasePanel details = Panels.Stand("BackPackEquipmentDetails");
-            BasePanel use = Panels.Stand("UseGoodsPanel");
+            BasePanel details = StandInPanel("BackPackEquipmentDetails");
+            BasePanel use = StandInPanel("UseGoodsPanel");
             boots.ShowBackPackEquipmentDetails();
             stone.ButtonCallBack();
             Assert.Same(boots.info, details.Param);
             Assert.Equal(951, ((UseGoodsParam)use.Param).info.id);
 
             // Slip 11: a reward of an equipment (only in the equipment table) and a hero shows both.
-            BasePanel award = Panels.Stand("GpaAwardResult");
+            BasePanel award = StandInPanel("GpaAwardResult");
             game.Server.Push(game.Server.Frame(12026, JObject.Parse(
                 "{ 'compose_goods': [ { 'goods_tid': 10009, 'goods_num': 1 }, { 'goods_tid': 301, 'goods_num': 2 } ] }")));
             Assert.True(GameFixture.RunUntil(() => award.Param != null && ((List<AwardIconData>)award.Param).Count == 2));
             List<AwardIconData> shown = (List<AwardIconData>)award.Param;
             Assert.Equal(new[] { "护符", "x1", "color4", "骑士", "x2", "color2" },
                 new[] { shown[0].namef, shown[0].num, shown[0].color, shown[1].namef, shown[1].num, shown[1].color });
-            foreach (string name in new[] { "GpaAwardResult", "BackPackEquipmentDetails", "UseGoodsPanel", "BackpackPanel" })
-                io.panelManager.HidePanel(name);
+            HidePanels("GpaAwardResult", "BackPackEquipmentDetails", "UseGoodsPanel", "BackpackPanel");
         }
 
         [Fact]
         public void ExtendTheBagUntilTheLimitWithTheDiamondCheck()
         {
-            Panels.Connect(game, "{ '12011': { 'new_cell_num': 160 } }");
+            Connect(game, "{ '12011': { 'new_cell_num': 160 } }");
             db.ExtendBagReply = new extend_bag_reply { new_cell_num = 150 };
-            Panels.Player(coin: 0, gold: 49);
-            AddAddBackpackPanel panel = Panels.Add<AddAddBackpackPanel>("AddAddBackpackPanel");
+            SetPlayer(coin: 0, gold: 49, vip: 1, level: 20);
+            AddAddBackpackPanel panel = AddPanel<AddAddBackpackPanel>("AddAddBackpackPanel");
             io.panelManager.ShowPanel("AddAddBackpackPanel");
             Assert.Equal(string.Format(db.GetText(11047), 5), panel.info.text);
 
             // 49 diamonds for a cost of 50: the recharge prompt; cancel closes the panel.
-            BasePanel dialog = Panels.Stand("OkCancelDialog");
-            int from = game.Server.Received.Count;
+            BasePanel dialog = StandInPanel("OkCancelDialog");
+            int from = RequestCount(game);
             panel.AddBagNum();
             Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
             ((OkCancelParameters)dialog.Param).callBack(false);
             Assert.False(io.panelManager.IsPanelShown("AddAddBackpackPanel"));
 
-            Panels.Player(coin: 0, gold: 50);
+            SetPlayer(coin: 0, gold: 50, vip: 1, level: 20);
             io.panelManager.ShowPanel("AddAddBackpackPanel");
             panel.AddBagNum();
             Assert.True(GameFixture.RunUntil(() => !io.panelManager.IsPanelShown("AddAddBackpackPanel")));
-            Assert.Single(Panels.Sent<extend_bag_request>(game, 12011, from));
+            Assert.Single(SentRequests<extend_bag_request>(game, 12011, from));
             Assert.Equal(160, db.EquipBagNum);
 
             // At 200 cells: the limit tip.
@@ -197,8 +196,7 @@ namespace Game.Tests
             io.panelManager.ShowPanel("AddAddBackpackPanel");
             panel.AddBagNum();
             Assert.Equal(new[] { db.GetText(11045) }, Screen.Toasts());
-            io.panelManager.HidePanel("OkCancelDialog");
-            io.panelManager.HidePanel("AddAddBackpackPanel");
+            HidePanels("OkCancelDialog", "AddAddBackpackPanel");
         }
 
         [Fact]
@@ -208,7 +206,7 @@ namespace Game.Tests
             EngineHost.RegisterPrefab("Prefabs/EquAttributes_attr", Ui.Build<BackPackEquAttributeLable>().gameObject);
             com_pb_goods_info boots = Item(911, 10006, 3, stren: 2, holes: 2);
             EquipBag(5, boots);
-            BackPackEquipmentDetailsPanel panel = Panels.Add<BackPackEquipmentDetailsPanel>("BackPackEquipmentDetails");
+            BackPackEquipmentDetailsPanel panel = AddPanel<BackPackEquipmentDetailsPanel>("BackPackEquipmentDetails");
             io.panelManager.ShowPanel("BackPackEquipmentDetails", boots);
             EngineHost.RunFrames(3);
             Assert.Equal(new[] { "Lv5", "+2", db.GetText(14), "icon_equip_6", "color3" },
@@ -218,15 +216,15 @@ namespace Game.Tests
             Assert.Equal(new[] { true, true, false }, panel.gemsList.Select(g => g.gameObject.activeSelf));
             Assert.Equal(new[] { db.GetAttributeName(3) + " 15" }, panel.infotable.GetComponentsInChildren<BackPackEquAttributeLable>().Select(l => l.att.text));
 
-            BasePanel gems = Panels.Stand("EquipmentSetgemstonePanel");
+            BasePanel gems = StandInPanel("EquipmentSetgemstonePanel");
             panel.EquSetStone();
             Assert.Same(boots, gems.Param);
 
             game.Server.Script = JObject.Parse("{}");
-            int from = game.Server.Received.Count;
+            int from = RequestCount(game);
             panel.SellOutEqu();
             Assert.True(GameFixture.RunUntil(() => !io.panelManager.IsPanelShown("BackPackEquipmentDetails")));
-            pb_goods_use_one sold = Panels.Sent<sell_goods_request>(game, 12006, from).Single().sell_list.Single();
+            pb_goods_use_one sold = SentRequests<sell_goods_request>(game, 12006, from).Single().sell_list.Single();
             Assert.Equal(new[] { 911, 1 }, new[] { sold.id, sold.num });
 
             // From a hero's slot: unequip, not sell.
@@ -235,8 +233,8 @@ namespace Game.Tests
             Assert.Equal(new[] { false, true, true }, new[] { panel.SellOut.activeSelf, panel.Down.activeSelf, panel.Change.activeSelf });
             panel.DownEqu();
             Assert.False(io.panelManager.IsPanelShown("BackPackEquipmentDetails"));
-            Assert.True(GameFixture.RunUntil(() => Panels.Sent<goods_equip_request>(game, 12004, from).Count == 1));
-            goods_equip_request down = Panels.Sent<goods_equip_request>(game, 12004, from)[0];
+            Assert.True(GameFixture.RunUntil(() => SentRequests<goods_equip_request>(game, 12004, from).Count == 1));
+            goods_equip_request down = SentRequests<goods_equip_request>(game, 12004, from)[0];
             Assert.Equal(new[] { (int)GoodsEquipReqType.dropOut, 911, 3 }, new[] { down.action, down.id, down.fellow_id });
 
             // A full bag: the tip instead of the request.
@@ -246,9 +244,8 @@ namespace Game.Tests
             panel.DownEqu();
             Assert.Equal(new[] { db.GetText(10020) }, Screen.Toasts());
             Assert.True(io.panelManager.IsPanelShown("BackPackEquipmentDetails"));
-            Assert.Single(Panels.Sent<goods_equip_request>(game, 12004, from));
-            io.panelManager.HidePanel("EquipmentSetgemstonePanel");
-            io.panelManager.HidePanel("BackPackEquipmentDetails");
+            Assert.Single(SentRequests<goods_equip_request>(game, 12004, from));
+            HidePanels("EquipmentSetgemstonePanel", "BackPackEquipmentDetails");
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -18,16 +19,23 @@ namespace Game.Tests
         public BattleTests(GameFixture game)
         {
             this.game = game;
-            game.Server.Script = new JObject();
-            Play.Connect();
-            Play.FreshBattleManager();
+            Connect(game);
+            FreshBattleManager();
         }
 
         // The loop runs as long as the game does; a fresh BattleManager (as after a scene load)
         // keeps it from going on into the other tests.
         public void Dispose()
         {
-            Play.FreshBattleManager();
+            FreshBattleManager();
+        }
+
+        static void FreshBattleManager()
+        {
+            GameObject manager = io.gameManager.gameObject;
+            UnityEngine.Object.DestroyImmediate(io.battleManager);
+            manager.AddComponent<BattleManager>();
+            EngineHost.RunFrame();
         }
 
         static JObject Fight(int type, int result, string enemy, int hp)
@@ -50,8 +58,8 @@ namespace Game.Tests
         {
             game.Server.Script["13001"] = Fight(2, 1, "Wolf", 80);
             BattleManager bm = io.battleManager;
-            int before = game.Server.Received.Count;
-            Play.Player(game, 12);
+            int before = RequestCount(game);
+            LogIn(game, 12);
             Assert.True(GameFixture.RunUntil(() => bm.IsBattling));
             Assert.Equal(BattleType.monster, bm.CurBattleType);
             Assert.Contains("Lv3 Wolf (HP:80)", Log());
@@ -96,7 +104,7 @@ namespace Game.Tests
                 Assert.Equal(2, req.id);
                 Assert.Equal(BattleType.boss, bm.NextBattleType);
 
-                Play.Player(game, 12);
+                LogIn(game, 12);
                 Assert.True(GameFixture.RunUntil(() => finished.Count > 0, 10));
             }
             finally
@@ -114,7 +122,7 @@ namespace Game.Tests
         [Fact]
         public void OfflineReportOpensTheBigDialog()
         {
-            BasePanel dialog = Play.Dialog("OkDialogBig");
+            BasePanel dialog = StandInPanel("OkDialogBig");
             // No report (an empty list): no dialog.
             NetworkManager.AddEvent(13004, game.Server.Frame(13004, new JObject()).Skip(4).ToArray());
             EngineHost.RunFrames(2);
@@ -130,67 +138,7 @@ namespace Game.Tests
             Assert.Contains(string.Format(db.GetText(235), 11, 12), p.content);
             Assert.Contains(string.Format(db.GetText(236), 37, 3), p.content);
             Assert.Contains(string.Format(db.GetText(239), db.GetColorValue((ColorType)2), "铁剑", 2), p.content);
-            io.panelManager.HidePanel("OkDialogBig");
-        }
-    }
-
-    // What the jobs of these files rely on: the socket up, the logged-in player as the server
-    // sends it, the scene's broadcast ticker ("Borad Msg" under the UI camera, switched on by the
-    // login burst) and the dialogs that have no panel class here.
-    static class Play
-    {
-        public static void Connect()
-        {
-            if (!SocketClient.loggedIn)
-                io.networkManager.SendConnect();
-            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
-        }
-
-        public static void Player(GameFixture game, int level)
-        {
-            Ticker();
-            game.Server.Script["11001"] = JObject.Parse("{ player: { id: 7, nick: 'Tester', level: " + level + ", dungeon_id: 1, max_dungeon_id: 1 } }");
-            proto.player_info_reply old = io.dbManager.PlayerInfoReply;
-            io.protoManager.InitNetWorkData();
-            Assert.True(GameFixture.RunUntil(() => io.dbManager.PlayerInfoReply != old && io.protoManager.IsPlayerInit));
-            Settle();
-        }
-
-        // Replies come in the order of the requests: once the server time asked now is back, every
-        // reply to what was sent before has been handled.
-        public static void Settle()
-        {
-            object before = io.dbManager.ServerTime;
-            io.networkManager.Send(Package.getServerTime, io.protoManager.Serialize(new proto.server_time_request()));
-            Assert.True(GameFixture.RunUntil(() => io.dbManager.ServerTime != before));
-        }
-
-        public static BroadMsgPanel Ticker()
-        {
-            Transform camera = io.panelManager.uiCamera.transform;
-            Transform found = camera.FindChild("Borad Msg");
-            if (found != null)
-                return found.GetComponent<BroadMsgPanel>();
-            BroadMsgPanel ticker = Ui.Build<BroadMsgPanel>("Borad Msg");
-            ticker.transform.parent = camera;
-            ticker.tran2.localPosition = new Vector3(-0.1f, 0, 0);
-            ticker.tran3.localPosition = new Vector3(-0.2f, 0, 0);
-            return ticker;
-        }
-
-        public static BasePanel Dialog(string name)
-        {
-            BasePanel panel = Ui.Build<BasePanel>(name);
-            io.panelManager.AddPanelGameObject(name, panel.gameObject);
-            return panel;
-        }
-
-        public static void FreshBattleManager()
-        {
-            GameObject manager = io.gameManager.gameObject;
-            UnityEngine.Object.DestroyImmediate(io.battleManager);
-            manager.AddComponent<BattleManager>();
-            EngineHost.RunFrame();
+            HidePanels("OkDialogBig");
         }
     }
 }

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -17,12 +19,13 @@ namespace Game.Tests
         public EventTests(GameFixture game)
         {
             this.game = game;
-            Views.Connect(game);
+            ClearRequests(game);
+            Connect(game);
         }
 
         public void Dispose()
         {
-            Views.Hide("EventListPanel", "EventHeroUpPanel", "ArenaListPanel");
+            HidePanels("EventListPanel", "EventHeroUpPanel", "ArenaListPanel");
         }
 
         [Fact]
@@ -32,11 +35,11 @@ namespace Game.Tests
             game.Server.Script = JObject.Parse("{ '17033': { 'activities': [ { 'activity_id': 1, 'end_time': " + (now + 3700)
                 + ", 'activities': [ { 'a_id': 1, 'a_sub_id': 1, 'state': 1 } ] }, { 'activity_id': 2, 'end_time': 1 } ] } }");
             EngineHost.RegisterPrefab("Prefabs/Event_EventListItemPrefab", Ui.Build<EventListItemPrefab>().gameObject);
-            BasePanel award = Panels.Stand("EventAwardPanel");
+            BasePanel award = StandInPanel("EventAwardPanel");
 
-            EventListItemPanel panel = Views.Show<EventListItemPanel>("EventListPanel");
+            EventListItemPanel panel = ShowPanel<EventListItemPanel>("EventListPanel");
             Assert.True(GameFixture.RunUntil(() => panel.Table.transform.childCount == 2));
-            Views.Sent(game, 17033);
+            WaitForRequests<object>(game, 17033);
             // Newest id first; a finished event shows no countdown, a reward ready to claim shows the mark.
             EventListItemPrefab[] rows = panel.Table.GetComponentsInChildren<EventListItemPrefab>();
             Assert.Equal(new[] { "英雄招募", "充值返利" }, Array.ConvertAll(rows, r => r.label.text));
@@ -66,7 +69,7 @@ namespace Game.Tests
             Assert.Equal("10001", row.gameObject.name);
 
             row.ButtonCallBack();
-            get_special_activity_award_request req = (get_special_activity_award_request)Views.Sent(game, 17031);
+            get_special_activity_award_request req = WaitForRequests<get_special_activity_award_request>(game, 17031).Last();
             Assert.Equal(1, req.a_id);
             Assert.Equal(1, req.a_sub_id);
 
@@ -77,7 +80,7 @@ namespace Game.Tests
             Screen.ResetToasts();
             row.ButtonCallBack();
             Assert.Equal(new[] { "未达到领取条件" }, Screen.Toasts());
-            Assert.Equal(1, Views.Count(game, 17031));
+            Assert.Equal(1, SentRequests<object>(game, 17031).Count);
         }
 
         [Fact]
@@ -88,7 +91,7 @@ namespace Game.Tests
             pb_activity_info info = new pb_activity_info { activity_id = 6 };
             info.activities.Add(new pb_activity_cell_info { a_id = 6, a_sub_id = 901, state = 0 });
             info.activities.Add(new pb_activity_cell_info { a_id = 6, a_sub_id = 900, state = 1 });
-            EventHeroUpPanel panel = Panels.Add<EventHeroUpPanel>("EventHeroUpPanel");
+            EventHeroUpPanel panel = AddPanel<EventHeroUpPanel>("EventHeroUpPanel");
             panel.itemlist = new List<EventHeroUpItem> { Ui.Build<EventHeroUpItem>(), Ui.Build<EventHeroUpItem>() };
             io.panelManager.ShowPanel("EventHeroUpPanel", info);
 
@@ -99,12 +102,12 @@ namespace Game.Tests
             panel.itemlist[1].ClickButton();
             Screen.ResetToasts();
             panel.itemlist[0].ClickButton();
-            Assert.Equal(900, ((get_special_activity_award_request)Views.Sent(game, 17031)).a_sub_id);
-            Assert.Equal(6, ((get_special_activity_request)Views.Sent(game, 17030)).activity_id);
+            Assert.Equal(900, WaitForRequests<get_special_activity_award_request>(game, 17031).Last().a_sub_id);
+            Assert.Equal(6, WaitForRequests<get_special_activity_request>(game, 17030).Last().activity_id);
             // Claimed, but without the hero it leads to there is nothing to open.
             Assert.True(GameFixture.RunUntil(() => !panel.itemlist[0].button.isEnabled));
             Assert.Equal(new[] { "[00ff00]强化石*[-][00ff00]5   [-]" }, Screen.Toasts());
-            Assert.Equal(1, Views.Count(game, 17031));
+            Assert.Equal(1, SentRequests<object>(game, 17031).Count);
         }
 
         [Fact]
@@ -132,7 +135,7 @@ namespace Game.Tests
             Assert.True(row.itemlist[1].gameObject.activeSelf);
             Assert.False(row.itemlist[2].gameObject.activeSelf);
             row.ClickButton();
-            Assert.Equal(2, ((daily_activity_finish_request)Views.Sent(game, 17011)).award_id);
+            Assert.Equal(2, WaitForRequests<daily_activity_finish_request>(game, 17011).Last().award_id);
             Assert.True(GameFixture.RunUntil(() => db.DailyActivityListReply.daily_activity_list[1].state == 2));
             home.CheckDailyActivity();
             Assert.Equal("1", home.LivenessNum.GetComponent<UILabel>().text);
@@ -142,11 +145,11 @@ namespace Game.Tests
             Assert.True(row.sprite.activeSelf);
 
             // Not done yet: the button leads to the activity's screen instead of claiming.
-            BasePanel arena = Panels.Stand("ArenaListPanel");
+            BasePanel arena = StandInPanel("ArenaListPanel");
             row.SetData(new DailyActivityInfo { info = new pb_daily_activity { activity_id = 2, state = 0 } });
             row.ClickButton();
             Assert.True(io.panelManager.IsPanelShown("ArenaListPanel"));
-            Assert.Equal(1, Views.Count(game, 17011));
+            Assert.Equal(1, SentRequests<object>(game, 17011).Count);
         }
     }
 }

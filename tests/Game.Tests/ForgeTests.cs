@@ -2,6 +2,7 @@ using System.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -15,17 +16,20 @@ namespace Game.Tests
         public ForgeTests(GameFixture game)
         {
             this.game = game;
-            Gear.Start(game);
+            Connect(game);
+            Screen.ResetToasts();
+            ClearRequests(game);
+            ListenToBagBadges();
         }
 
         [Fact]
         public void GemPickedFromTheListIsUpgraded()
         {
-            com_pb_player_info player = Gear.Player(coin: 300);
-            Gear.Bag(BagType.goodsBag, new com_pb_goods_info { id = 601, tid = 40003, num = 1, lucky = 50, location = 4 }, new com_pb_goods_info { id = 602, tid = 40001, num = 2, location = 4 });
-            Gear.Prefab<GemsPrefab>("Prefabs/GemsSelectPrefab");
-            GemUpgradePanel upgrade = Gear.Add<GemUpgradePanel>("GemUpgradePanel");
-            GemsSelectPanel select = Gear.Add<GemsSelectPanel>("GemsSelectPanel");
+            com_pb_player_info player = SetPlayer(coin: 300);
+            FillBag(BagType.goodsBag, new com_pb_goods_info { id = 601, tid = 40003, num = 1, lucky = 50, location = 4 }, new com_pb_goods_info { id = 602, tid = 40001, num = 2, location = 4 });
+            RegisterPrefab<GemsPrefab>("Prefabs/GemsSelectPrefab");
+            GemUpgradePanel upgrade = AddPanel<GemUpgradePanel>("GemUpgradePanel");
+            GemsSelectPanel select = AddPanel<GemsSelectPanel>("GemsSelectPanel");
 
             upgrade.ClickItem();
             GemsPrefab[] rows = select.table.GetComponentsInChildren<GemsPrefab>();
@@ -34,12 +38,12 @@ namespace Game.Tests
             Assert.False(io.panelManager.IsPanelShown("GemsSelectPanel"));
             Assert.True(io.panelManager.IsPanelShown("GemUpgradePanel"));
             // Cost "[40001,3,0,500]": three rubies (two held, in red) and 500 coin (300 held, in red).
-            Assert.Equal(new[] { "高级红宝石", "icon_29", "50/200", "红宝石*3(Current:" + Colour.red + "2)", string.Format(Gear.Text(130), 500, Colour.red + 300) },
+            Assert.Equal(new[] { "高级红宝石", "icon_29", "50/200", "红宝石*3(Current:" + Colour.red + "2)", string.Format(Text(130), 500, Colour.red + 300) },
                 new[] { upgrade.nameLabel.text, upgrade.icon.spriteName, upgrade.ratio.text, upgrade.goodLabel.text, upgrade.glodLabel.text });
 
-            Gear.Script(game, Package.upgradeStone, new upgrade_stone_reply { result = 1, cur_stone_id = 603, new_info = { new com_pb_goods_info { id = 601, tid = 40003, location = 4 }, new com_pb_goods_info { id = 603, tid = 40003, num = 1, lucky = 80, location = 4 } } });
+            ScriptReply(game, Package.upgradeStone, new upgrade_stone_reply { result = 1, cur_stone_id = 603, new_info = { new com_pb_goods_info { id = 601, tid = 40003, location = 4 }, new com_pb_goods_info { id = 603, tid = 40003, num = 1, lucky = 80, location = 4 } } });
             upgrade.ClickUpgradeButton();
-            Assert.Equal(601, Gear.Sent<upgrade_stone_request>(game).Single().stone_id);
+            Assert.Equal(601, WaitForRequests<upgrade_stone_request>(game, Package.upgradeStone).Single().stone_id);
             Assert.True(GameFixture.RunUntil(() => upgrade.ratio.text == "80/200"));
             upgrade.ClosePanel();
         }
@@ -47,20 +51,17 @@ namespace Game.Tests
         [Fact]
         public void SmeltingTakesPlainItemsConfirmsOrangeAndTellsThePoints()
         {
-            com_pb_player_info player = Gear.Player();
-            com_pb_goods_info stoned = Gear.Item(705, 10005);
+            com_pb_player_info player = SetPlayer();
+            com_pb_goods_info stoned = GoodsItem(705, 10005);
             stoned.stones.Add(new com_pb_equip_stone { hole = 1, stone_tid = 40001 });
-            Gear.Bag(BagType.equipBag, Gear.Item(701, 10001), Gear.Item(702, 10004, 2), Gear.Item(703, 10008, 5), Gear.Item(704, 10002, 4, 0, 3, 1), stoned);
+            FillBag(BagType.equipBag, GoodsItem(701, 10001), GoodsItem(702, 10004, 2), GoodsItem(703, 10008, 5), GoodsItem(704, 10002, 4, 0, 3, 1), stoned);
             db.SmeltToggleState = 0;
-            EquipmentChooseFromRolePanel chooser = Gear.Build<EquipmentChooseFromRolePanel>("EquipmentChooseFromRolePanel");
-            chooser.populator = Gear.Populator(chooser, Ui.Build<NGUIPopulatorBaseItem>());
-            io.panelManager.AddPanelGameObject(chooser.name, chooser.gameObject);
-            SmeltingPanel panel = Gear.Build<SmeltingPanel>("SmeltingPanel");
-            panel.Equipment = Enumerable.Range(0, 6).Select(n => Ui.Build<SmeltingPanelPrefab>()).ToList();
-            Gear.Show(panel);
+            EquipmentChooseFromRolePanel chooser = AddPanel<EquipmentChooseFromRolePanel>("EquipmentChooseFromRolePanel",
+                p => p.populator = Populator(p, Ui.Build<NGUIPopulatorBaseItem>()));
+            SmeltingPanel panel = ShowPanel<SmeltingPanel>("SmeltingPanel", null, p => p.Equipment = Enumerable.Range(0, 6).Select(n => Ui.Build<SmeltingPanelPrefab>()).ToList());
 
             panel.Smelting();
-            Assert.Equal(new[] { Gear.Text(10006) }, Screen.Toasts());
+            Assert.Equal(new[] { Text(10006) }, Screen.Toasts());
 
             // An empty slot lists the bag items without artifact or stones.
             panel.Equipment[0].ButtonCallBack();
@@ -72,89 +73,88 @@ namespace Game.Tests
             panel.toggle.value = true;
             panel.ClickToggle();
             Assert.Equal(3, panel.Equipment.Count(s => s.icon.spriteName != "image000"));
-            Gear.Script(game, Package.equipMelting, new equip_melting_reply { result = 1, new_points = 30, new_info = { new com_pb_goods_info { id = 701, location = 3 }, new com_pb_goods_info { id = 702, location = 3 }, new com_pb_goods_info { id = 703, location = 3 }, Gear.Item(706, 10005, 2) } });
+            ScriptReply(game, Package.equipMelting, new equip_melting_reply { result = 1, new_points = 30, new_info = { new com_pb_goods_info { id = 701, location = 3 }, new com_pb_goods_info { id = 702, location = 3 }, new com_pb_goods_info { id = 703, location = 3 }, GoodsItem(706, 10005, 2) } });
             Screen.ResetToasts();
-            OkCancelParameters confirm = Gear.Dialog(panel.Smelting);
-            Assert.Equal(new[] { Gear.Text(11040), Gear.Text(11041) }, new[] { confirm.title, confirm.content });
+            OkCancelParameters confirm = DialogShownBy(panel.Smelting);
+            Assert.Equal(new[] { Text(11040), Text(11041) }, new[] { confirm.title, confirm.content });
             confirm.callBack(true);
-            Assert.Equal(new[] { 701, 702, 703 }, Gear.Sent<equip_melting_request>(game).Single().melt_list.Select(m => m.id).OrderBy(id => id));
+            Assert.Equal(new[] { 701, 702, 703 }, WaitForRequests<equip_melting_request>(game, Package.equipMelting).Single().melt_list.Select(m => m.id).OrderBy(id => id));
             Assert.True(GameFixture.RunUntil(() => db.GetGoodsInfo(706) != null));
-            Assert.Equal(new[] { string.Format(Gear.Text(10007), 30), string.Format(Gear.Text(10008), Colour.GetColor(2), "皮甲") }, Screen.Toasts());
+            Assert.Equal(new[] { string.Format(Text(10007), 30), string.Format(Text(10008), Colour.GetColor(2), "皮甲") }, Screen.Toasts());
             // The toggle still on: the new item is picked at once.
             Assert.Equal("icon_equip_5", panel.Equipment[0].icon.spriteName);
 
             // Closing asks for the bag again.
-            Gear.Clear(game);
+            ClearRequests(game);
             panel.ClosePanel();
-            Assert.Equal(3, Gear.Sent<get_goods_list_request>(game).Single().location);
-            Gear.Show<SmeltingEquipmentsChooePanel>("SmeltingEquipmentsChooePanel").ColsePanel();
+            Assert.Equal(3, WaitForRequests<get_goods_list_request>(game, Package.getGoodsList).Single().location);
+            ShowPanel<SmeltingEquipmentsChooePanel>("SmeltingEquipmentsChooePanel").ColsePanel();
             Assert.False(io.panelManager.IsPanelShown("SmeltingEquipmentsChooePanel"));
         }
 
         [Fact]
         public void OrdinaryForgingNeedsPointsAndRefreshesFreeThenForGold()
         {
-            com_pb_player_info player = Gear.Player();
+            com_pb_player_info player = SetPlayer();
             player.equip_points = 100;
-            Gear.Bag(BagType.frogeBag, Gear.Item(801, 10006, 3, 0, 5));
-            Gear.Bag(BagType.equipBag, Gear.Item(701, 10001));
+            FillBag(BagType.frogeBag, GoodsItem(801, 10006, 3, 0, 5));
+            FillBag(BagType.equipBag, GoodsItem(701, 10001));
             db.PlayerFeatureTimes[FunctionsType.makeEquipRefresh] = 1;
-            Gear.Prefab<BackPackEquAttributeLable>("Prefabs/EquAttributes1");
-            SmeltingOrdinaryBuildPanel panel = Gear.Show<SmeltingOrdinaryBuildPanel>("SmeltingOrdinaryBuildPanel");
-            Assert.Equal(new[] { "icon_equip_6", Gear.Text(14), string.Format(Gear.Text(192), 1) }, new[] { panel.icon.spriteName, panel.Pos.text, panel.FreeRefreshCount.text });
-            Assert.Equal(string.Format(Gear.Text(193), 500) + Colour.red + "(" + string.Format(Gear.Text(185), 100) + ")", panel.EquipmentPoint.text);
+            RegisterPrefab<BackPackEquAttributeLable>("Prefabs/EquAttributes1");
+            SmeltingOrdinaryBuildPanel panel = ShowPanel<SmeltingOrdinaryBuildPanel>("SmeltingOrdinaryBuildPanel");
+            Assert.Equal(new[] { "icon_equip_6", Text(14), string.Format(Text(192), 1) }, new[] { panel.icon.spriteName, panel.Pos.text, panel.FreeRefreshCount.text });
+            Assert.Equal(string.Format(Text(193), 500) + Colour.red + "(" + string.Format(Text(185), 100) + ")", panel.EquipmentPoint.text);
 
             // 500 points to forge a blue item, 100 held.
             panel.OrdinaryBuildEquipment();
-            Assert.Equal(new[] { Gear.Text(10012) }, Screen.Toasts());
+            Assert.Equal(new[] { Text(10012) }, Screen.Toasts());
 
-            Gear.Script(game, Package.makeEquipRefresh, new equip_make_refresh_reply { result = 1, times = 0, equip_info = { new com_pb_goods_info { id = 801, location = 5 }, Gear.Item(802, 10007, 3, 0, 5) } });
+            ScriptReply(game, Package.makeEquipRefresh, new equip_make_refresh_reply { result = 1, times = 0, equip_info = { new com_pb_goods_info { id = 801, location = 5 }, GoodsItem(802, 10007, 3, 0, 5) } });
             panel.RefreshEquipment();
             Assert.True(GameFixture.RunUntil(() => panel.icon.spriteName == "icon_equip_7"));
-            Assert.Equal(string.Format(Gear.Text(192), 0), panel.FreeRefreshCount.text);
+            Assert.Equal(string.Format(Text(192), 0), panel.FreeRefreshCount.text);
             // No free refresh left, the no-ask toggle on, no diamonds: the recharge prompt.
             panel.toggle.value = true;
-            Assert.Equal(Gear.Text(13121), Gear.Dialog(panel.RefreshEquipment).content);
-            Assert.Single(Gear.Sent<equip_make_refresh_request>(game));
+            Assert.Equal(Text(13121), DialogShownBy(panel.RefreshEquipment).content);
+            Assert.Single(WaitForRequests<equip_make_refresh_request>(game, Package.makeEquipRefresh));
 
             player.equip_points = 500;
-            Gear.Script(game, Package.makeEquip, new equip_make_reply { result = 1, equip_info = { Gear.Item(803, 10007, 3) } });
+            ScriptReply(game, Package.makeEquip, new equip_make_reply { result = 1, equip_info = { GoodsItem(803, 10007, 3) } });
             Screen.ResetToasts();
             panel.OrdinaryBuildEquipment();
-            Gear.Sent<equip_make_request>(game);
+            WaitForRequests<equip_make_request>(game, Package.makeEquip);
             Assert.True(GameFixture.RunUntil(() => db.GetGoodsInfo(803) != null));
-            Assert.Equal(new[] { Colour.GetColor(3) + Gear.Text(10014) + "戒指[-]" }, Screen.Toasts());
+            Assert.Equal(new[] { Colour.GetColor(3) + Text(10014) + "戒指[-]" }, Screen.Toasts());
             panel.ColsePanel();
         }
 
         [Fact]
         public void SpecialForgingListsArtifactsAndForgesAfterTheCostDialog()
         {
-            com_pb_player_info player = Gear.Player(prestige: 7000);
-            Gear.Reply(Package.specialMake, new special_make_list_reply { result = 1, equip_list = {
+            com_pb_player_info player = SetPlayer(prestige: 7000);
+            HandleReply(Package.specialMake, new special_make_list_reply { result = 1, equip_list = {
                 new pb_special_make_list_one { type = 1, goods_type_id = 10008, top_attr1_id = 1 },
                 new pb_special_make_list_one { type = 2, goods_type_id = 10001, top_attr1_id = 1, top_attr2_id = 3 } } });
-            SmeltingSpecialBuildPanel panel = Gear.Build<SmeltingSpecialBuildPanel>("SmeltingSpecialBuildPanel");
-            panel.populator = Gear.Populator(panel, Ui.Build<SmeltingSpecialBuildPrefab>());
-            Gear.Show(panel);
+            SmeltingSpecialBuildPanel panel = ShowPanel<SmeltingSpecialBuildPanel>("SmeltingSpecialBuildPanel", null,
+                p => p.populator = Populator(p, Ui.Build<SmeltingSpecialBuildPrefab>()));
             EngineHost.RunFrame();
             SmeltingSpecialBuildPrefab[] rows = panel.populator.Items.Cast<SmeltingSpecialBuildPrefab>().ToArray();
-            Assert.Equal(new[] { "神器之刃", Gear.Text(18), db.GetAttributeName(1) + "+1.5%", "" }, new[] { rows[0].nameLabel.text, rows[0].pos.text, rows[0].topatt1.text, rows[0].topatt2.text });
+            Assert.Equal(new[] { "神器之刃", Text(18), db.GetAttributeName(1) + "+1.5%", "" }, new[] { rows[0].nameLabel.text, rows[0].pos.text, rows[0].topatt1.text, rows[0].topatt2.text });
             Assert.True(rows[0].eff2.activeSelf);
             Assert.Equal(db.GetAttributeName(68) + "+20", rows[1].topatt2.text);
             Assert.True(rows[1].eff3.activeSelf);
-            Assert.Equal(string.Format(Gear.Text(197), 7000), panel.Reputation.text);
+            Assert.Equal(string.Format(Text(197), 7000), panel.Reputation.text);
 
             // The artifact blade: 5000 prestige and 200 smelting points, asked first.
-            OkCancelParameters ask = Gear.Dialog(rows[0].ButtonCallBack);
-            Assert.Equal(string.Format(Gear.Text(11042), "声望 5000" + Gear.Text(11143) + "熔炼值 200"), ask.content);
+            OkCancelParameters ask = DialogShownBy(rows[0].ButtonCallBack);
+            Assert.Equal(string.Format(Text(11042), "声望 5000" + Text(11143) + "熔炼值 200"), ask.content);
             ask.callBack(false);
-            Gear.Script(game, Package.makeEquipSpecial, new equip_special_make_reply { result = 1, equip_info = { Gear.Item(901, 10008, 5) } });
+            ScriptReply(game, Package.makeEquipSpecial, new equip_special_make_reply { result = 1, equip_info = { GoodsItem(901, 10008, 5) } });
             ask.callBack(true);
-            equip_special_make_request sent = Gear.Sent<equip_special_make_request>(game).Single();
+            equip_special_make_request sent = WaitForRequests<equip_special_make_request>(game, Package.makeEquipSpecial).Single();
             Assert.Equal(new[] { 1, 10008 }, new[] { sent.type, sent.goods_type_id });
             Assert.True(GameFixture.RunUntil(() => db.GetGoodsInfo(901) != null));
-            Assert.Equal(new[] { "[00ff00]" + Gear.Text(10018) + "神器之刃[-]" }, Screen.Toasts());
+            Assert.Equal(new[] { "[00ff00]" + Text(10018) + "神器之刃[-]" }, Screen.Toasts());
             panel.ColsePanel();
         }
     }

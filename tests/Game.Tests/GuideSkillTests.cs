@@ -3,6 +3,7 @@ using System.Linq;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -16,8 +17,7 @@ namespace Game.Tests
         public GuideSkillTests(GameFixture game)
         {
             this.game = game;
-            game.Server.Script = new JObject();
-            Play.Connect();
+            Connect(game);
         }
 
         T Last<T>() where T : class
@@ -39,17 +39,17 @@ namespace Game.Tests
             try
             {
                 game.Server.Script["13007"] = JObject.Parse("{ skill_set: 1, skill_list: [ { index: 1, skill_tid: 101, skill_id: 101 } ] }");
-                Play.Player(game, 12);
+                LogIn(game, 12);
                 db.SetDataNeedRefresh(RefreshDataType.battleMonsterSkill);
-                int sent = game.Server.Received.Count;
-                Play.Player(game, 12);
+                int sent = RequestCount(game);
+                LogIn(game, 12);
                 Assert.True(GameFixture.RunUntil(() => badges >= 4));
                 Assert.Equal(new[] { 0, 1, 2, 3 }, game.Server.Received.Skip(sent).Where(r => r.Key == 13007)
                     .Select(r => ((proto.skill_list_requst)r.Value).skill_set).ToArray());
                 Assert.False(db.IsDataNeedRefresh(RefreshDataType.battleMonsterSkill));
                 // Already synced: the next player info asks for no skills.
-                sent = game.Server.Received.Count;
-                Play.Player(game, 12);
+                sent = RequestCount(game);
+                LogIn(game, 12);
                 Assert.DoesNotContain(game.Server.Received.Skip(sent).ToArray(), r => r.Key == 13007);
             }
             finally
@@ -57,7 +57,7 @@ namespace Game.Tests
                 db.CheckSkill -= badge;
             }
 
-            BasePanel info = Play.Dialog("SkillInfoPanel");
+            BasePanel info = StandInPanel("SkillInfoPanel");
             SkillPage.pagetype = SkillPage.PageType.skillpanel;
             GameObject inPage = Icon("101", Vector3.zero);
             UIEventListener.Get(inPage).onPress(inPage, true);
@@ -65,7 +65,7 @@ namespace Game.Tests
             UIEventListener.Get(inPage).onPress(inPage, false);
             Assert.True(io.panelManager.IsPanelShown("SkillInfoPanel"));
             Assert.Equal(101, info.Param);
-            io.panelManager.HidePanel("SkillInfoPanel");
+            HidePanels("SkillInfoPanel");
 
             GameObject other = Icon("102", new Vector3(1, 0, 0));
             List<int> dropped = new List<int>();
@@ -100,7 +100,7 @@ namespace Game.Tests
             foreach (UISprite tip in new[] { click.tipsTop, click.tipsBottom, click.tipsLeft, click.tipsRight })
                 new GameObject("Text").AddComponent<UILabel>().transform.parent = tip.transform;
             EngineHost.RegisterPrefab("Prefabs/Guide_GuideClick", click.gameObject);
-            BasePanel tips = Play.Dialog("GuideTipsPanel");
+            BasePanel tips = StandInPanel("GuideTipsPanel");
             Guide guide = new GameObject("Guide").AddComponent<Guide>();
             EngineHost.RunFrame();
 
@@ -119,7 +119,7 @@ namespace Game.Tests
             Assert.Equal(100, db.GuideValue);
             Assert.False(shown.gameObject.activeSelf);
             Assert.False(guide.IsWaitingGuideClick);
-            io.panelManager.HidePanel("GuideTipsPanel");
+            HidePanels("GuideTipsPanel");
             Object.DestroyImmediate(guide.gameObject);
             Object.DestroyImmediate(shown.gameObject);
         }
@@ -135,11 +135,11 @@ namespace Game.Tests
             PushKey("guideId", "0");
             Assert.True(GameFixture.RunUntil(() => db.GuideValue == 1));
 
-            Play.Dialog("HeroPanel");
+            StandInPanel("HeroPanel");
             io.panelManager.ShowPanel("HeroPanel");
             Assert.True(point.gameObject.activeSelf);
             Assert.Equal(new Vector3(150, -250, 10), point.transform.localPosition);
-            int sent = game.Server.Received.Count;
+            int sent = RequestCount(game);
             point.finishClick(1);
             point.finishClick(2);
             Assert.True(GameFixture.RunUntil(() => game.Server.Received.Skip(sent).Any(r => r.Value is proto.set_key)));
@@ -147,7 +147,7 @@ namespace Game.Tests
             Assert.Single(game.Server.Received.Skip(sent).ToArray(), r => r.Value is proto.set_key);
             Assert.Equal(2, db.GuideValue);
             Assert.False(point.gameObject.activeSelf);
-            io.panelManager.HidePanel("HeroPanel");
+            HidePanels("HeroPanel");
             io.panelManager.DestoryPanel("HeroPanel");
             Object.DestroyImmediate(guide.gameObject);
             Object.DestroyImmediate(point.gameObject);
@@ -161,7 +161,7 @@ namespace Game.Tests
             Assert.Equal(1, db.LoginState.smeltingState);
             Assert.Equal(0, db.LoginState.shopState);
 
-            int sent = game.Server.Received.Count;
+            int sent = RequestCount(game);
             // Already opened once: nothing to save.
             Assert.False(db.SetLoginOpenState(FirstOpenType.smelt));
             Assert.True(db.SetLoginOpenState(FirstOpenType.shop));

@@ -6,6 +6,7 @@ using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -19,13 +20,14 @@ namespace Game.Tests
         public GuildTests(GameFixture game)
         {
             this.game = game;
-            Views.Connect(game);
+            ClearRequests(game);
+            Connect(game);
             db.PlayerInfo = new com_pb_player_info { id = 1001, nick = "阿明", level = 5, gold = 100 };
         }
 
         public void Dispose()
         {
-            Views.Hide("UnionSearchPanel", "UnionRankPanel", "UnoinRankPanel", "OkCancelDialog");
+            HidePanels("UnionSearchPanel", "UnionRankPanel", "UnoinRankPanel", "OkCancelDialog");
             db.GuildInfo = new pb_guild_info();
         }
 
@@ -51,7 +53,7 @@ namespace Game.Tests
 
             Screen.ResetToasts();
             union.SignUp();
-            Assert.Null(Views.Sent(game, 18025));
+            Assert.Null(WaitForRequests<object>(game, 18025).Last());
             Assert.Equal(new[] { "[00ff00]签到成功[-]" }, Screen.Toasts());
             UnityEngine.Object.Destroy(union.gameObject);
 
@@ -59,7 +61,7 @@ namespace Game.Tests
             game.Server.Script = new JObject();
             game.Server.Push(game.Server.Frame(18007, null));
             Assert.True(GameFixture.RunUntil(() => db.GuildInfo == null));
-            Assert.Equal(2, Views.Count(game, 18001));
+            Assert.Equal(2, SentRequests<object>(game, 18001).Count);
         }
 
         [Fact]
@@ -73,14 +75,14 @@ namespace Game.Tests
         [Fact]
         public void GuildSearchSendsTheTextTipsOnNoResultAndClosesOnAResult()
         {
-            UnionSearchPanel panel = Views.Show<UnionSearchPanel>("UnionSearchPanel");
+            UnionSearchPanel panel = ShowPanel<UnionSearchPanel>("UnionSearchPanel");
             panel.input.value = "";
             panel.SearchUnion();
             Screen.ResetToasts();
             db.glist = new List<pb_guild_list_one> { new pb_guild_list_one() };
             panel.input.value = "龙";
             panel.SearchUnion();
-            Assert.Equal("龙", ((guild_search_request)Views.Sent(game, 18013)).search_str);
+            Assert.Equal("龙", WaitForRequests<guild_search_request>(game, 18013).Last().search_str);
             Assert.True(GameFixture.RunUntil(() => db.glist.Count == 0));
             Assert.Equal(new[] { "[ff0000]没有找到该公会[-]" }, Screen.Toasts());
             Assert.True(io.panelManager.IsPanelShown("UnionSearchPanel"));
@@ -89,7 +91,7 @@ namespace Game.Tests
             panel.SearchUnion();
             Assert.True(GameFixture.RunUntil(() => !io.panelManager.IsPanelShown("UnionSearchPanel")));
             Assert.Equal("龙骑士团", db.glist.Single().guild_name);
-            Assert.Equal(2, Views.Count(game, 18013));
+            Assert.Equal(2, SentRequests<object>(game, 18013).Count);
         }
 
         [Fact]
@@ -98,7 +100,7 @@ namespace Game.Tests
             game.Server.Script = JObject.Parse("{ '18026': { 'ranks': [ { 'guild_id': 1, 'rank': 3 }, { 'guild_id': 2, 'rank': 0 }, { 'guild_id': 3, 'rank': 1 } ] } }");
             io.networkManager.Send(Package.guild_ranklist_request, null);
             Assert.True(GameFixture.RunUntil(() => db.gRankList.Count == 3));
-            UnionRankPanel panel = Panels.Add<UnionRankPanel>("UnionRankPanel");
+            UnionRankPanel panel = AddPanel<UnionRankPanel>("UnionRankPanel");
             panel.grid = Ui.Build<NGUIGridPopulator>();
             panel.grid.transform.parent = panel.transform;
             panel.grid.gameObject.SetActive(true);
@@ -110,7 +112,7 @@ namespace Game.Tests
             Assert.Equal(new[] { 3, 1, 2 }, rows.Select(r => ((UnionListItemData)r).id));
 
             // The other rank panel shares the "union" mutex type.
-            UnoinRankPanel other = Views.Show<UnoinRankPanel>("UnoinRankPanel");
+            UnoinRankPanel other = ShowPanel<UnoinRankPanel>("UnoinRankPanel");
             Assert.False(io.panelManager.IsPanelShown("UnionRankPanel"));
             other.ColsePanel();
             Assert.False(io.panelManager.IsPanelShown("UnoinRankPanel"));
@@ -171,13 +173,13 @@ namespace Game.Tests
             Assert.Equal(new[] { "icon_skill_101", "icon_skill_201" },
                 row.skillRootTrans.GetComponentsInChildren<UISprite>().Select(s => s.spriteName));
 
-            BasePanel dialog = Panels.Stand("OkCancelDialog");
+            BasePanel dialog = StandInPanel("OkCancelDialog");
             db.TeamMembersReply = new gb_team_members_reply { kick_num = 1 };
             row.ClickKick();
             OkCancelParameters param = (OkCancelParameters)dialog.Param;
             Assert.Equal("踢出该队员需要20钻石，确定吗？", param.content);
             param.callBack(true);
-            Assert.Equal(9, ((gb_kick_member_request)Views.Sent(game, 13045)).id);
+            Assert.Equal(9, WaitForRequests<gb_kick_member_request>(game, 13045).Last().id);
 
             // Past the end of the price list the last price holds; 50 is more than the player has.
             db.TeamMembersReply = new gb_team_members_reply { kick_num = 3 };
@@ -187,7 +189,7 @@ namespace Game.Tests
             Assert.Equal("踢出该队员需要50钻石，确定吗？", param.content);
             param.callBack(true);
             Assert.Equal("钻石不足，是否前往充值？", ((OkCancelParameters)dialog.Param).content);
-            Assert.Equal(1, Views.Count(game, 13045));
+            Assert.Equal(1, SentRequests<object>(game, 13045).Count);
         }
 
         [Fact]

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -64,13 +64,6 @@ namespace Game.Tests
             return new com_pb_goods_info { id = id, tid = tid, num = num, location = 4, color = 2 };
         }
 
-        void Reply(Package cmd, object message)
-        {
-            JObject fields = JObject.FromObject(message);
-            fields.Remove("result");
-            game.Server.Script[((int)cmd).ToString()] = fields;
-        }
-
         static HeroSynthesisSuccessPanel SuccessPanel()
         {
             HeroSynthesisSuccessPanel panel = Ui.Build<HeroSynthesisSuccessPanel>("HeroSynthesisSuccessPanel");
@@ -84,7 +77,7 @@ namespace Game.Tests
         // (the first with three slots), and the list row prefab with three heroes or three recruits.
         HeroPanel HeroPanel()
         {
-            HeroPrefab row = Row<HeroPrefab>("Prefabs/HeroPrefab");
+            HeroPrefab row = RegisterPrefab<HeroPrefab>("Prefabs/HeroPrefab");
             row.back.AddComponent<UITable>();
             row.make.AddComponent<UITable>();
             row.listPrefab = new List<NewHeroListPrefab>();
@@ -99,7 +92,7 @@ namespace Game.Tests
                 make.transform.parent = row.make.transform;
                 row.makePrefab.Add(make);
             }
-            return Show<HeroPanel>("HeroPanel", null, panel =>
+            return ShowPanel<HeroPanel>("HeroPanel", null, panel =>
             {
                 new GameObject("HeroList").transform.parent = panel.transform;
                 new GameObject("HeroTeam").transform.parent = panel.transform;
@@ -159,37 +152,37 @@ namespace Game.Tests
 
             // Recruit the hunter from its fragments.
             SuccessPanel();
-            int mark = Mark();
-            Reply(Package.makeFellow, new make_fellow_reply { new_fellow = { Hero(3, 303, 1) }, changed_goods = { Item(801, 30301, 5) } });
+            int mark = RequestCount(game);
+            ScriptReply(game, Package.makeFellow, new make_fellow_reply { new_fellow = { Hero(3, 303, 1) }, changed_goods = { Item(801, 30301, 5) } });
             recruits[0].ClickButton();
-            Assert.Equal(303, Exchange<make_fellow_request>(mark, Package.makeFellow).fellow_tid);
+            Assert.Equal(303, Exchange<make_fellow_request>(game, Package.makeFellow, mark).fellow_tid);
             Assert.True(io.panelManager.IsPanelShown("HeroSynthesisSuccessPanel"));
             Assert.Equal(new[] { "猎人", "骑士" }, ListRows(panel)[0].listPrefab.Where(h => h.gameObject.activeSelf).Select(h => h.namef.text).OrderBy(n => n));
 
             // Move the second hero up: the team is saved, then asked for again with the heroes.
-            mark = Mark();
-            Reply(Package.fellowTeam, Team(1, 2, 1));
-            Reply(Package.fellowBackupList, list);
+            mark = RequestCount(game);
+            ScriptReply(game, Package.fellowTeam, Team(1, 2, 1));
+            ScriptReply(game, Package.fellowBackupList, list);
             slots[1].ClickButton();
-            change_team_request change = Exchange<change_team_request>(mark, Package.fellowTeamChange);
+            change_team_request change = Exchange<change_team_request>(game, Package.fellowTeamChange, mark);
             Assert.Equal(new[] { "1:2", "2:1" }, change.team_fellows.Select(f => f.fellow_id + ":" + f.index));
             Assert.True(GameFixture.RunUntil(() => slots[0].herofab.level.text == "Lv5"));
             Assert.Equal("Lv10", slots[1].herofab.level.text);
-            Assert.Single(Sent(mark, Package.fellowTeam));
-            Assert.Single(Sent(mark, Package.fellowBackupList));
+            Assert.Single(SentRequests<object>(game, Package.fellowTeam, mark));
+            Assert.Single(SentRequests<object>(game, Package.fellowBackupList, mark));
         }
 
         [Fact]
         public void TakeFieldDeploysNoMoreHeroesThanTheUnlockedSlots()
         {
             Heroes(5, Hero(1, 301, 10, 1), Hero(2, 302, 5));
-            HeroTakeFieldPanel panel = Show<HeroTakeFieldPanel>("HeroTakeFieldPanel", FellowTeamType.pve, p =>
+            HeroTakeFieldPanel panel = ShowPanel<HeroTakeFieldPanel>("HeroTakeFieldPanel", FellowTeamType.pve, p =>
             {
-                p.populator = Grid<HeroTakeFieldPrefab>(p);
+                p.populator = GridPopulator<HeroTakeFieldPrefab>(p);
                 ((HeroTakeFieldPrefab)p.populator.TemplateItem).toggle.gameObject.AddComponent<Collider>();
             });
-            Settle();
-            HeroTakeFieldPrefab[] rows = Rows<HeroTakeFieldPrefab>(panel.populator);
+            RunBriefly();
+            HeroTakeFieldPrefab[] rows = GridRows<HeroTakeFieldPrefab>(panel.populator);
             HeroTakeFieldPrefab first = rows.Single(r => r.data.id == 1), second = rows.Single(r => r.data.id == 2);
             Assert.True(first.toggle.value);
             // Level 5 opens one slot, so the second hero cannot be picked while the first is in.
@@ -198,9 +191,9 @@ namespace Game.Tests
             first.toggle.value = false;
             Assert.False(second.noClick.activeSelf);
             second.toggle.value = true;
-            int mark = Mark();
+            int mark = RequestCount(game);
             panel.ClickPlayButton();
-            change_team_request change = Exchange<change_team_request>(mark, Package.fellowTeamChange);
+            change_team_request change = Exchange<change_team_request>(game, Package.fellowTeamChange, mark);
             Assert.Equal(1, change.team_type);
             Assert.Equal(new[] { "2:1" }, change.team_fellows.Select(f => f.fellow_id + ":" + f.index));
             Assert.False(io.panelManager.IsPanelShown("HeroTakeFieldPanel"));
@@ -213,10 +206,10 @@ namespace Game.Tests
             Heroes(10, fed, Hero(2, 301, 3), Hero(3, 302, 2, 2));
             EngineHost.RegisterPrefab("Prefabs/HeroAttebuteLabel", Ui.Build<HeroAttebuteLabel>().gameObject);
             HeroSelectItemsPanel picker = Ui.Build<HeroSelectItemsPanel>("HeroSelectItemsPanel");
-            picker.populator = Grid<HeroSelectItems>(picker);
+            picker.populator = GridPopulator<HeroSelectItems>(picker);
             ((HeroSelectItems)picker.populator.TemplateItem).toggle.gameObject.AddComponent<Collider>();
             io.panelManager.AddPanelGameObject("HeroSelectItemsPanel", picker.gameObject);
-            HeroUpgradePanel panel = Show<HeroUpgradePanel>("HeroUpgradePanel", fed, p =>
+            HeroUpgradePanel panel = ShowPanel<HeroUpgradePanel>("HeroUpgradePanel", fed, p =>
             {
                 p.items = new List<HeroUpgradePrefab> { Ui.Build<HeroUpgradePrefab>(), Ui.Build<HeroUpgradePrefab>() };
                 p.goodsItems = new List<HeroUpgradeGoodPrefab> { Ui.Build<HeroUpgradeGoodPrefab>() };
@@ -228,15 +221,15 @@ namespace Game.Tests
             Assert.Equal("30/500", panel.expProLabel.text);
 
             // Nothing picked: nothing is sent.
-            int mark = Mark();
+            int mark = RequestCount(game);
             panel.ClickUpgradeButton();
             panel.ClickPage("1");
             panel.items[0].ClickItem();
-            Settle();
-            Assert.Empty(Sent(mark, Package.fellowFeed));
+            RunBriefly();
+            Assert.Empty(SentRequests<object>(game, Package.fellowFeed, mark));
 
             // The picker offers the idle heroes other than the one fed; pick one and confirm.
-            HeroSelectItems[] rows = Rows<HeroSelectItems>(picker.populator);
+            HeroSelectItems[] rows = GridRows<HeroSelectItems>(picker.populator);
             Assert.Equal(new[] { "骑士" }, rows.Select(r => r.namef.text));
             rows[0].toggle.value = true;
             picker.ClickInputButton();
@@ -244,9 +237,9 @@ namespace Game.Tests
             Assert.False(io.panelManager.IsPanelShown("HeroSelectItemsPanel"));
 
             pb_fellow_info up = Hero(1, 301, 6, 1);
-            Reply(Package.fellowBackupList, new get_backup_list_reply { fellows = { up, Hero(3, 302, 2, 2) } });
+            ScriptReply(game, Package.fellowBackupList, new get_backup_list_reply { fellows = { up, Hero(3, 302, 2, 2) } });
             panel.ClickUpgradeButton();
-            feed_fellow_request feed = Exchange<feed_fellow_request>(mark, Package.fellowFeed);
+            feed_fellow_request feed = Exchange<feed_fellow_request>(game, Package.fellowFeed, mark);
             Assert.Equal(new[] { 1, 1, 2, 1 }, new[] { feed.fellow_id, feed.feed_type, feed.feeded_infos.Single().id, feed.feeded_infos.Single().num });
             Assert.True(GameFixture.RunUntil(() => panel.items[0].namef.text == ""));
             Assert.Contains("LV" + Colour.green + "+1" + Colour.End, Screen.Toasts());
@@ -254,7 +247,7 @@ namespace Game.Tests
 
         HeroRaiseAstralPanel AstralPanel(pb_fellow_info hero)
         {
-            return Show<HeroRaiseAstralPanel>("HeroRaiseAstralPanel", hero, panel =>
+            return ShowPanel<HeroRaiseAstralPanel>("HeroRaiseAstralPanel", hero, panel =>
             {
                 HeroBookPrefab book = Ui.Build<HeroBookPrefab>();
                 book.heroRaiseAstralPanel = panel;
@@ -282,7 +275,7 @@ namespace Game.Tests
             Assert.Equal("2", panel.heroBookPrefabList[0].num.text);
 
             // No book put in: a tip, nothing sent.
-            int mark = Mark();
+            int mark = RequestCount(game);
             panel.ClickRaiseStar();
             Assert.Equal(new[] { db.GetText(100104) }, Screen.Toasts());
             panel.heroBookPrefabList[0].ClickBookButton();
@@ -292,13 +285,13 @@ namespace Game.Tests
             pb_fellow_info raised = Hero(1, 301, 10, 1);
             raised.star = 2;
             raised.star_exp = 5;
-            Reply(Package.fellowStar, new star_fellow_reply { star_change = 1, new_fellow = { raised } });
+            ScriptReply(game, Package.fellowStar, new star_fellow_reply { star_change = 1, new_fellow = { raised } });
             FellowStar star2 = db.GetFellowStar(2);
             star2.exp_need = 0;
             try
             {
                 panel.ClickRaiseStar();
-                star_fellow_request raise = Exchange<star_fellow_request>(mark, Package.fellowStar);
+                star_fellow_request raise = Exchange<star_fellow_request>(game, Package.fellowStar, mark);
                 Assert.Equal(new[] { 1, 900, 1 }, new[] { raise.fellow_id, raise.feeded_infos.Single().id, raise.feeded_infos.Single().num });
                 // Star 2 set to need no exp: the bar reads 0/0 and stays empty (no division by 0).
                 Assert.Equal("0/0", panel.expContent.text);
@@ -319,21 +312,21 @@ namespace Game.Tests
             Heroes(10, hero);
             Bag(Item(801, 30301, 4));
             SuccessPanel();
-            HeroRaiseElevationPanel panel = Show<HeroRaiseElevationPanel>("HeroRaiseElevationPanel", hero);
+            HeroRaiseElevationPanel panel = ShowPanel<HeroRaiseElevationPanel>("HeroRaiseElevationPanel", hero);
             Assert.Equal("4/10", panel.expContent.text);
             Assert.Equal("color3", panel.nextColor.spriteName);
 
-            int mark = Mark();
+            int mark = RequestCount(game);
             panel.ClickRaiseElevation();
             Assert.Equal(new[] { "[ff0000]" + db.GetText(200078) + "[-]" }, Screen.Toasts());
 
             Bag(Item(801, 30301, 12));
             pb_fellow_info raised = Hero(1, 301, 10, 1);
             raised.color = 3;
-            Reply(Package.fellowColor, new upgrade_fellow_reply { is_upgrade = 1, new_fellow = { raised } });
-            Reply(Package.fellowBackupList, new get_backup_list_reply { fellows = { raised } });
+            ScriptReply(game, Package.fellowColor, new upgrade_fellow_reply { is_upgrade = 1, new_fellow = { raised } });
+            ScriptReply(game, Package.fellowBackupList, new get_backup_list_reply { fellows = { raised } });
             panel.ClickRaiseElevation();
-            Assert.Equal(1, Exchange<upgrade_fellow_request>(mark, Package.fellowColor).fellow_id);
+            Assert.Equal(1, Exchange<upgrade_fellow_request>(game, Package.fellowColor, mark).fellow_id);
             Assert.True(GameFixture.RunUntil(() => panel.expContent.text == "12/20"));
             Assert.Equal("color4", panel.nextColor.spriteName);
             Assert.True(io.panelManager.IsPanelShown("HeroSynthesisSuccessPanel"));
@@ -344,7 +337,7 @@ namespace Game.Tests
         {
             Bag(Item(901, 50001, 6));
             UIToggle first = null;
-            HeroSynthesisBookPanel panel = Show<HeroSynthesisBookPanel>("HeroSynthesisBookPanel", null, p =>
+            HeroSynthesisBookPanel panel = ShowPanel<HeroSynthesisBookPanel>("HeroSynthesisBookPanel", null, p =>
             {
                 p.heroBookPrefabList = new List<HeroSynBookPrefab>();
                 for (int i = 1; i <= 5; i++)
@@ -362,20 +355,20 @@ namespace Game.Tests
             Assert.Equal("x6", panel.heroBookPrefabList[0].num.text);
             Assert.True(panel.synButton.isEnabled);
 
-            int mark = Mark();
-            Reply(Package.SynStarBook, new compose_star_book_reply { changed_goods = { Item(901, 50001, 3), Item(902, 50002, 1) } });
+            int mark = RequestCount(game);
+            ScriptReply(game, Package.SynStarBook, new compose_star_book_reply { changed_goods = { Item(901, 50001, 3), Item(902, 50002, 1) } });
             panel.ClickSynButton();
-            compose_star_book_request once = Exchange<compose_star_book_request>(mark, Package.SynStarBook);
+            compose_star_book_request once = Exchange<compose_star_book_request>(game, Package.SynStarBook, mark);
             Assert.Equal(new[] { 1, 50001 }, new[] { once.type_id, once.material_tid });
             Assert.Equal(new[] { "x3", "x1" }, panel.heroBookPrefabList.Take(2).Select(b => b.num.text));
 
-            mark = Mark();
-            Reply(Package.SynStarBook, new compose_star_book_reply { changed_goods = { Item(901, 50001, 0), Item(902, 50002, 2) } });
+            mark = RequestCount(game);
+            ScriptReply(game, Package.SynStarBook, new compose_star_book_reply { changed_goods = { Item(901, 50001, 0), Item(902, 50002, 2) } });
             panel.ClickAllSynButton();
-            Assert.Equal(2, Exchange<compose_star_book_request>(mark, Package.SynStarBook).type_id);
+            Assert.Equal(2, Exchange<compose_star_book_request>(game, Package.SynStarBook, mark).type_id);
             Assert.Equal("0", panel.heroBookPrefabList[0].num.text);
             // None of the first book left: the status push redraws the toggle and turns the buttons off.
-            Push(Package.playerStatus, "{ 'coin': 10 }");
+            PushAndWait(game, Package.playerStatus, "{ 'coin': 10 }");
             Assert.False(panel.synButton.isEnabled);
             Assert.False(panel.synAllButton.isEnabled);
         }

@@ -7,6 +7,7 @@ using Newtonsoft.Json.Linq;
 using RenleRa.Json.Examples;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -20,8 +21,7 @@ namespace Game.Tests
         public InfrastructureTests(GameFixture game)
         {
             this.game = game;
-            game.Server.Script = new JObject();
-            Play.Connect();
+            Connect(game);
         }
 
         static List<string> Calls(int from)
@@ -32,7 +32,7 @@ namespace Game.Tests
         [Fact]
         public void AnalyticsReportOnlyOnAndroidBetweenFocusAndPause()
         {
-            Play.Player(game, 12);
+            LogIn(game, 12);
             TalkingData td = io.TalkingData;
             int from = TalkingDataCalls.List.Count;
             // Not Android: the start does nothing, so nothing is reported.
@@ -155,25 +155,25 @@ namespace Game.Tests
         public void EffectAndLayoutScriptsDriveWhatTheyAreOn()
         {
             GameObject root = new GameObject("Effects");
-            RotationSelf spin = Add<RotationSelf>(root, "Spin");
+            RotationSelf spin = AddPanel<RotationSelf>(root, "Spin");
             spin.speed = 90;
-            GameObject onceObject = Add<UIPlaySound>(root, "Once").gameObject;
+            GameObject onceObject = AddPanel<UIPlaySound>(root, "Once").gameObject;
             FrameAnimation once = onceObject.AddComponent<FrameAnimation>();
-            SequenceFrame sheet = Add<SequenceFrame>(root, "Sheet");
+            SequenceFrame sheet = AddPanel<SequenceFrame>(root, "Sheet");
             sheet.gameObject.AddComponent<Renderer>();
             sheet.m_rowCount = 2;
             sheet.m_colCount = 2;
             sheet.m_waitTime = 0.1f;
             sheet.m_timeLength = 0.4f;
-            SequenceFrame looping = Add<SequenceFrame>(root, "Loop");
+            SequenceFrame looping = AddPanel<SequenceFrame>(root, "Loop");
             looping.gameObject.AddComponent<Renderer>();
             looping.m_rowCount = looping.m_colCount = 2;
             looping.m_timeLength = 0.4f;
             looping.m_isLoop = true;
-            SetLabelFromIndex caption = Add<UILabel>(root, "Caption").gameObject.AddComponent<SetLabelFromIndex>();
+            SetLabelFromIndex caption = AddPanel<UILabel>(root, "Caption").gameObject.AddComponent<SetLabelFromIndex>();
             caption.index = 217;
             ResolutionRatioOffsetScript.PostionYOffSet = 20;
-            UIPositionOffSetScript top = Add<UIPositionOffSetScript>(root, "Top");
+            UIPositionOffSetScript top = AddPanel<UIPositionOffSetScript>(root, "Top");
             top.top = true;
             top.transform.localPosition = new Vector3(0, 300, 0);
 
@@ -188,7 +188,7 @@ namespace Game.Tests
             UnityEngine.Object.DestroyImmediate(root);
         }
 
-        static T Add<T>(GameObject root, string name) where T : Component
+        static T AddPanel<T>(GameObject root, string name) where T : Component
         {
             GameObject go = new GameObject(name);
             go.transform.parent = root.transform;

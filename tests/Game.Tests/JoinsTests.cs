@@ -5,6 +5,7 @@ using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -19,22 +20,13 @@ namespace Game.Tests
         public JoinsTests(GameFixture game)
         {
             this.game = game;
-            game.Server.Script = new JObject();
-            if (!SocketClient.loggedIn)
-                io.networkManager.SendConnect();
-            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
-        }
-
-        object[] Sent(int mark, Package cmd)
-        {
-            lock (game.Server.Received)
-                return game.Server.Received.Skip(mark).Where(r => r.Key == (int)cmd).Select(r => r.Value).ToArray();
+            Connect(game);
         }
 
         // The arena boards asked for (the burst also asks for the class board, 20 + career).
         int[] RankTypesSent(int mark)
         {
-            return Sent(mark, Package.rankingList).Cast<rank_list_request>().Select(r => r.rank_type).Where(t => t > 100).ToArray();
+            return SentRequests<rank_list_request>(game, Package.rankingList, mark).Select(r => r.rank_type).Where(t => t > 100).ToArray();
         }
 
         static bool Listens(object target)
@@ -47,27 +39,25 @@ namespace Game.Tests
         [Fact]
         public void TitleListReplyReachesTheShownChangeTitlePanel()
         {
-            ChangeTitlePanel panel = Ui.Build<ChangeTitlePanel>("ChangeTitlePanel");
-            panel.gameObject.AddComponent<TweenScale>();
-            io.panelManager.AddPanelGameObject("ChangeTitlePanel", panel.gameObject);
+            ChangeTitlePanel panel = AddPanel<ChangeTitlePanel>("ChangeTitlePanel");
             int replies = 0;
             ReceiveMessageDelegate count = p => replies += p == Package.getTitleList ? 1 : 0;
             io.networkManager.OnReceiveMessage += count;
-            int mark = game.Server.Received.Count;
+            int mark = RequestCount(game);
             try
             {
                 io.panelManager.ShowPanel("ChangeTitlePanel");
                 Assert.True(GameFixture.RunUntil(() => replies == 1));
-                Assert.Single(Sent(mark, Package.getTitleList));
+                Assert.Single(SentRequests<object>(game, Package.getTitleList, mark));
                 // The reply went to the shown panel's handler (UpdateUI has no widget to fill).
                 Assert.True(Listens(panel));
-                io.panelManager.HidePanel("ChangeTitlePanel");
+                HidePanels("ChangeTitlePanel");
                 Assert.False(Listens(panel));
             }
             finally
             {
                 io.networkManager.OnReceiveMessage -= count;
-                io.panelManager.HidePanel("ChangeTitlePanel");
+                HidePanels("ChangeTitlePanel");
                 io.panelManager.DestoryPanel("ChangeTitlePanel");
             }
         }
@@ -84,7 +74,7 @@ namespace Game.Tests
             // the shared game may have logged in already.
             typeof(ProtoManager).GetField("isInitPlayerInit", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(io.protoManager, false);
             game.Server.Script["11001"] = JObject.Parse("{ 'player': { 'nick': 'me', 'level': 5, 'career': 1 } }");
-            int mark = game.Server.Received.Count;
+            int mark = RequestCount(game);
             io.protoManager.InitNetWorkData();
             Assert.True(GameFixture.RunUntil(() => RankTypesSent(mark).Length >= 2));
             Assert.Equal(new[] { 101, 102 }, RankTypesSent(mark));
@@ -94,7 +84,7 @@ namespace Game.Tests
             db.ChallengerListReply = new challenge_list_reply { arena_type = 1, self_info = { new com_pb_player_list_info { rank = 35 } } };
             foreach (int rank in new[] { 22, 18 })
             {
-                mark = game.Server.Received.Count;
+                mark = RequestCount(game);
                 game.Server.Push(game.Server.Frame((int)Package.challengeList,
                     JObject.Parse("{ 'arena_type': 1, 'self_info': [ { 'rank': " + rank + " } ] }")));
                 Assert.True(GameFixture.RunUntil(() => db.ChallengerListReply.self_info[0].rank == rank));

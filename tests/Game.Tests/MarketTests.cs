@@ -1,57 +1,13 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Shared by MarketTests and BagTests: panels the code opens, and the requests the server got.
-    static class Panels
-    {
-        // A panel that the job opens but that is not under test here ("OkCancelDialog" has no class):
-        // a plain BasePanel under that name, so the test reads what ShowPanel handed it.
-        public static BasePanel Stand(string name)
-        {
-            GameObject go = new GameObject(name);
-            go.SetActive(false);
-            BasePanel panel = go.AddComponent<BasePanel>();
-            io.panelManager.AddPanelGameObject(name, go);
-            return panel;
-        }
-
-        // The panel's object as its prefab would be (with its tween), added to the panel manager.
-        public static T Add<T>(string name) where T : BasePanel
-        {
-            T panel = Ui.Build<T>(name);
-            panel.gameObject.AddComponent<TweenScale>();
-            io.panelManager.AddPanelGameObject(name, panel.gameObject);
-            return panel;
-        }
-
-        // The decoded requests of one command that came in after the first `from` requests.
-        public static List<T> Sent<T>(GameFixture game, int cmd, int from)
-        {
-            lock (game.Server.Received)
-                return game.Server.Received.Skip(from).Where(r => r.Key == cmd).Select(r => (T)r.Value).ToList();
-        }
-
-        public static void Connect(GameFixture game, string script)
-        {
-            game.Server.Script = JObject.Parse(script);
-            if (!SocketClient.loggedIn)
-                io.networkManager.SendConnect();
-            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
-        }
-
-        public static void Player(int coin, int gold, int vip = 1, int level = 20)
-        {
-            io.dbManager.PlayerInfo = new com_pb_player_info { coin = coin, gold = gold, vip = vip, level = level };
-        }
-    }
-
     // Jobs 28-30: the market (list, buy all, refresh), buying coins, lucky chests.
     [Collection("Game")]
     public class MarketTests
@@ -68,7 +24,7 @@ namespace Game.Tests
         public MarketTests(GameFixture game)
         {
             this.game = game;
-            Panels.Connect(game, "{ '12020': " + Shop + ", '12022': " + Shop + ", '12024': { 'buy_coin': 3000 } }");
+            Connect(game, "{ '12020': " + Shop + ", '12022': " + Shop + ", '12024': { 'buy_coin': 3000 } }");
             // Before any playerStatus push, as the playerFeatureTimes case needs (slip 16).
             db.PlayerStatusUpdateReply = new player_status_update_reply();
             db.PlayerFeatureTimes[FunctionsType.storeRefreshTimes] = 0;
@@ -78,7 +34,7 @@ namespace Game.Tests
         MarketPanle ShowMarket()
         {
             EngineHost.RegisterPrefab("Prefabs/CommodityPrefab", Ui.Build<Commodity>().gameObject);
-            MarketPanle market = Panels.Add<MarketPanle>("MarketPanel");
+            MarketPanle market = AddPanel<MarketPanle>("MarketPanel");
             io.panelManager.ShowPanel("MarketPanel", null);
             Assert.True(GameFixture.RunUntil(() => market.Lv.text == "20"));
             return market;
@@ -87,11 +43,11 @@ namespace Game.Tests
         [Fact]
         public void MarketListsBuysAllUntilTheFirstUnaffordableAndRefreshes()
         {
-            Panels.Player(coin: 150, gold: 100);
-            int from = game.Server.Received.Count;
+            SetPlayer(coin: 150, gold: 100, vip: 1, level: 20);
+            int from = RequestCount(game);
             MarketPanle market = ShowMarket();
 
-            Assert.Equal(1, Panels.Sent<shop_info_request>(game, 12020, from).Single().shop_id);
+            Assert.Equal(1, SentRequests<shop_info_request>(game, 12020, from).Single().shop_id);
             Commodity first = market.table.transform.GetChild(0).GetComponent<Commodity>();
             Assert.Equal(new[] { "强化石", "x5", "100", "icon_goods_1", "color2" },
                 new[] { first.nameLabel.text, first.num.text, first.price.text, first.icon.spriteName, first.colorframe.spriteName });
@@ -99,35 +55,34 @@ namespace Game.Tests
             Assert.Equal(new[] { "150", "100", "1" }, new[] { market.Coin.text, market.gold.text, market.VIPLv.text });
 
             // Honour 0 cannot pay item 3, so buying all stops there; each bought item asks for the list again.
-            from = game.Server.Received.Count;
+            from = RequestCount(game);
             market.BuyAllGoods();
-            Assert.True(GameFixture.RunUntil(() => Panels.Sent<shop_info_request>(game, 12020, from).Count == 2));
-            Assert.Equal(new[] { 1, 2 }, Panels.Sent<shop_buy_request>(game, 12021, from).Select(r => r.shop_goods_id));
+            Assert.True(GameFixture.RunUntil(() => SentRequests<shop_info_request>(game, 12020, from).Count == 2));
+            Assert.Equal(new[] { 1, 2 }, SentRequests<shop_buy_request>(game, 12021, from).Select(r => r.shop_goods_id));
 
             // Refresh: the confirmation shows the price, OK sends the request.
-            BasePanel dialog = Panels.Stand("OkCancelDialog");
+            BasePanel dialog = StandInPanel("OkCancelDialog");
             market.RefreshShop();
             OkCancelParameters ok = (OkCancelParameters)dialog.Param;
             Assert.Equal(string.Format(db.GetText(10000), Utils.ReflushMarketCount(1, 0)), ok.content);
-            from = game.Server.Received.Count;
+            from = RequestCount(game);
             ok.callBack(true);
-            Assert.True(GameFixture.RunUntil(() => Panels.Sent<shop_refresh_request>(game, 12022, from).Count == 1));
+            Assert.True(GameFixture.RunUntil(() => SentRequests<shop_refresh_request>(game, 12022, from).Count == 1));
 
             // Fewer than 50 diamonds: the recharge prompt instead of a request.
-            Panels.Player(coin: 150, gold: 40);
+            SetPlayer(coin: 150, gold: 40, vip: 1, level: 20);
             market.RefreshShop();
             ((OkCancelParameters)dialog.Param).callBack(true);
             Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
             EngineHost.RunFrames(5);
-            Assert.Single(Panels.Sent<shop_refresh_request>(game, 12022, from));
-            io.panelManager.HidePanel("OkCancelDialog");
-            io.panelManager.HidePanel("MarketPanel");
+            Assert.Single(SentRequests<shop_refresh_request>(game, 12022, from));
+            HidePanels("OkCancelDialog", "MarketPanel");
         }
 
         [Fact]
         public void BuyCoinsOnceOrAllWithTheVipAndDiamondChecks()
         {
-            Panels.Player(coin: 0, gold: 50);
+            SetPlayer(coin: 0, gold: 50, vip: 1, level: 20);
             MarketPanle market = ShowMarket();
             // VIP 1 may buy 5 times a day, 2 are used; with 2 used the cost is 20; 1000 + 100 * level 20 coins.
             Assert.Equal(string.Format(db.GetText(828), 3), market.BuyCount.text);
@@ -136,21 +91,21 @@ namespace Game.Tests
 
             Screen.ResetToasts();
             db.BuyCoinReply = new buy_coin_reply();
-            int from = game.Server.Received.Count;
+            int from = RequestCount(game);
             market.BuyCallBack();
             Assert.True(GameFixture.RunUntil(() => db.BuyCoinReply.buy_coin == 3000));
-            Assert.Equal(1, Panels.Sent<buy_coin_request>(game, 12024, from)[0].buy_type);
+            Assert.Equal(1, SentRequests<buy_coin_request>(game, 12024, from)[0].buy_type);
             Assert.Contains(string.Format(db.GetText(10005), 3000), Screen.Toasts());
 
             // Buying the 3 left costs 60 diamonds: with 50 the recharge prompt, with 60 the request.
-            BasePanel dialog = Panels.Stand("OkCancelDialog");
-            from = game.Server.Received.Count;
+            BasePanel dialog = StandInPanel("OkCancelDialog");
+            from = RequestCount(game);
             market.BuyAllCallBack();
             Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
-            Panels.Player(coin: 0, gold: 60);
+            SetPlayer(coin: 0, gold: 60, vip: 1, level: 20);
             market.BuyAllCallBack();
-            Assert.True(GameFixture.RunUntil(() => Panels.Sent<buy_coin_request>(game, 12024, from).Count == 1));
-            Assert.Equal(2, Panels.Sent<buy_coin_request>(game, 12024, from)[0].buy_type);
+            Assert.True(GameFixture.RunUntil(() => SentRequests<buy_coin_request>(game, 12024, from).Count == 1));
+            Assert.Equal(2, SentRequests<buy_coin_request>(game, 12024, from)[0].buy_type);
 
             // No purchases left: the VIP prompt.
             db.PlayerFeatureTimes[FunctionsType.buyCoinTimes] = 5;
@@ -161,17 +116,16 @@ namespace Game.Tests
             game.Server.Push(game.Server.Frame(11002, JObject.Parse(
                 "{ 'features': [ { 'type': " + (int)FunctionsType.buyCoinTimes + ", 'val': 4 } ] }")));
             Assert.True(GameFixture.RunUntil(() => market.BuyCount.text == string.Format(db.GetText(828), 1)));
-            io.panelManager.HidePanel("OkCancelDialog");
-            io.panelManager.HidePanel("MarketPanel");
+            HidePanels("OkCancelDialog", "MarketPanel");
         }
 
         [Fact]
         public void LuckyChestsShowPricesAndCountdownAndBuy()
         {
             game.Server.Script = JObject.Parse("{ '12101': { 'free_diamond_seconds': 3725, 'gold_time': 12 }, '12100': { 'box_result_infos': [ {} ] } }");
-            Panels.Player(coin: 500, gold: 100);
-            BuyChestsPanel chests = Panels.Add<BuyChestsPanel>("BuyChestsPanel");
-            int from = game.Server.Received.Count;
+            SetPlayer(coin: 500, gold: 100, vip: 1, level: 20);
+            BuyChestsPanel chests = AddPanel<BuyChestsPanel>("BuyChestsPanel");
+            int from = RequestCount(game);
             io.panelManager.ShowPanel("BuyChestsPanel");
             Assert.True(GameFixture.RunUntil(() => chests.gold.text == "100"));
 
@@ -186,26 +140,24 @@ namespace Game.Tests
             Assert.True(chests.goldButton.isEnabled && chests.goldTenButton.isEnabled);
 
             // A free gold chest: the request, then the result panel and the box info again.
-            BasePanel success = Panels.Stand("BuyChestsSuccessPanel");
-            from = game.Server.Received.Count;
+            BasePanel success = StandInPanel("BuyChestsSuccessPanel");
+            from = RequestCount(game);
             chests.ClickBuyGoldBox();
             Assert.True(GameFixture.RunUntil(() => io.panelManager.IsPanelShown("BuyChestsSuccessPanel")));
-            buy_luck_box_request req = Panels.Sent<buy_luck_box_request>(game, 12100, from).Single();
+            buy_luck_box_request req = SentRequests<buy_luck_box_request>(game, 12100, from).Single();
             Assert.Equal(new[] { 1, 1 }, new[] { req.buy_type, req.buy_time });
             Parameter result = (Parameter)success.Param;
             Assert.Equal(new[] { 1, 1, 100 }, new[] { result.infoList.Count, result.buyType, result.price });
-            Assert.True(GameFixture.RunUntil(() => Panels.Sent<buy_box_info_request>(game, 12101, from).Count == 1));
+            Assert.True(GameFixture.RunUntil(() => SentRequests<buy_box_info_request>(game, 12101, from).Count == 1));
 
             // The diamond chest is not free yet and costs 300 diamonds: the recharge prompt.
-            BasePanel dialog = Panels.Stand("OkCancelDialog");
-            from = game.Server.Received.Count;
+            BasePanel dialog = StandInPanel("OkCancelDialog");
+            from = RequestCount(game);
             chests.ClickBuyCoinBox();
             Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
             EngineHost.RunFrames(5);
-            Assert.Empty(Panels.Sent<buy_luck_box_request>(game, 12100, from));
-            io.panelManager.HidePanel("OkCancelDialog");
-            io.panelManager.HidePanel("BuyChestsSuccessPanel");
-            io.panelManager.HidePanel("BuyChestsPanel");
+            Assert.Empty(SentRequests<buy_luck_box_request>(game, 12100, from));
+            HidePanels("OkCancelDialog", "BuyChestsSuccessPanel", "BuyChestsPanel");
         }
     }
 }

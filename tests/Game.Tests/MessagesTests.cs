@@ -4,6 +4,7 @@ using System.Linq;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -18,8 +19,7 @@ namespace Game.Tests
         public MessagesTests(GameFixture game)
         {
             this.game = game;
-            game.Server.Script = new JObject();
-            Play.Connect();
+            Connect(game);
         }
 
         void Push(int cmd, string fields)
@@ -35,7 +35,7 @@ namespace Game.Tests
         [Fact]
         public void ChatRepliesFillTheWorldAndGuildLogs()
         {
-            Play.Player(game, 12);
+            LogIn(game, 12);
             ChatManager chat = new GameObject("ChatManager").AddComponent<ChatManager>();
             EngineHost.RunFrame();
             List<ChatType> changes = new List<ChatType>();
@@ -69,7 +69,7 @@ namespace Game.Tests
         [Fact]
         public void BroadcastsScrollThroughTheTickerInTurn()
         {
-            BroadMsgPanel ticker = Play.Ticker();
+            BroadMsgPanel ticker = BroadcastTicker();
             ticker.gameObject.SetActive(true);
             EngineHost.RunFrame();
             Push(15041, "{ winner_name: 'Ann', loser_name: 'Bob', new_rank: 3 }");
@@ -87,7 +87,7 @@ namespace Game.Tests
         [Fact]
         public void LosingFocusSchedulesOneAlarmPerMessageTypeAndRegainingClearsThem()
         {
-            Play.Player(game, 12);
+            LogIn(game, 12);
             db.BoxInfoReply = new proto.buy_box_info_reply { free_diamond_seconds = 3600 };
             // The box info came 10 minutes ago, at a second-of-minute other than now's.
             int now = (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
@@ -121,7 +121,7 @@ namespace Game.Tests
             RuntimePlatform platform = EngineHost.Platform;
             EngineHost.Platform = RuntimePlatform.Android;
             io.TalkingData.InitTalkingData();
-            int calls = TalkingDataCalls.List.Count, sent = game.Server.Received.Count;
+            int calls = TalkingDataCalls.List.Count, sent = RequestCount(game);
             try
             {
                 db.FirstChargeInfo = new proto.first_charge_info_reply { state = 0 };

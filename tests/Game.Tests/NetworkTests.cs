@@ -4,6 +4,7 @@ using System.Threading;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -17,10 +18,7 @@ namespace Game.Tests
         public NetworkTests(GameFixture game)
         {
             this.game = game;
-            game.Server.Script = new JObject();
-            if (!SocketClient.loggedIn)
-                io.networkManager.SendConnect();
-            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
+            Connect(game);
         }
 
         static byte[] TimeRequest()
@@ -94,7 +92,7 @@ namespace Game.Tests
         public void SendWhileNotConnectedOnlyConnects()
         {
             io.networkManager.Close();
-            int before = game.Server.Received.Count;
+            int before = RequestCount(game);
             io.networkManager.Send(Package.getServerTime, TimeRequest());
             Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
             Thread.Sleep(100);

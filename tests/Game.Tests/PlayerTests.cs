@@ -1,68 +1,12 @@
 using System;
 using System.Linq;
-using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // With MarketTests' Panels: shown panels, the connection and the requests, for the event, player
-    // and guild screens.
-    static class Views
-    {
-        // The panel (Panels.Add, MarketTests.cs) and shown.
-        public static T Show<T>(string name, object param = null) where T : BasePanel
-        {
-            T panel = Panels.Add<T>(name);
-            io.panelManager.ShowPanel(name, param);
-            return panel;
-        }
-
-        // Connected, with the server's record and script cleared.
-        public static void Connect(GameFixture game)
-        {
-            game.Server.Script = new JObject();
-            lock (game.Server.Received)
-                game.Server.Received.Clear();
-            if (SocketClient.loggedIn)
-                return;
-            // Until the game has handled the connected event, so that none is left for later.
-            bool connected = false;
-            ReceiveMessageDelegate onConnected = p => connected |= p == Package.connected;
-            io.networkManager.OnReceiveMessage += onConnected;
-            io.networkManager.SendConnect();
-            Assert.True(GameFixture.RunUntil(() => connected));
-            io.networkManager.OnReceiveMessage -= onConnected;
-        }
-
-        // The decoded request of the command once it has reached the server (null body: null).
-        public static object Sent(GameFixture game, int cmd)
-        {
-            Assert.True(GameFixture.RunUntil(() => Has(game, cmd)), "nothing sent: " + cmd);
-            lock (game.Server.Received)
-                return game.Server.Received.Last(r => r.Key == cmd).Value;
-        }
-
-        // How many requests of the command the server has received.
-        public static int Count(GameFixture game, int cmd)
-        {
-            lock (game.Server.Received)
-                return game.Server.Received.Count(r => r.Key == cmd);
-        }
-
-        static bool Has(GameFixture game, int cmd)
-        {
-            return Count(game, cmd) > 0;
-        }
-
-        public static void Hide(params string[] names)
-        {
-            foreach (string name in names)
-                io.panelManager.HidePanel(name);
-        }
-    }
-
     // Jobs 53 (player info, signature, title, logout), 54 (bug report), 64 (view another player),
     // 11 (help and notice dialogs), and ExchangeCDKPanel / ArenaMessagePanel as far as their code goes.
     [Collection("Game")]
@@ -74,25 +18,22 @@ namespace Game.Tests
         public PlayerTests(GameFixture game)
         {
             this.game = game;
-            Views.Connect(game);
+            ClearRequests(game);
+            Connect(game);
             db.PlayerInfo = new com_pb_player_info { id = 1001, nick = "阿明", career = 2, sex = 1, level = 12, vip = 3, self_desc = "" };
         }
 
         public void Dispose()
         {
-            Views.Hide("MyinfoPanel", "ChangeSignaturePanel", "OkCancelDialog", "OpinionandHelpPanel",
+            HidePanels("MyinfoPanel", "ChangeSignaturePanel", "OkCancelDialog", "OpinionandHelpPanel",
                 "SubmitBugPanel", "OtherPlayerInfoPanel", "ExchangeCDKPanel", "ArenaMessagePanel", "LoadingPanel");
-            Views.Connect(game);
+            ClearRequests(game);
+            Connect(game);
         }
 
         static MyinfoPanel ShowMyInfo()
         {
-            MyinfoPanel panel = Ui.Build<MyinfoPanel>("MyinfoPanel");
-            panel.gameObject.AddComponent<TweenScale>();
-            panel.table = Ui.Build<PlayerInfo>();
-            io.panelManager.AddPanelGameObject("MyinfoPanel", panel.gameObject);
-            io.panelManager.ShowPanel("MyinfoPanel");
-            return panel;
+            return ShowPanel<MyinfoPanel>("MyinfoPanel", null, p => p.table = Ui.Build<PlayerInfo>());
         }
 
         [Fact]
@@ -105,8 +46,8 @@ namespace Game.Tests
             Assert.Equal("职业: 法师", panel.table.career.text);
             Assert.Equal("点击输入签名", panel.sign.text);
 
-            ChangeSignaturePanel change = Panels.Add<ChangeSignaturePanel>("ChangeSignaturePanel");
-            BasePanel dialog = Panels.Stand("OkCancelDialog");
+            ChangeSignaturePanel change = AddPanel<ChangeSignaturePanel>("ChangeSignaturePanel");
+            BasePanel dialog = StandInPanel("OkCancelDialog");
             panel.ClickChangeSignBtn();
             Assert.True(io.panelManager.IsPanelShown("ChangeSignaturePanel"));
             // Blank after trimming: a dialog, nothing sent.
@@ -115,9 +56,9 @@ namespace Game.Tests
             Assert.Equal("签名不能为空", ((OkCancelParameters)dialog.Param).content);
             change.contentLabel.text = " 今天也要加油 ";
             change.ClickSaveButton();
-            Assert.Equal("今天也要加油", ((set_selfdesc_request)Views.Sent(game, 11011)).desc_info);
+            Assert.Equal("今天也要加油", WaitForRequests<set_selfdesc_request>(game, 11011).Last().desc_info);
             Assert.True(GameFixture.RunUntil(() => !io.panelManager.IsPanelShown("ChangeSignaturePanel")));
-            Assert.Equal(1, Views.Count(game, 11011));
+            Assert.Equal(1, SentRequests<object>(game, 11011).Count);
         }
 
         [Fact]
@@ -125,7 +66,7 @@ namespace Game.Tests
         {
             MyinfoPanel panel = ShowMyInfo();
             panel.ClickSoundButton();
-            pb_game_setting setting = ((save_setting_request)Views.Sent(game, 11006)).settings.Single();
+            pb_game_setting setting = WaitForRequests<save_setting_request>(game, 11006).Last().settings.Single();
             Assert.Equal(7, setting.type);
             Assert.Equal(1, setting.val);
             Assert.Equal("开", panel.openOrClose.text);
@@ -134,7 +75,7 @@ namespace Game.Tests
             panel.ClickTitleButton();
             Assert.Equal(new[] { Colour.yellow + "称号功能暂未开放" }, Screen.Toasts());
 
-            OpinionandHelpPanel help = Panels.Add<OpinionandHelpPanel>("OpinionandHelpPanel");
+            OpinionandHelpPanel help = AddPanel<OpinionandHelpPanel>("OpinionandHelpPanel");
             panel.HelpButtonCallBack();
             Assert.Equal("帮助", help.title.text);
             Assert.Equal("主界面：英雄自动挂机战斗，获得经验、金币和装备。", help.content.text);
@@ -144,7 +85,7 @@ namespace Game.Tests
         public void LogoutAsksFirstThenClosesTheConnectionAndGoesToLoading()
         {
             MyinfoPanel panel = ShowMyInfo();
-            BasePanel dialog = Panels.Stand("OkCancelDialog");
+            BasePanel dialog = StandInPanel("OkCancelDialog");
             panel.ClickCancellationButton();
             OkCancelParameters param = (OkCancelParameters)dialog.Param;
             Assert.Equal("确定要注销并返回登录界面吗？", param.content);
@@ -152,7 +93,7 @@ namespace Game.Tests
             Assert.True(SocketClient.loggedIn);
             Assert.True(io.panelManager.IsPanelShown("MyinfoPanel"));
 
-            Panels.Stand("LoadingPanel");
+            StandInPanel("LoadingPanel");
             param.callBack(true);
             Assert.False(SocketClient.loggedIn);
             Assert.False(io.panelManager.IsPanelShown("MyinfoPanel"));
@@ -162,7 +103,7 @@ namespace Game.Tests
         [Fact]
         public void BugReportIsSentAndThankedAndTooLongIsRefused()
         {
-            SubmitBugPanel panel = Views.Show<SubmitBugPanel>("SubmitBugPanel");
+            SubmitBugPanel panel = ShowPanel<SubmitBugPanel>("SubmitBugPanel");
             Screen.ResetToasts();
             panel.input.value = new string('长', 107);
             panel.SubmitContent();
@@ -170,17 +111,17 @@ namespace Game.Tests
 
             panel.input.value = "第三关卡住了";
             panel.SubmitContent();
-            Assert.Equal("第三关卡住了", ((report_request)Views.Sent(game, 15100)).content);
+            Assert.Equal("第三关卡住了", WaitForRequests<report_request>(game, 15100).Last().content);
             Assert.True(GameFixture.RunUntil(() => !io.panelManager.IsPanelShown("SubmitBugPanel")));
             Assert.Equal("", panel.input.value);
             Assert.Equal(new[] { Colour.yellow + "感谢您的反馈" }, Screen.Toasts());
-            Assert.Equal(1, Views.Count(game, 15100));
+            Assert.Equal(1, SentRequests<object>(game, 15100).Count);
         }
 
         [Fact]
         public void ArenaLogAndTeamRowsOpenTheOtherPlayersInfo()
         {
-            BasePanel other = Panels.Stand("OtherPlayerInfoPanel");
+            BasePanel other = StandInPanel("OtherPlayerInfoPanel");
             ArenaLogItem log = Ui.Build<ArenaLogItem>();
             log.SetData(new ArenaLogItem.ArenaLogItemData { type = 1, timestamp = "12:30 ", enermy_id = 77, enermy_nick = "对手",
                 is_win = 1, old_rank = 5, new_rank = 3, career = 3, sex = 1 });
@@ -201,7 +142,7 @@ namespace Game.Tests
         public void HomeNoticeShowsTheFirstNewsAndMarksHelpSeen()
         {
             db.LoginState.helpState = 0;
-            OpinionandHelpPanel help = Panels.Add<OpinionandHelpPanel>("OpinionandHelpPanel");
+            OpinionandHelpPanel help = AddPanel<OpinionandHelpPanel>("OpinionandHelpPanel");
             Ui.Build<HomePanel>().ClickNoticeButton();
             Assert.Equal("游戏公告", help.title.text);
             Assert.Equal("欢迎来到游戏！\n每日登录可领取奖励。", help.content.text);
@@ -218,8 +159,8 @@ namespace Game.Tests
         [Fact]
         public void ExchangeCodeAndArenaMessagePanelsOpenAndClose()
         {
-            Views.Show<ExchangeCDKPanel>("ExchangeCDKPanel");
-            ArenaMessagePanel message = Views.Show<ArenaMessagePanel>("ArenaMessagePanel");
+            ShowPanel<ExchangeCDKPanel>("ExchangeCDKPanel");
+            ArenaMessagePanel message = ShowPanel<ArenaMessagePanel>("ArenaMessagePanel");
             // Neither shares a mutex type with the other, so both stay up.
             Assert.True(io.panelManager.IsPanelShown("ExchangeCDKPanel"));
             Assert.True(io.panelManager.IsPanelShown("ArenaMessagePanel"));

@@ -2,6 +2,7 @@ using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -17,7 +18,7 @@ namespace Game.Tests
         public PromptTests(GameFixture game)
         {
             this.game = game;
-            Panels.Connect(game, "{}");
+            Connect(game);
         }
 
         // The dialogs and screens stood in for are taken away again, with the script.
@@ -59,8 +60,8 @@ namespace Game.Tests
         [Fact]
         public void CodeWithADialogGoesHomeBackToLoginOrQuitsOnOk()
         {
-            BasePanel ok = Panels.Stand("OkDialog"), bottom = Panels.Stand("BottomButtonsPanel"),
-                home = Panels.Stand("UIHomePanel"), loading = Panels.Stand("LoadingPanel");
+            BasePanel ok = StandInPanel("OkDialog"), bottom = StandInPanel("BottomButtonsPanel"),
+                home = StandInPanel("UIHomePanel"), loading = StandInPanel("LoadingPanel");
             TimeAnswered(7);
             Assert.True(GameFixture.RunUntil(() => pm.IsPanelShown("OkDialog")));
             OkParameters tell = (OkParameters)ok.Param;
@@ -74,7 +75,7 @@ namespace Game.Tests
             Assert.False(SocketClient.loggedIn);
             Assert.Equal(new[] { false, true }, new[] { pm.IsPanelShown("UIHomePanel"), pm.IsPanelShown("LoadingPanel") });
 
-            Panels.Connect(game, "{}");
+            Connect(game);
             TimeAnswered(9);
             Assert.True(GameFixture.RunUntil(() => pm.IsPanelShown("OkDialog")));
             Assert.Equal("服务器维护中，请稍后再来", ((OkParameters)ok.Param).content);
@@ -86,9 +87,9 @@ namespace Game.Tests
         [Fact]
         public void CoinAndGoldShortagePromptOnlyAboveTheBalanceAndLeadToTheShops()
         {
-            BasePanel ask = Panels.Stand("OkCancelDialog"), market = Panels.Stand("MarketPanel");
-            Panels.Stand("RechargePanel");
-            Panels.Stand("TbBuying");
+            BasePanel ask = StandInPanel("OkCancelDialog"), market = StandInPanel("MarketPanel");
+            StandInPanel("RechargePanel");
+            StandInPanel("TbBuying");
             db.PlayerInfo = new com_pb_player_info { coin = 100, gold = 50 };
             Assert.False(io.protoManager.ConvertCoinPanel(100));
             Assert.False(io.protoManager.ConvertGoldPanel(50));
@@ -115,8 +116,8 @@ namespace Game.Tests
         [Fact]
         public void VipPromptOnceTheCoinBuysReachTheVipLimit()
         {
-            BasePanel ask = Panels.Stand("OkCancelDialog");
-            Panels.Stand("VipinfoPanel");
+            BasePanel ask = StandInPanel("OkCancelDialog");
+            StandInPanel("VipinfoPanel");
             db.PlayerInfo = new com_pb_player_info { vip = 1 };
             // VIP 1 may buy coins 5 times a day (base_vip).
             db.PlayerFeatureTimesReplay = new player_feature_times_reply { features = { new pb_player_feature_time { type = (int)FunctionsType.buyCoinTimes, val = 4 } } };

@@ -5,6 +5,7 @@ using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
@@ -31,29 +32,14 @@ namespace Game.Tests
         public StartupTests(GameFixture game)
         {
             this.game = game;
-            game.Server.Script = new JObject();
-            if (!SocketClient.loggedIn)
-                io.networkManager.SendConnect();
-            Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
+            Connect(game);
             // The UI Root prefab's broadcast ticker under the camera, which the login burst switches on.
-            Play.Ticker();
+            BroadcastTicker();
         }
 
         public void Dispose()
         {
             game.Server.Script = new JObject();
-        }
-
-        // The requests of command `cmd` that the server got from index `from` on.
-        object[] Got(Package cmd, int from)
-        {
-            lock (game.Server.Received)
-                return game.Server.Received.Skip(from).Where(r => r.Key == (int)cmd).Select(r => r.Value).ToArray();
-        }
-
-        int Mark()
-        {
-            lock (game.Server.Received) return game.Server.Received.Count;
         }
 
         [Fact]
@@ -76,24 +62,24 @@ namespace Game.Tests
         {
             io.dbManager.Account = new AccountData("acc-5", "pw") { t = "1700000005", sign = "sig-5" };
             game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 0 } }");
-            int from = Mark();
+            int from = RequestCount(game);
             account_check_reply before = io.dbManager.AccountCheckReplay;
             // NetworkManager.Update hands on the -88 that it queues once a reconnect connects
             // (the counting of attempts is NetworkTests').
             io.protoManager.Deserialize((int)Package.reconnectSuccess, null);
             Assert.True(GameFixture.RunUntil(() => io.dbManager.AccountCheckReplay != before));
-            account_check_request check = (account_check_request)Got(Package.accountCheck, from).Single();
+            account_check_request check = SentRequests<account_check_request>(game, Package.accountCheck, from).Single();
             Assert.Equal(new object[] { "acc-5", 1, 1, "1700000005", "sig-5" },
                 new object[] { check.accid, check.server_id, check.reconnect, check.timestamp, check.safecode });
             // No role on the account: the player is not asked for.
-            Assert.Empty(Got(Package.playerInfo, from));
+            Assert.Empty(SentRequests<object>(game, Package.playerInfo, from));
 
             game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 7 }, '11001': { 'player': { 'level': 5, 'career': 1 } } }");
             io.protoManager.Deserialize((int)Package.reconnectSuccess, null);
-            Assert.True(GameFixture.RunUntil(() => Got(Package.playerInfo, from).Length == 1));
+            Assert.True(GameFixture.RunUntil(() => SentRequests<object>(game, Package.playerInfo, from).Count == 1));
             Assert.Equal(7, io.dbManager.AccountCheckReplay.role_id);
             Assert.True(GameFixture.RunUntil(() => io.dbManager.PlayerInfo.level == 5));
-            Play.Settle();
+            AwaitPendingReplies();
         }
 
         [Fact]
@@ -160,33 +146,33 @@ namespace Game.Tests
                 // Stored at the same level, so this reply raises no upgrade.
                 io.dbManager.PlayerInfoReply = new player_info_reply { player = new com_pb_player_info { level = 12 } };
                 game.Server.Script = JObject.Parse("{ '11001': { 'player': { 'level': 12, 'career': 2, 'guild_id': 0 } } }");
-                int from = Mark();
+                int from = RequestCount(game);
                 io.protoManager.GetPlayerInfo();
-                Assert.True(GameFixture.RunUntil(() => Got(Package.rankingList, from).Length == 3));
-                Assert.Equal(new[] { 3, 4, 1, 5 }, Got(Package.getGoodsList, from).Select(r => ((get_goods_list_request)r).location));
+                Assert.True(GameFixture.RunUntil(() => SentRequests<object>(game, Package.rankingList, from).Count == 3));
+                Assert.Equal(new[] { 3, 4, 1, 5 }, SentRequests<get_goods_list_request>(game, Package.getGoodsList, from).Select(r => r.location));
                 // Level 12 is above the arena limit (10) but not the role arena one (20).
-                Assert.Equal(new[] { 1 }, Got(Package.challengeList, from).Select(r => ((challenge_list_request)r).arena_type));
-                Assert.Equal(new[] { 101, 102, 22 }, Got(Package.rankingList, from).Select(r => ((rank_list_request)r).rank_type));
-                Assert.Equal(new[] { "guideId", "LoginFirstOpen" }, Got(Package.getCustomData, from).Select(r => ((get_key)r).custom_key));
-                Assert.Empty(Got(Package.guildinforequest, from));
-                Assert.Single(Got(Package.guild_list_request, from));
-                Assert.Single(Got(Package.mailList, from));
-                Assert.Single(Got(Package.specialMake, from));
+                Assert.Equal(new[] { 1 }, SentRequests<challenge_list_request>(game, Package.challengeList, from).Select(r => r.arena_type));
+                Assert.Equal(new[] { 101, 102, 22 }, SentRequests<rank_list_request>(game, Package.rankingList, from).Select(r => r.rank_type));
+                Assert.Equal(new[] { "guideId", "LoginFirstOpen" }, SentRequests<get_key>(game, Package.getCustomData, from).Select(r => r.custom_key));
+                Assert.Empty(SentRequests<object>(game, Package.guildinforequest, from));
+                Assert.Single(SentRequests<object>(game, Package.guild_list_request, from));
+                Assert.Single(SentRequests<object>(game, Package.mailList, from));
+                Assert.Single(SentRequests<object>(game, Package.specialMake, from));
                 Assert.True(camera.FindChild("Borad Msg").gameObject.activeSelf);
 
                 // Later infos: no second burst; a new level raises the upgrade and asks for forging again.
                 game.Server.Script = JObject.Parse("{ '11001': { 'player': { 'level': 13, 'career': 2 } } }");
-                from = Mark();
+                from = RequestCount(game);
                 io.protoManager.GetPlayerInfo();
-                Assert.True(GameFixture.RunUntil(() => upgrades.Count == 1 && Got(Package.specialMake, from).Length == 1));
+                Assert.True(GameFixture.RunUntil(() => upgrades.Count == 1 && SentRequests<object>(game, Package.specialMake, from).Count == 1));
                 Assert.Equal(13, upgrades[0]);
-                Assert.Empty(Got(Package.getGoodsList, from));
-                Assert.Empty(Got(Package.mailList, from));
+                Assert.Empty(SentRequests<object>(game, Package.getGoodsList, from));
+                Assert.Empty(SentRequests<object>(game, Package.mailList, from));
             }
             finally
             {
                 io.protoManager.OnPlayerUpgrade -= record;
-                Play.Settle();
+                AwaitPendingReplies();
             }
         }
 
@@ -194,8 +180,7 @@ namespace Game.Tests
         public void StatusAndLevelUpRepliesUpdateThePlayer()
         {
             io.dbManager.PlayerInfoReply = new player_info_reply { player = new com_pb_player_info { level = 8, coin = 1, gold = 2 } };
-            BasePanel levelUp = Ui.Build<BasePanel>("PlayerLevelUpPanel");
-            io.panelManager.AddPanelGameObject("PlayerLevelUpPanel", levelUp.gameObject);
+            StandInPanel("PlayerLevelUpPanel");
             // BottomButtonsPanel, always shown in play, listens for the skill check of a level-up.
             int checks = 0;
             NullParamaterDelegate check = () => checks++;
@@ -207,7 +192,7 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => io.panelManager.IsPanelShown("PlayerLevelUpPanel")));
             io.dbManager.CheckSkill -= check;
             Assert.Equal(new[] { 9, 1 }, new[] { io.dbManager.PlayerInfo.level, checks });
-            io.panelManager.HidePanel("PlayerLevelUpPanel");
+            HidePanels("PlayerLevelUpPanel");
             io.panelManager.DestoryPanel("PlayerLevelUpPanel");
         }
     }
