@@ -155,25 +155,25 @@ namespace Game.Tests
         public void EffectAndLayoutScriptsDriveWhatTheyAreOn()
         {
             GameObject root = new GameObject("Effects");
-            RotationSelf spin = AddPanel<RotationSelf>(root, "Spin");
+            RotationSelf spin = AddChild<RotationSelf>(root, "Spin");
             spin.speed = 90;
-            GameObject onceObject = AddPanel<UIPlaySound>(root, "Once").gameObject;
+            GameObject onceObject = AddChild<UIPlaySound>(root, "Once").gameObject;
             FrameAnimation once = onceObject.AddComponent<FrameAnimation>();
-            SequenceFrame sheet = AddPanel<SequenceFrame>(root, "Sheet");
+            SequenceFrame sheet = AddChild<SequenceFrame>(root, "Sheet");
             sheet.gameObject.AddComponent<Renderer>();
             sheet.m_rowCount = 2;
             sheet.m_colCount = 2;
             sheet.m_waitTime = 0.1f;
             sheet.m_timeLength = 0.4f;
-            SequenceFrame looping = AddPanel<SequenceFrame>(root, "Loop");
+            SequenceFrame looping = AddChild<SequenceFrame>(root, "Loop");
             looping.gameObject.AddComponent<Renderer>();
             looping.m_rowCount = looping.m_colCount = 2;
             looping.m_timeLength = 0.4f;
             looping.m_isLoop = true;
-            SetLabelFromIndex caption = AddPanel<UILabel>(root, "Caption").gameObject.AddComponent<SetLabelFromIndex>();
+            SetLabelFromIndex caption = AddChild<UILabel>(root, "Caption").gameObject.AddComponent<SetLabelFromIndex>();
             caption.index = 217;
             ResolutionRatioOffsetScript.PostionYOffSet = 20;
-            UIPositionOffSetScript top = AddPanel<UIPositionOffSetScript>(root, "Top");
+            UIPositionOffSetScript top = AddChild<UIPositionOffSetScript>(root, "Top");
             top.top = true;
             top.transform.localPosition = new Vector3(0, 300, 0);
 
@@ -188,7 +188,7 @@ namespace Game.Tests
             UnityEngine.Object.DestroyImmediate(root);
         }
 
-        static T AddPanel<T>(GameObject root, string name) where T : Component
+        static T AddChild<T>(GameObject root, string name) where T : Component
         {
             GameObject go = new GameObject(name);
             go.transform.parent = root.transform;
