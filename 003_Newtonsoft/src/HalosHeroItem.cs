@@ -58,10 +58,9 @@ public class HalosHeroItem : MonoBehaviour
 	/// </summary>
 	public void ClickHalo(GameObject obj)
 	{
-		int i = halos.FindIndex(h => h.gameObject == obj);
-		if (data.open && i >= 0 && i < data.allHalos.Count)
+		if (data.open)
 		{
-			data.callback(data.allHalos[i]);
+			data.callback(data.allHalos[halos.FindIndex(h => h.gameObject == obj)]);
 		}
 	}
 }
