@@ -3,7 +3,7 @@ using System.Collections;
 using System.Reflection;
 using UnityEngine;
 
-namespace Game.Tests
+namespace Example
 {
     // Does a prefab's part for a panel or row: the component on an inactive object, and for each
     // public (or [SerializeField]) widget field that is still empty, a child of the field's name
