@@ -226,7 +226,7 @@ namespace Game.Tests
             // An aura already in a slot: a tip, nothing sent.
             mark = RequestCount(game);
             hero.ClickHalo(hero.halos[0].gameObject);
-            Assert.Equal(new[] { "[ff0000]" + db.GetText(100181) + "[-]" }, Screen.Toasts());
+            Assert.Equal(new[] { "[ff0000]" + Text(100181) + "[-]" }, Screen.Toasts());
             Assert.Empty(SentRequests<object>(game, Package.arenaRoleHaloSave, mark));
         }
 
@@ -270,7 +270,7 @@ namespace Game.Tests
             ArenaLogPanel log = ShowPanel<ArenaLogPanel>("ArenaLogPanel", null);
             Assert.Equal(1, Exchange<challengelist_request>(game, Package.challengeInfo, mark).arena_type);
             ArenaLogItem[] rows = log.Gird.GetComponentsInChildren<ArenaLogItem>();
-            Assert.Equal("t2" + string.Format(db.GetText(200065), "Al") + db.GetText(200066) + string.Format(db.GetText(200068), 3, 4),
+            Assert.Equal("t2" + string.Format(Text(200065), "Al") + Text(200066) + string.Format(Text(200068), 3, 4),
                 rows[0].content.text);
             Assert.Equal("career31", rows[0].enemyIcon.spriteName);
             Assert.StartsWith("t1" + string.Format(db.GetText(200064), "Bo") + db.GetText(200067), rows[1].content.text);

@@ -249,11 +249,16 @@ namespace Game.Tests
         {
             return ShowPanel<HeroRaiseAstralPanel>("HeroRaiseAstralPanel", hero, panel =>
             {
-                HeroBookPrefab book = Ui.Build<HeroBookPrefab>();
-                book.heroRaiseAstralPanel = panel;
-                book.expSpritef = panel.expSpritef;
-                book.expContent = panel.expContent;
-                panel.heroBookPrefabList = new List<HeroBookPrefab> { book };
+                // A slot for each book after the first of the chain.
+                panel.heroBookPrefabList = new List<HeroBookPrefab>();
+                for (int i = 0; i < 4; i++)
+                {
+                    HeroBookPrefab book = Ui.Build<HeroBookPrefab>();
+                    book.heroRaiseAstralPanel = panel;
+                    book.expSpritef = panel.expSpritef;
+                    book.expContent = panel.expContent;
+                    panel.heroBookPrefabList.Add(book);
+                }
                 panel.heroAddBookPrefabList = new List<HeroAddBookPrefab> { Ui.Build<HeroAddBookPrefab>(), Ui.Build<HeroAddBookPrefab>() };
                 foreach (HeroAddBookPrefab slot in panel.heroAddBookPrefabList)
                     slot.heroRaiseAstralPanel = panel;
@@ -336,7 +341,7 @@ namespace Game.Tests
         public void StarBooksAreComposedOnceOrAllWhileAnyAreLeft()
         {
             Bag(Item(901, 50001, 6));
-            UIToggle first = null;
+            UIToggle first = null, last = null;
             HeroSynthesisBookPanel panel = ShowPanel<HeroSynthesisBookPanel>("HeroSynthesisBookPanel", null, p =>
             {
                 p.heroBookPrefabList = new List<HeroSynBookPrefab>();
@@ -349,11 +354,16 @@ namespace Game.Tests
                     toggle.group = 11;
                     EventDelegate.Add(toggle.onChange, p.ClickToggle);
                     first = first ?? toggle;
+                    last = toggle;
                 }
             });
             first.value = true;
             Assert.Equal("x6", panel.heroBookPrefabList[0].num.text);
             Assert.True(panel.synButton.isEnabled);
+            // The chain's last book makes nothing more.
+            last.value = true;
+            Assert.Equal(Text(13154), panel.deslabel.text);
+            first.value = true;
 
             int mark = RequestCount(game);
             ScriptReply(game, Package.SynStarBook, new compose_star_book_reply { changed_goods = { Item(901, 50001, 3), Item(902, 50002, 1) } });

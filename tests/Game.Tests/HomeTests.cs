@@ -106,12 +106,12 @@ namespace Game.Tests
             db.PlayerInfo.exp_limit = 1200;
             PushAndWait(game, Package.battleStatic, "{ 'avg_time': 90, 'avg_win': 75, 'avg_exp': 45, 'avg_coin': 4 }");
             BattleStasticPanel stats = ShowPanel<BattleStasticPanel>("BattleStasticPanel", null);
-            Assert.Equal(string.Format(db.GetText(12297), 40), stats.timesLabel.text);
+            Assert.Equal(string.Format(Text(12297), 40), stats.timesLabel.text);
             Assert.Equal("75%", stats.winRateLabel.text);
-            Assert.Equal(string.Format(db.GetText(12297), 1800), stats.expLabel.text);
-            Assert.Equal(string.Format(db.GetText(12297), 160), stats.coinLabel.text);
-            Assert.Equal(string.Format(db.GetText(12298), 1, 30), stats.battelTimesLabel.text);
-            Assert.Equal(string.Format(db.GetText(12296), 8, 1000, 0, 33), stats.stateLabel.text);
+            Assert.Equal(string.Format(Text(12297), 1800), stats.expLabel.text);
+            Assert.Equal(string.Format(Text(12297), 160), stats.coinLabel.text);
+            Assert.Equal(string.Format(Text(12298), 1, 30), stats.battelTimesLabel.text);
+            Assert.Equal(string.Format(Text(12296), 8, 1000, 0, 33), stats.stateLabel.text);
         }
 
         [Fact]
@@ -155,7 +155,7 @@ namespace Game.Tests
                 p.populator = GridPopulator<AdvancedDungeonList>(p);
                 p.scrollScript = Ui.Build<ScrollToright>();
             });
-            Assert.Equal(db.GetText(300008), elite.category.text);
+            Assert.Equal(Text(300008), elite.category.text);
             AdvancedDungeonList[] rows = GridRows<AdvancedDungeonList>(elite.populator).Where(r => r != elite.populator.TemplateItem).ToArray();
             Assert.Equal(new[] { "精英森林(10)", "精英洞窟(20)" }, rows.Select(r => r.className.text));
             AdvanceDungeonListItem[] bosses = rows[0].bossGrid.GetComponentsInChildren<AdvanceDungeonListItem>(true);

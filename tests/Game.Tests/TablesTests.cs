@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -85,6 +86,29 @@ namespace Game.Tests
                 Const.languageType = 2;
                 Assert.Equal("Weapon", db.GetText(10));
                 Assert.Equal("", db.GetText(987654));
+            }
+            finally
+            {
+                Const.languageType = language;
+            }
+        }
+
+        [Fact]
+        public void EveryTextIdTheScriptsAskForIsInTheTablesInBothLanguages()
+        {
+            string src = Path.Combine(Example.Program.Root(), "003_Newtonsoft", "src");
+            int[] ids = Directory.GetFiles(src, "*.cs", SearchOption.AllDirectories)
+                .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"GetText\s*\(\s*(\d+)\s*\)").Select(m => int.Parse(m.Groups[1].Value)))
+                .Distinct().OrderBy(i => i).ToArray();
+            Assert.NotEmpty(ids);
+            int language = Const.languageType;
+            try
+            {
+                foreach (int lang in new[] { 1, 2 })
+                {
+                    Const.languageType = lang;
+                    Assert.Empty(ids.Where(id => io.dbManager.GetText(id) == ""));
+                }
             }
             finally
             {
