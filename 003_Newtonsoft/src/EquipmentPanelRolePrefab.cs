@@ -65,4 +65,23 @@ public class EquipmentPanelRolePrefab : MonoBehaviour
 		Backcolor.spriteName = "color" + info.color;
 		Eff.gameObject.SetActive(info.top_attrs.Count>0);
 	}
+
+	/// <summary>
+	/// A worn item opens its details (unequip, change); an empty slot opens the chooser of items
+	/// for the slot's subtype.
+	/// </summary>
+	public void ButtonCallBack()
+	{
+		EquipmentPanelRolePrefabParam param = new EquipmentPanelRolePrefabParam();
+		if(info==null)
+		{
+			param.location = this.gameObject.name;
+			io.panelManager.ShowPanel("EquipmentChooseFromRolePanel", param);
+		}
+		else
+		{
+			param.equip_id = info.id;
+			io.panelManager.ShowPanel("BackPackEquipmentDetails", param);
+		}
+	}
 }

@@ -27,6 +27,21 @@ public class MyUnion : MonoBehaviour
     void Start()
     {
         InitData();
+        io.networkManager.OnReceiveMessage += ReceiveMessage;
+    }
+
+    void OnDestroy()
+    {
+        io.networkManager.OnReceiveMessage -= ReceiveMessage;
+    }
+
+    // The sign-up reply marks the guild info signed; Refresh then disables the button.
+    void ReceiveMessage(Package type)
+    {
+        if (type == Package.guild_sign_request)
+        {
+            Refresh();
+        }
     }
 
     public void SetNotice()

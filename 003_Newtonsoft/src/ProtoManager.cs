@@ -268,6 +268,11 @@ public class ProtoManager:MonoBehaviour{
 			}
 		case Package.getTitleList:
 			{
+				proto.title_list_reply msg = new proto.title_list_reply();
+				io.networkManager.serizlizer.Deserialize(new MemoryStream(buffer), msg, msg.GetType ());
+				if(CheckMessageException(cmdID,msg.result)){
+					dBManager.TitleListReply=msg;
+				}
 				break;
 			}
 		case Package.getGoodsList:
@@ -1161,6 +1166,11 @@ public class ProtoManager:MonoBehaviour{
 				break;
 			}
 		case Package.guild_sign_request:{
+				proto.guild_sign_reply msg = new proto.guild_sign_reply();
+				io.networkManager.serizlizer.Deserialize(new MemoryStream(buffer),msg,msg.GetType());
+				if(CheckMessageException(cmdID,msg.result)){
+					dBManager.GuildInfo.has_signed = 1;
+				}
 				break;
 			}
 		case Package.guild_search_request:{

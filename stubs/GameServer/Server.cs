@@ -25,6 +25,7 @@ namespace GameServer
             11005 player_other_info_reply 11006 save_setting_reply 11007 get_setting_reply
             11008 set_key_reply 11009 get_key_reply 11010 rank_list_reply 11011 set_selfdesc_reply
             11012 charge_success_notify 11013 charged_items_list_reply 11014 server_time_reply
+            11016 title_list_reply
             12001 get_goods_list_reply 12002 goods_use_reply 12003 goods_strengthen_reply
             12004 goods_equip_reply 12005 equip_wash_reply 12006 sell_goods_reply
             12007 equip_make_hole_reply 12008 embed_stone_reply 12009 remove_stone_reply
@@ -61,7 +62,7 @@ namespace GameServer
             18001 guild_info_reply 18002 guild_apply_reply 18006 guild_kick_reply 18008 guild_disband_reply
             18010 guild_leave_reply 18011 guild_change_notice_reply 18012 guild_list_reply
             18013 guild_search_reply 18014 guild_member_list_reply 18017 guild_change_ff_limit_reply
-            18024 guild_set_member_pos_reply 18026 guild_ranklist_reply";
+            18024 guild_set_member_pos_reply 18025 guild_sign_reply 18026 guild_ranklist_reply";
         // The request class is the reply's with _request, except where the senders use another.
         const string Requests = "11008 set_key 11009 get_key 13007 skill_list_requst 17001 daily_activity_list_request";
 

@@ -227,20 +227,21 @@ namespace Game.Tests
             pb_goods_use_one sold = SentRequests<sell_goods_request>(game, 12006, from).Single().sell_list.Single();
             Assert.Equal(new[] { 911, 1 }, new[] { sold.id, sold.num });
 
-            // From a hero's slot: unequip, not sell.
-            EquipmentPanelRolePrefabParam slot = new EquipmentPanelRolePrefabParam { equip_id = 911, id = 3 };
-            io.panelManager.ShowPanel("BackPackEquipmentDetails", slot);
+            // From the character sheet's slot: unequip, not sell.
+            EquipmentPanelRolePrefab slot = Ui.Build<EquipmentPanelRolePrefab>("14");
+            slot.UpdateEquipmentPanelRolePrefab(new EquipmentInfoParam { goodInfo = boots });
+            slot.ButtonCallBack();
             Assert.Equal(new[] { false, true, true }, new[] { panel.SellOut.activeSelf, panel.Down.activeSelf, panel.Change.activeSelf });
             panel.DownEqu();
             Assert.False(io.panelManager.IsPanelShown("BackPackEquipmentDetails"));
             Assert.True(GameFixture.RunUntil(() => SentRequests<goods_equip_request>(game, 12004, from).Count == 1));
             goods_equip_request down = SentRequests<goods_equip_request>(game, 12004, from)[0];
-            Assert.Equal(new[] { (int)GoodsEquipReqType.dropOut, 911, 3 }, new[] { down.action, down.id, down.fellow_id });
+            Assert.Equal(new[] { (int)GoodsEquipReqType.dropOut, 911, 0 }, new[] { down.action, down.id, down.fellow_id });
 
             // A full bag: the tip instead of the request.
             EquipBag(1, Item(912, 10001, 1));
             Screen.ResetToasts();
-            io.panelManager.ShowPanel("BackPackEquipmentDetails", slot);
+            slot.ButtonCallBack();
             panel.DownEqu();
             Assert.Equal(new[] { db.GetText(10020) }, Screen.Toasts());
             Assert.True(io.panelManager.IsPanelShown("BackPackEquipmentDetails"));

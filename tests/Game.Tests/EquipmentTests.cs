@@ -24,6 +24,8 @@ namespace Game.Tests
             ListenToBagBadges();
             RegisterPrefab<Equipmentprefabs>("Prefabs/Equipmentprefabs");
             RegisterPrefab<BackPackEquAttributeLable>("Prefabs/EquAttributes2");
+            RegisterPrefab<GroovePrefab>("Prefabs/GroovePrefab");
+            RegisterPrefab<BackPackEquAttributeLable>("Prefabs/EquAttributes_attr");
         }
 
         [Fact]
@@ -32,7 +34,7 @@ namespace Game.Tests
             com_pb_player_info p = SetPlayer();
             p.str = 30; p.dex = 20; p.fight_force = 1000;
             // Ten worn items strengthened 5, 0, 3...: the all-gear level is the lowest, 0.
-            List<com_pb_goods_info> worn = new List<com_pb_goods_info> { GoodsItem(101, 10001, stren: 5, location: 1), GoodsItem(102, 10005, location: 1) };
+            List<com_pb_goods_info> worn = new List<com_pb_goods_info> { GoodsItem(111, 10001, stren: 5, location: 1), GoodsItem(102, 10005, location: 1) };
             for (int i = 0; i < 8; i++) worn.Add(GoodsItem(103 + i, 10006, stren: 3, location: 1));
             FillBag(BagType.equip, worn.ToArray());
             Assert.Equal(0, db.FullStren);
@@ -54,7 +56,25 @@ namespace Game.Tests
             Assert.Equal("image000", helmet.Icon.spriteName);
             Assert.True(helmet.New.gameObject.activeSelf);
 
-            // The helmet put on: the equip reply moves it to the worn list and the sheet redraws.
+            // The worn weapon's click opens its details; the empty helmet slot opens the chooser,
+            // whose row puts the bag's helmet on.
+            BackPackEquipmentDetailsPanel details = AddPanel<BackPackEquipmentDetailsPanel>("BackPackEquipmentDetails");
+            weapon.ButtonCallBack();
+            Assert.Equal(new[] { "icon_equip_1", "+5" }, new[] { details.EquIcon.spriteName, details.EquStren.text });
+            Assert.True(details.Down.activeSelf);
+            details.ColsePanel();
+            EquipmentChooseFromRolePanel chooser = AddPanel<EquipmentChooseFromRolePanel>("EquipmentChooseFromRolePanel",
+                p => p.populator = Populator(p, Ui.Build<EquipChooseItem>()));
+            helmet.ButtonCallBack();
+            EngineHost.RunFrame();
+            EquipChooseItem row = (EquipChooseItem)chooser.populator.Items.Single();
+            Assert.Equal("icon_equip_4", row.Icon.spriteName);
+            row.gameObject.SendMessage("OnClick");
+            goods_equip_request put = WaitForRequests<goods_equip_request>(game, Package.equipGoods).Single();
+            Assert.Equal(new[] { (int)GoodsEquipReqType.putOn, 201, 0 }, new[] { put.action, put.id, put.fellow_id });
+            Assert.False(io.panelManager.IsPanelShown("EquipmentChooseFromRolePanel"));
+
+            // The equip reply moves the helmet to the worn list and the sheet redraws.
             HandleReply(Package.equipGoods, new goods_equip_reply { result = 1, new_info = { GoodsItem(201, 10004, location: 1) } });
             Assert.Equal("icon_equip_4", helmet.Icon.spriteName);
             Assert.False(helmet.New.gameObject.activeSelf);
@@ -77,7 +97,9 @@ namespace Game.Tests
             FillBag(BagType.equipBag, GoodsItem(201, 10002), GoodsItem(202, 10003, color: 2), GoodsItem(203, 10004));
 
             // From a worn weapon: the two bag weapons, the better first; the pick is put on.
-            EquipmentChoosePanel chooser = ShowPanel<EquipmentChoosePanel>("EquipmentChoosepanel", new EquipmentPanelRolePrefabParam { equip_id = 101 });
+            BackPackEquipmentDetailsPanel details = AddPanel<BackPackEquipmentDetailsPanel>("BackPackEquipmentDetails");
+            EquipmentChoosePanel chooser = AddPanel<EquipmentChoosePanel>("EquipmentChoosepanel");
+            ChangeWorn(details, 101);
             Assert.Equal(new[] { "icon_equip_1", Text(10) }, new[] { chooser.EquIcon.spriteName, chooser.Pos.text });
             Equipmentprefabs[] rows = chooser.EquListGrid.GetComponentsInChildren<Equipmentprefabs>();
             Assert.Equal(new[] { "icon_equip_3", "icon_equip_2" }, rows.Select(r => r.Icon.spriteName));
@@ -87,17 +109,19 @@ namespace Game.Tests
             Assert.False(io.panelManager.IsPanelShown("EquipmentChoosepanel"));
 
             // Nothing in the bag for the ring: the "no equipment" row.
-            chooser = ShowPanel<EquipmentChoosePanel>("EquipmentChoosepanel", new EquipmentPanelRolePrefabParam { equip_id = 102 });
-            Assert.Equal(new[] { "HaveNoEquipmentPrefab(Clone)" }, chooser.EquListGrid.transform.Cast<Transform>().Select(t => t.name));
-            chooser.ColsePanel();
-
-            // The list for an empty helmet slot, as a populator.
-            EquipmentChooseFromRolePanel fromRole = ShowPanel<EquipmentChooseFromRolePanel>("EquipmentChooseFromRolePanel",
-                new EquipmentPanelRolePrefabParam { location = "11" }, p => p.populator = Populator(p, Ui.Build<NGUIPopulatorBaseItem>()));
+            ChangeWorn(details, 102);
             EngineHost.RunFrame();
-            Assert.Equal(203, ((EquipChooseInfo)fromRole.populator.GetDataSource().Single()).info.id);
-            Assert.Single(fromRole.populator.Items);
-            fromRole.ColsePanel();
+            Assert.Equal(new[] { "HaveNoEquipmentPrefab(Clone)" }, chooser.EquListGrid.transform.Cast<Transform>().Select(t => t.name));
+            HidePanels("EquipmentChoosepanel", "BackPackEquipmentDetails");
+        }
+
+        // The chooser as the character sheet opens it: the worn item's slot, then Change in its details.
+        static void ChangeWorn(BackPackEquipmentDetailsPanel details, int id)
+        {
+            EquipmentPanelRolePrefab slot = Ui.Build<EquipmentPanelRolePrefab>();
+            slot.UpdateEquipmentPanelRolePrefab(new EquipmentInfoParam { goodInfo = io.dbManager.GetGoodsInfo(id) });
+            slot.ButtonCallBack();
+            details.ChangeEqu();
         }
 
         // Picks the only row of the chooser that the panel opened.

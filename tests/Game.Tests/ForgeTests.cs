@@ -57,7 +57,7 @@ namespace Game.Tests
             FillBag(BagType.equipBag, GoodsItem(701, 10001), GoodsItem(702, 10004, 2), GoodsItem(703, 10008, 5), GoodsItem(704, 10002, 4, 0, 3, 1), stoned);
             db.SmeltToggleState = 0;
             EquipmentChooseFromRolePanel chooser = AddPanel<EquipmentChooseFromRolePanel>("EquipmentChooseFromRolePanel",
-                p => p.populator = Populator(p, Ui.Build<NGUIPopulatorBaseItem>()));
+                p => p.populator = Populator(p, Ui.Build<EquipChooseItem>()));
             SmeltingPanel panel = ShowPanel<SmeltingPanel>("SmeltingPanel", null, p => p.Equipment = Enumerable.Range(0, 6).Select(n => Ui.Build<SmeltingPanelPrefab>()).ToList());
 
             panel.Smelting();
@@ -67,7 +67,10 @@ namespace Game.Tests
             panel.Equipment[0].ButtonCallBack();
             EngineHost.RunFrame();
             Assert.Equal(new[] { 701, 702, 703 }, chooser.populator.GetDataSource().Select(d => ((EquipChooseInfo)d).info.id).OrderBy(id => id));
-            chooser.ColsePanel();
+            // A row's click adds its item to the list, and the closed chooser lets the slots redraw.
+            chooser.populator.Items.Cast<EquipChooseItem>().Single(r => r.Icon.spriteName == "icon_equip_4").gameObject.SendMessage("OnClick");
+            Assert.Equal(702, db.EquipmengBeSmeltingList.Single().id);
+            Assert.Equal("icon_equip_4", panel.Equipment[0].icon.spriteName);
 
             // Auto-select takes the same three; the orange one asks first.
             panel.toggle.value = true;

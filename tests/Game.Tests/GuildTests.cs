@@ -53,8 +53,10 @@ namespace Game.Tests
 
             Screen.ResetToasts();
             union.SignUp();
-            Assert.Null(WaitForRequests<object>(game, 18025).Last());
+            Assert.Single(WaitForRequests<guild_sign_request>(game, Package.guild_sign_request));
             Assert.Equal(new[] { "[00ff00]签到成功[-]" }, Screen.Toasts());
+            // The sign-up reply marks the guild signed and the button goes off.
+            Assert.True(GameFixture.RunUntil(() => !union.signUp.isEnabled));
             UnityEngine.Object.Destroy(union.gameObject);
 
             // Kicked out: the client asks again and an empty answer clears the guild.
@@ -97,19 +99,16 @@ namespace Game.Tests
         [Fact]
         public void GuildRankListPutsUnrankedGuildsLast()
         {
-            game.Server.Script = JObject.Parse("{ '18026': { 'ranks': [ { 'guild_id': 1, 'rank': 3 }, { 'guild_id': 2, 'rank': 0 }, { 'guild_id': 3, 'rank': 1 } ] } }");
+            game.Server.Script = JObject.Parse(@"{ '18026': { 'ranks': [ { 'guild_id': 1, 'rank': 3, 'guild_name': '龙骑士团', 'level': 3, 'member_num': 20, 'member_max': 30, 'master_name': '阿明' },
+                { 'guild_id': 2, 'rank': 0, 'guild_name': '新手村' }, { 'guild_id': 3, 'rank': 1, 'guild_name': '天下' } ] } }");
             io.networkManager.Send(Package.guild_ranklist_request, null);
             Assert.True(GameFixture.RunUntil(() => db.gRankList.Count == 3));
-            UnionRankPanel panel = AddPanel<UnionRankPanel>("UnionRankPanel");
-            panel.grid = Ui.Build<NGUIGridPopulator>();
-            panel.grid.transform.parent = panel.transform;
-            panel.grid.gameObject.SetActive(true);
-            panel.grid.TemplateItem = Ui.Build<NGUIPopulatorBaseItem>();
-            panel.grid.Container = Ui.Build<NGUIPopulatorContainer>();
-            io.panelManager.ShowPanel("UnionRankPanel");
-            List<IDataHolder> rows = panel.grid.GetDataSource();
-            Assert.Equal(new[] { "1", "3", "--" }, rows.Select(r => ((UnionListItemData)r).rank));
-            Assert.Equal(new[] { 3, 1, 2 }, rows.Select(r => ((UnionListItemData)r).id));
+            UnionRankPanel panel = ShowPanel<UnionRankPanel>("UnionRankPanel", null, p => p.grid = GridPopulator<UnionListItem>(p));
+            EngineHost.RunFrame();
+            UnionListItem[] rows = GridRows<UnionListItem>(panel.grid);
+            Assert.Equal(new[] { "1", "3", "--" }, rows.Select(r => r.rank.text));
+            Assert.Equal(new[] { "天下", "龙骑士团", "新手村" }, rows.Select(r => r.guildName.text));
+            Assert.Equal(new[] { "Lv3", "人数：20/30", "阿明" }, new[] { rows[1].level.text, rows[1].members.text, rows[1].master.text });
 
             // The other rank panel shares the "union" mutex type.
             UnoinRankPanel other = ShowPanel<UnoinRankPanel>("UnoinRankPanel");

@@ -40,6 +40,7 @@ namespace Game.Tests
         public void TitleListReplyReachesTheShownChangeTitlePanel()
         {
             ChangeTitlePanel panel = AddPanel<ChangeTitlePanel>("ChangeTitlePanel");
+            game.Server.Script["11016"] = JObject.Parse("{ 'title_ids': [3, 5] }");
             int replies = 0;
             ReceiveMessageDelegate count = p => replies += p == Package.getTitleList ? 1 : 0;
             io.networkManager.OnReceiveMessage += count;
@@ -49,6 +50,7 @@ namespace Game.Tests
                 io.panelManager.ShowPanel("ChangeTitlePanel");
                 Assert.True(GameFixture.RunUntil(() => replies == 1));
                 Assert.Single(SentRequests<object>(game, Package.getTitleList, mark));
+                Assert.Equal(new[] { 3, 5 }, io.dbManager.TitleListReply.title_ids);
                 // The reply went to the shown panel's handler (UpdateUI has no widget to fill).
                 Assert.True(Listens(panel));
                 HidePanels("ChangeTitlePanel");
