@@ -1306,7 +1306,7 @@ public class DBManager : MonoBehaviour
         set
         {
             PlayerInfo = value.player;
-            CheckSkill();
+            NotifySkill();
         }
     }
 
@@ -1468,12 +1468,12 @@ public class DBManager : MonoBehaviour
         if (equipBagNum == equipBag.Count)
         {
             // The bag counts as full when the number of items equals the cell count from the
-            // server; CheckBag must have a subscriber.
-            CheckBag(true);
+            // server.
+            Notify(CheckBag, true);
         }
         else
         {
-            CheckBag(false);
+            Notify(CheckBag, false);
         }
     }
 
@@ -1504,7 +1504,7 @@ public class DBManager : MonoBehaviour
             subtypeList.Remove(GetEquipment(info.tid).subtype);
             if (GetBagEquipBetter(info))
             {
-                CheckEquipment(true);
+                Notify(CheckEquipment, true);
                 return true;
             }
         }
@@ -1517,14 +1517,14 @@ public class DBManager : MonoBehaviour
                 {
                     if (info.career == "0" || info.career == PlayerInfo.career.ToString())
                     {
-                        CheckEquipment(true);
+                        Notify(CheckEquipment, true);
                         IsNewEquip = true;
                         return true;
                     }
                 }
             }
         }
-        CheckEquipment(false);
+        Notify(CheckEquipment, false);
         IsNewEquip = false;
         return false;
     }
@@ -1908,8 +1908,7 @@ public class DBManager : MonoBehaviour
                 return;
             }
         }
-        // This call is not null-guarded, unlike the call above, so it needs a subscriber.
-        CheckComposeHero(false);
+        Notify(CheckComposeHero, false);
     }
 
     public bool IsComposeHero(com_pb_goods_info good)
@@ -2593,7 +2592,7 @@ public class DBManager : MonoBehaviour
                 default:
                     break;
             }
-            CheckSkill();
+            NotifySkill();
         }
     }
 
@@ -5141,6 +5140,22 @@ public class DBManager : MonoBehaviour
         if (CheckFreeDiamondChest != null)
         {
             CheckFreeDiamondChest(isNew);
+        }
+    }
+
+    private void NotifySkill()
+    {
+        if (CheckSkill != null)
+        {
+            CheckSkill();
+        }
+    }
+
+    private void Notify(OneParamaterDelegate<bool> check, bool isNew)
+    {
+        if (check != null)
+        {
+            check(isNew);
         }
     }
 

@@ -225,9 +225,6 @@ public class EquipmentArtifactInheritancePanel : BasePanel
             attribute.old_equip_id = info.id;
             io.networkManager.Send(Package.topAttributeSwap, io.protoManager.Serialize(attribute));
             io.TalkingData.ArtifactExchange(db.PlayerInfo.level, db.GetArtifactLevel(info.top_attrs[0].top_attr_level).inherit_costList[1], db.Account.loginServerid); 
-            // Hides at once after sending; the reply handler hides again and shows the success
-            // tip.
-            io.panelManager.HidePanel(panelName);
 
         }
         else

@@ -69,7 +69,7 @@ public class GpaAwardPrefab : NGUIPopulatorBaseItem
         des.text = db.GrowupGiftList[info.gpa_cur_id].desc; //奖励信息
         int i = 0;
         // A reward id may match the goods, equipment and hero tables; each later match overwrites
-        // the icon. The description always comes from the goods table.
+        // the icon. Only goods have a description.
         for (; i < db.GrowupGiftList[info.gpa_cur_id].award.Count; i++)
         {
             Awards item = db.GrowupGiftList[info.gpa_cur_id].award[i];
@@ -88,7 +88,6 @@ public class GpaAwardPrefab : NGUIPopulatorBaseItem
                 AwardIconList[i].num.text = "x" + item.num;
                 AwardIconList[i].color.spriteName = "color" + db.GetEquipment(item.id).color;
                 AwardIconList[i].nameLabel.text = db.GetEquipment(item.id).name;
-                AwardIconList[i].desc = db.GetGoods(item.id).desc;
             }
 
             if (db.GetFellowInfo(item.id) != null)
@@ -97,7 +96,6 @@ public class GpaAwardPrefab : NGUIPopulatorBaseItem
                 AwardIconList[i].num.text = "x" + item.num;
                 AwardIconList[i].color.spriteName = "color" + db.GetFellowInfo(item.id).color;
                 AwardIconList[i].nameLabel.text = db.GetFellowInfo(item.id).name;
-                AwardIconList[i].desc = db.GetGoods(item.id).desc;
             }
         }
 

@@ -123,9 +123,7 @@ public class PanelManager : MonoBehaviour
                 {
                     if (panelsList.ContainsKey(shownPanels[i]) == true)
                     {
-                        // This assigns the component's name property, which renames this
-                        // GameObject; the name is used here only as a temporary.
-                        name = shownPanels[i];
+                        string name = shownPanels[i];
 
                         if (name == "UIHomePanel" || name == "BottomButtonsPanel" || name == "BattlePanel" || name == "GuideTipsPanel" )
                         {
@@ -159,7 +157,7 @@ public class PanelManager : MonoBehaviour
                 {
                     if (panelsList.ContainsKey(shownPanels[i]) == true)
                     {
-                        name = shownPanels[i];
+                        string name = shownPanels[i];
 
                         if (name == "BottomButtonsPanel" || name == "BattlePanel" || name == "GuideTipsPanel")
                         {
@@ -300,9 +298,7 @@ public class PanelManager : MonoBehaviour
             }
         }
 
-        // The whole shown list is cleared, including excluded panels that are still active, so
-        // they are no longer tracked as shown.
-        shownPanels.Clear();
+        shownPanels.RemoveAll(n => !list.Contains(n));
     }
 
     /// <summary>
@@ -474,7 +470,7 @@ public class PanelManager : MonoBehaviour
                 {
                     GameObject panelBg = io.LoadPrefab("Prefabs/PanelBgWithCollider") as GameObject;
 
-                    NGUITools.AddChild(pPanel.gameObject, panelBg);
+                    panelBg = NGUITools.AddChild(pPanel.gameObject, panelBg);
                     panelBg.GetComponent<UIWidget>().depth = 0;
                     EventDelegate.Add(panelBg.GetComponent<UIButton>().onClick, panelBg.GetComponent<PanelBgScript>().OnBgClick);
                 }

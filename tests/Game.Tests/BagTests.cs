@@ -10,7 +10,7 @@ namespace Game.Tests
 {
     // Jobs 31-34: mail, the backpack, extending the bag, equipment details.
     [Collection("Game")]
-    public class BagTests : System.IDisposable
+    public class BagTests
     {
         readonly GameFixture game;
         readonly DBManager db = io.dbManager;
@@ -19,20 +19,6 @@ namespace Game.Tests
         {
             this.game = game;
             Connect(game);
-            // The bottom bar, shown in the game whenever a bag arrives, listens for a full bag and
-            // for hero pieces enough to make a hero.
-            db.CheckBag += BottomBar;
-            db.CheckComposeHero += BottomBar;
-        }
-
-        static void BottomBar(bool full)
-        {
-        }
-
-        public void Dispose()
-        {
-            db.CheckBag -= BottomBar;
-            db.CheckComposeHero -= BottomBar;
         }
 
         static com_pb_goods_info Item(int id, int tid, int color, int location = 3, int stren = 0, int holes = 0)

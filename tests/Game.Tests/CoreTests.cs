@@ -106,13 +106,6 @@ namespace Game.Tests
         public void ListsComeInTheOrdersTheirReadersRelyOn()
         {
             DBManager db = io.dbManager;
-            // The bottom bar's badges listen while the game runs (the bag and hero lists raise them).
-            OneParamaterDelegate<bool> badge = b => { };
-            db.CheckBag += badge;
-            db.CheckEquipment += badge;
-            db.CheckComposeHero += badge;
-            db.CheckFellowTeamEmpty += badge;
-
             fellow_team_reply pve = db.FellowPVETeamReply;
             try
             {
@@ -155,10 +148,6 @@ namespace Game.Tests
             finally
             {
                 db.FellowPVETeamReply = pve;
-                db.CheckBag -= badge;
-                db.CheckEquipment -= badge;
-                db.CheckComposeHero -= badge;
-                db.CheckFellowTeamEmpty -= badge;
             }
 
             // The hero table (the recruit lists): best colour first.

@@ -21,7 +21,6 @@ namespace Game.Tests
             Connect(game);
             Screen.ResetToasts();
             ClearRequests(game);
-            ListenToBagBadges();
             RegisterPrefab<Equipmentprefabs>("Prefabs/Equipmentprefabs");
             RegisterPrefab<BackPackEquAttributeLable>("Prefabs/EquAttributes2");
         }
@@ -203,11 +202,14 @@ namespace Game.Tests
             Assert.Equal("icon_equip_2", panel.TargetIcon.spriteName);
 
             ScriptReply(game, Package.topAttributeSwap, new top_attr_trans_reply { result = 1, new_info = { GoodsItem(502, 10002, 1, 0, 3, 1), GoodsItem(501, 10001, 5) } });
+            Screen.ResetToasts();
             panel.ArtifactInheritan();
-            Assert.False(io.panelManager.IsPanelShown("EquipmentArtifactInheritancePanel"));
             top_attr_trans_request sent = WaitForRequests<top_attr_trans_request>(game, Package.topAttributeSwap).Single();
             Assert.Equal(new[] { 502, 501 }, new[] { sent.new_equip_id, sent.old_equip_id });
             Assert.True(GameFixture.RunUntil(() => db.GetGoodsInfo(502).top_attrs.Count == 1));
+            // The panel waits for the reply: closed with the success tip.
+            Assert.Equal(new[] { Text(10027) }, Screen.Toasts());
+            Assert.False(io.panelManager.IsPanelShown("EquipmentArtifactInheritancePanel"));
         }
     }
 }

@@ -19,7 +19,6 @@ namespace Game.Tests
             Connect(game);
             Screen.ResetToasts();
             ClearRequests(game);
-            ListenToBagBadges();
         }
 
         [Fact]

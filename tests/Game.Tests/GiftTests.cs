@@ -47,12 +47,15 @@ namespace Game.Tests
             Assert.True(row.Progress.activeSelf);
 
             mark = RequestCount(game);
-            game.Server.Script["17001"] = JObject.Parse("{ 'gpa_infos': [ { 'gpa_type': 1, 'gpa_cur_id': 1, 'state': 2 } ] }");
+            // Next comes the level-20 gift, with a hero.
+            game.Server.Script["17001"] = JObject.Parse("{ 'gpa_infos': [ { 'gpa_type': 1, 'gpa_cur_id': 3, 'state': 0 } ] }");
             row.ButtonCallBack();
             Assert.Equal(1, Exchange<get_gpa_award_request>(game, Package.getgpaaward, mark).gpa_type);
             Assert.Equal(new[] { "[00ff00]强化石*[-][00ff00]10   [-]" }, Screen.Toasts());
             Assert.True(GameFixture.RunUntil(() => row.cell.gameObject.activeSelf));
             Assert.Single(SentRequests<object>(game, Package.gpaawardlist, mark));
+            Assert.Equal("骑士 x1", row.AwardIconList[0].nameLabel.text + " " + row.AwardIconList[0].num.text);
+            Assert.False(row.AwardIconList[1].gameObject.activeSelf);
 
             // The reward popup that the bag and the mail open: one icon per reward.
             RegisterPrefab<AwardIcon>("Prefabs/awardIcon");

@@ -56,6 +56,9 @@ namespace Game.Tests
             {
                 db.CheckSkill -= badge;
             }
+            // With the bottom bar hidden nothing listens to the skill check: a reply is still handled.
+            HandleReply(Package.skillList, new proto.skill_list_reply { result = 1, skill_set = 3, skill_list = { new proto.com_pb_skill_info { skill_tid = 102 } } });
+            Assert.Equal(102, db.DefenseSkillListReply.skill_list.Single().skill_tid);
 
             BasePanel info = StandInPanel("SkillInfoPanel");
             SkillPage.pagetype = SkillPage.PageType.skillpanel;

@@ -137,20 +137,6 @@ namespace Game.Tests
             return text;
         }
 
-        static readonly OneParamaterDelegate<bool> badge = on => { };
-
-        // The badge events of the bag heard as the always-shown bottom bar hears them.
-        public static void ListenToBagBadges()
-        {
-            DBManager db = io.dbManager;
-            db.CheckBag -= badge;
-            db.CheckBag += badge;
-            db.CheckEquipment -= badge;
-            db.CheckEquipment += badge;
-            db.CheckComposeHero -= badge;
-            db.CheckComposeHero += badge;
-        }
-
         public static com_pb_goods_info GoodsItem(int id, int tid, int color = 1, int stren = 0, int location = 3, params int[] artifacts)
         {
             com_pb_goods_info info = new com_pb_goods_info { id = id, tid = tid, color = color, stren = stren, location = location, num = 1 };

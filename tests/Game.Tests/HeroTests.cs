@@ -16,13 +16,6 @@ namespace Game.Tests
                 "HeroSelectItemsPanel", "HeroRaiseAstralPanel", "HeroRaiseElevationPanel", "HeroSynthesisBookPanel")
         {
             db.PlayerInfo.vip = 0;
-            // In the game the bottom bar, always shown, listens to the compose check (which needs a listener).
-            db.CheckComposeHero -= BottomBar;
-            db.CheckComposeHero += BottomBar;
-        }
-
-        static void BottomBar(bool composable)
-        {
         }
 
         static pb_fellow_info Hero(int id, int tid, int level, params int[] teams)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
@@ -93,9 +94,13 @@ namespace Game.Tests
             Assert.Equal(new[] { string.Format(db.GetText(13024), 1) }, Screen.Toasts());
             Assert.False(io.panelManager.IsPanelShown("SkillPanel2"));
 
-            // HideAll(keep) stops tracking the kept bar too (a probable slip, left as is), so
-            // hiding it by name does nothing: its handlers are let go here.
-            bar.DestroyUIData();
+            // The bar that the skill button's HideAll kept is still tracked: hidden by name, and
+            // shown again with one set of listeners.
+            HidePanels("BottomButtonsPanel");
+            Assert.False(bar.gameObject.activeSelf);
+            io.panelManager.ShowPanel("BottomButtonsPanel");
+            FieldInfo checkSkill = typeof(DBManager).GetField("CheckSkill", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Single(((Delegate)checkSkill.GetValue(db)).GetInvocationList());
         }
 
         [Fact]
