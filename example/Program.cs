@@ -30,8 +30,10 @@ namespace Example
         }
 
         // "Prefabs/GameManager" carries the managers that io hands out; "Prefabs/UI Root" has the
-        // "Camera" child that PanelManager looks up. Both are built inactive, so that no Awake runs
-        // on the prefabs themselves.
+        // "Camera" child that PanelManager looks up (NGUI's UI camera: orthographic, size 1, under a
+        // root scaled to one unit a screen pixel); "Prefabs/PanelBgWithCollider" is the screen-wide
+        // click-to-close background that PanelManager puts behind narrow panels. All are built
+        // inactive, so that no Awake runs on the prefabs themselves.
         public static void RegisterPrefabs()
         {
             GameObject manager = new GameObject("GameManager");
@@ -49,10 +51,20 @@ namespace Example
             GameObject root = new GameObject("UI Root");
             root.SetActive(false);
             root.AddComponent<UIRoot>();
+            root.transform.localScale = Vector3.one * (2f / Screen.height);
             GameObject camera = new GameObject("Camera");
             camera.transform.parent = root.transform;
-            camera.AddComponent<Camera>();
+            camera.AddComponent<Camera>().orthographicSize = 1;
             EngineHost.RegisterPrefab("Prefabs/UI Root", root);
+
+            GameObject panelBg = new GameObject("PanelBgWithCollider");
+            panelBg.SetActive(false);
+            panelBg.layer = LayerMask.NameToLayer("UI");
+            panelBg.AddComponent<UIWidget>();
+            panelBg.AddComponent<UIButton>();
+            panelBg.AddComponent<BoxCollider>().size = new Vector3(Screen.width, Screen.height, 0);
+            panelBg.AddComponent<PanelBgScript>();
+            EngineHost.RegisterPrefab("Prefabs/PanelBgWithCollider", panelBg);
         }
     }
 }

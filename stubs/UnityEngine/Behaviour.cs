@@ -2,8 +2,8 @@
 // and the editor attributes. Life-cycle methods (Awake, OnEnable, Start, Update, LateUpdate,
 // OnDisable, OnDestroy, OnApplicationFocus, OnApplicationPause) and the targets of SendMessage,
 // Invoke and StartCoroutine(string) are found by name, private ones included, as Unity finds
-// them. An exception thrown by one of them is logged as an error and the frame goes on. The frame
-// loop that calls them is EngineHost's.
+// them. An exception thrown by one of them is logged as an error, kept in EngineHost.Caught, and
+// the frame goes on. The frame loop that calls them is EngineHost's.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -71,7 +71,7 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                Debug.LogError(e.InnerException.ToString());
+                EngineHost.Catch(e.InnerException);
             }
             return true;
         }
@@ -186,7 +186,7 @@ namespace UnityEngine
             }
             catch (Exception e)
             {
-                Debug.LogError(e.ToString());
+                EngineHost.Catch(e);
                 more = false;
             }
             if (!more)

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): the host's side, which Unity itself would hold.
 // The start and the tests drive the game with it: the Resources folder and the prefabs, the frame
-// loop (which advances Time), application focus and pause, keys, and the log. One frame calls, on
+// loop (which advances Time), application focus and pause, keys, the pointer, and the log. One frame calls, on
 // the active and enabled behaviours of the scene: Start (those not started yet), Update, the due
 // invokes and coroutines, LateUpdate; then the objects given to Destroy are destroyed.
 // Single-threaded: call it from one thread.
@@ -20,6 +20,7 @@ namespace UnityEngine
         internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
         internal static double now;
         private static string playerPrefsFile;
+        private static GameObject pressed;
 
         public static string ResourcesFolder { get; set; }
 
@@ -31,6 +32,10 @@ namespace UnityEngine
         public static RuntimePlatform Platform { get; set; } = OwnPlatform();
 
         public static event Action<LogType, string> Logged;
+
+        // The exceptions thrown in the game's callbacks that the engine caught and logged, in order;
+        // the host reads and clears it.
+        public static readonly List<Exception> Caught = new List<Exception>();
 
         private static RuntimePlatform OwnPlatform()
         {
@@ -164,7 +169,51 @@ namespace UnityEngine
             }
         }
 
-        // Destroys every object of the scene and forgets prefabs, time, keys, quit and preferences.
+        // The pointer (mouse or touch) in screen pixels, as Input.mousePosition reports it.
+        public static Vector3 PointerPosition { get; set; }
+
+        // Presses or releases the pointer where it is, as NGUI's event camera does: the object hit
+        // by the main camera's ray through the pointer gets OnPress(true); on release the pressed
+        // object gets OnPress(false), then OnClick if the pointer is still over it.
+        public static void Press(bool down)
+        {
+            RaycastHit hit;
+            Camera camera = Camera.main;
+            GameObject over = camera != null && Physics.Raycast(camera.ScreenPointToRay(PointerPosition), out hit, float.MaxValue, Physics.DefaultRaycastLayers)
+                ? hit.collider.gameObject : null;
+            if (down)
+            {
+                pressed = over;
+                Send(over, "OnPress", true);
+                return;
+            }
+            GameObject released = pressed;
+            pressed = null;
+            Send(released, "OnPress", false);
+            if (released != null && released == over)
+            {
+                Send(released, "OnClick", null);
+            }
+        }
+
+        private static void Send(GameObject go, string message, object argument)
+        {
+            if (go == null || !go.activeInHierarchy)
+            {
+                return;
+            }
+            foreach (Component c in go.components.ToArray())
+            {
+                MonoBehaviour b = c as MonoBehaviour;
+                if (b != null && IsRunning(b))
+                {
+                    b.CallMessage(message, argument);
+                }
+            }
+        }
+
+        // Destroys every object of the scene and forgets prefabs, time, keys, quit, preferences and
+        // the exceptions caught.
         public static void Reset()
         {
             foreach (GameObject go in scene.ToArray())
@@ -178,6 +227,8 @@ namespace UnityEngine
             pendingDestroy.Clear();
             prefabs.Clear();
             keys.Clear();
+            PointerPosition = Vector3.zero;
+            pressed = null;
             now = 0;
             Time.frameCount = 0;
             Time.time = 0;
@@ -185,6 +236,7 @@ namespace UnityEngine
             Time.realtimeSinceStartup = 0;
             QuitRequested = false;
             PlayerPrefsFile = null;
+            Caught.Clear();
         }
 
         // All behaviours of the scene, in the order of their objects.
@@ -207,6 +259,12 @@ namespace UnityEngine
         private static bool IsRunning(MonoBehaviour b)
         {
             return !b.destroyed && b.awoken && b.isEnabled && b.gameObject.activeInHierarchy;
+        }
+
+        internal static void Catch(Exception e)
+        {
+            Caught.Add(e);
+            Debug.LogError(e.ToString());
         }
 
         internal static void Write(LogType type, object message)

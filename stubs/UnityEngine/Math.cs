@@ -213,13 +213,28 @@ namespace UnityEngine
 
     public struct Ray
     {
+        public Vector3 origin;
+        public Vector3 direction;
+
+        public Ray(Vector3 origin, Vector3 direction)
+        {
+            this.origin = origin;
+            this.direction = direction;
+        }
     }
 
     public struct RaycastHit
     {
+        private Collider m_Collider;
+
+        internal RaycastHit(Collider collider)
+        {
+            m_Collider = collider;
+        }
+
         public Collider collider
         {
-            get { return null; }
+            get { return m_Collider; }
         }
     }
 

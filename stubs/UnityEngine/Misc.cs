@@ -1,6 +1,7 @@
-// Stand-in for the Unity engine (UnityEngine): logging, time, screen, application, input, and the
-// components that only hold state here (no rendering, physics, audio output or Android: a camera
-// maps points as they are, a raycast hits nothing, Android calls are only logged).
+// Stand-in for the Unity engine (UnityEngine): logging, time, screen, application, input, the
+// orthographic camera and box-collider raycasts that the UI needs, and the components that only
+// hold state here (no rendering, physics simulation, audio output or Android: Android calls are
+// only logged).
 using System;
 
 namespace UnityEngine
@@ -102,9 +103,10 @@ namespace UnityEngine
 
     public static class Input
     {
+        // Where the host put the pointer (EngineHost.PointerPosition), in screen pixels.
         public static Vector3 mousePosition
         {
-            get { return Vector3.zero; }
+            get { return EngineHost.PointerPosition; }
         }
 
         public static bool GetKey(KeyCode key)
@@ -113,18 +115,34 @@ namespace UnityEngine
         }
     }
 
+    // Rays against the boxes of the BoxColliders of the active scene objects (unrotated, as the UI's
+    // are): the nearest one within the distance, on a layer of the mask, is hit.
     public static class Physics
     {
+        public const int DefaultRaycastLayers = ~(1 << 2);
+
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
         {
-            hitInfo = new RaycastHit();
-            return false;
+            Collider nearest = null;
+            float nearestDistance = distance;
+            foreach (GameObject go in EngineHost.scene)
+            {
+                BoxCollider box = go.GetComponent<BoxCollider>();
+                float d;
+                if (box != null && box.enabled && go.activeInHierarchy && (layerMask & (1 << go.layer)) != 0
+                    && box.Hit(ray, out d) && (nearest == null ? d <= nearestDistance : d < nearestDistance))
+                {
+                    nearest = box;
+                    nearestDistance = d;
+                }
+            }
+            hitInfo = new RaycastHit(nearest);
+            return nearest != null;
         }
 
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance)
         {
-            hitInfo = new RaycastHit();
-            return false;
+            return Raycast(new Ray(origin, direction), out hitInfo, distance, DefaultRaycastLayers);
         }
     }
 
@@ -150,19 +168,26 @@ namespace UnityEngine
             }
         }
 
+        // Orthographic and unrotated, looking along +z: orthographicSize world units are half the
+        // screen's height; the screen's centre is the camera's position; z is the depth from it.
         public Vector3 ScreenToWorldPoint(Vector3 position)
         {
-            return position;
+            float unit = orthographicSize * 2 / Screen.height;
+            Vector3 eye = transform.position;
+            return new Vector3(eye.x + (position.x - Screen.width / 2f) * unit, eye.y + (position.y - Screen.height / 2f) * unit, eye.z + position.z);
         }
 
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
-            return position;
+            float unit = orthographicSize * 2 / Screen.height;
+            Vector3 eye = transform.position;
+            return new Vector3((position.x - eye.x) / unit + Screen.width / 2f, (position.y - eye.y) / unit + Screen.height / 2f, position.z - eye.z);
         }
 
+        // From the screen point on the camera's plane straight into the scene.
         public Ray ScreenPointToRay(Vector3 position)
         {
-            return new Ray();
+            return new Ray(ScreenToWorldPoint(new Vector3(position.x, position.y, 0)), new Vector3(0, 0, 1));
         }
     }
 
@@ -203,6 +228,41 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true;
+    }
+
+    // A box around center, of size, in the object's space (its position and scale; no rotation).
+    public class BoxCollider : Collider
+    {
+        public Vector3 center;
+        public Vector3 size = Vector3.one;
+
+        // Where along the ray (in units of its direction) it enters the box, if it does.
+        internal bool Hit(Ray ray, out float distance)
+        {
+            Vector3 c = transform.TransformPoint(center);
+            Vector3 half = Vector3.Scale(transform.lossyScale, size) * 0.5f;
+            float[] o = { ray.origin.x - c.x, ray.origin.y - c.y, ray.origin.z - c.z };
+            float[] d = { ray.direction.x, ray.direction.y, ray.direction.z };
+            float[] h = { Math.Abs(half.x), Math.Abs(half.y), Math.Abs(half.z) };
+            float enter = 0, leave = float.MaxValue;
+            for (int i = 0; i < 3; i++)
+            {
+                if (Math.Abs(d[i]) < EngineHost.Epsilon)
+                {
+                    if (Math.Abs(o[i]) > h[i] + EngineHost.Epsilon)
+                    {
+                        distance = 0;
+                        return false;
+                    }
+                    continue;
+                }
+                float t1 = (-h[i] - o[i]) / d[i], t2 = (h[i] - o[i]) / d[i];
+                enter = Math.Max(enter, Math.Min(t1, t2));
+                leave = Math.Min(leave, Math.Max(t1, t2));
+            }
+            distance = enter;
+            return enter <= leave + EngineHost.Epsilon;
+        }
     }
 
     public class AudioSource : Component

@@ -288,6 +288,9 @@ namespace UnityEngine
 
         public string tag = "Untagged";
 
+        // The layer (0: Default; see LayerMask) that a raycast's layer mask filters on.
+        public int layer;
+
         public GameObject(string name)
         {
             this.name = name;
@@ -563,6 +566,7 @@ namespace UnityEngine
             GameObject clone = new GameObject(original.name);
             clone.m_Active = original.m_Active;
             clone.tag = original.tag;
+            clone.layer = original.layer;
             map[original] = clone;
             map[original.m_Transform] = clone.m_Transform;
             clone.m_Transform.CopyLocal(original.m_Transform);
@@ -705,7 +709,7 @@ namespace UnityEngine
             return children.ToArray().GetEnumerator();
         }
 
-        private Vector3 lossyScale
+        internal Vector3 lossyScale
         {
             get { return m_Parent == null ? localScale : Vector3.Scale(m_Parent.lossyScale, localScale); }
         }

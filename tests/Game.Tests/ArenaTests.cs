@@ -15,8 +15,11 @@ namespace Game.Tests
     {
         public ArenaTests(GameFixture game)
             : base(game, "ArenaListPanel", "ArenaPanel", "BuyArenaTimes", "ArenaHaloSelectPanel", "ArenaLogPanel",
-                "ArenaRankRewardPanel")
+                "ArenaRankRewardPanel", "OtherPlayerInfoPanel", "BattlePanel")
         {
+            // The panels the arena opens, not under test here.
+            StandInPanel("OtherPlayerInfoPanel");
+            StandInPanel("BattlePanel");
             game.Server.Script = JObject.Parse(@"{ '12020': { 'shop_id': 2, 'shop_info': [ { 'shop_goods': [
                 { 'shop_goods_id': 5, 'goods_tid': 20001, 'goods_color': 3, 'num': 2, 'price': 40 } ] } ] } }");
             db.PlayerInfo.gold = 15;
@@ -45,7 +48,11 @@ namespace Game.Tests
             RegisterPrefab<ArenaHonorMarketPrefab>("Prefabs/ArenaHonorMarketPrefab");
             game.Server.Script["13008"] = JObject.Parse(list);
             int mark = RequestCount(game);
-            ArenaPanel arena = ShowPanel<ArenaPanel>("ArenaPanel", (int)type, p => p.halos = new List<UILabel> { new GameObject("halo").AddComponent<UILabel>() });
+            ArenaPanel arena = ShowPanel<ArenaPanel>("ArenaPanel", (int)type, p =>
+            {
+                p.halos = new List<UILabel> { new GameObject("halo").AddComponent<UILabel>() };
+                p.RankListItemRootTrans.gameObject.AddComponent<UITable>();
+            });
             listRequest = Exchange<challenge_list_request>(game, Package.challengeList, mark);
             return arena;
         }

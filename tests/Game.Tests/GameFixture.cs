@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using UnityEngine;
 using Xunit;
+using Xunit.Sdk;
 
 namespace Game.Tests
 {
@@ -43,6 +45,21 @@ namespace Game.Tests
         {
             io.networkManager.Close();
             Server.Stop();
+        }
+    }
+
+    // After each test of the collection: it fails if the engine caught an exception in a game
+    // callback since the last check (the test's own setup included). Not yet on the collection:
+    // the login burst's empty replies and DBManager's unguarded CheckSkill (issues 15 and 17)
+    // still throw in the tests that log in.
+    public class NoCaughtExceptionAttribute : BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            Exception[] caught = EngineHost.Caught.ToArray();
+            EngineHost.Caught.Clear();
+            if (caught.Length > 0)
+                throw new AggregateException("the engine caught an exception in a game callback", caught);
         }
     }
 

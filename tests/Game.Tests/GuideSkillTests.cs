@@ -67,12 +67,21 @@ namespace Game.Tests
             Assert.Equal(101, info.Param);
             HidePanels("SkillInfoPanel");
 
+            // Dragged with the pointer: pressed on the icon, the copy follows the pointer.
             GameObject other = Icon("102", new Vector3(1, 0, 0));
+            other.transform.parent.parent = io.panelManager.uiCamera.transform;
+            other.AddComponent<BoxCollider>().size = new Vector3(80, 80, 0);
             List<int> dropped = new List<int>();
-            UIEventListener.Get(other).onPress(other, true);
+            Camera camera = io.panelManager.uiCamera;
+            EngineHost.PointerPosition = camera.WorldToScreenPoint(other.transform.position);
+            EngineHost.Press(true);
             Assert.Equal(2, other.transform.parent.childCount);
             db.dragObj.unpress = i => dropped.Add(i);
-            UIEventListener.Get(other).onPress(other, false);
+            EngineHost.PointerPosition += new Vector3(-150, 60, 0);
+            EngineHost.RunFrame();
+            Transform copy = other.transform.parent.GetChild(1);
+            Assert.Equal(camera.ScreenToWorldPoint(EngineHost.PointerPosition), copy.position);
+            EngineHost.Press(false);
             EngineHost.RunFrame();
             Assert.Equal(new[] { 102 }, dropped);
             Assert.Null(db.dragObj);
@@ -125,7 +134,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Guide2PointsAtTheOpenedPanelAndOnlyTheLastFinishSavesTheNextGuide()
+        public void Guide2PointsAtTheOpenedPanelAndAClickOnTheControlThereSavesTheNextGuide()
         {
             EngineHost.RegisterPrefab("Prefabs/GuidePoint", Ui.Build<GuidePoint>("GuidePoint").gameObject);
             Guide2 guide = new GameObject("Guide2").AddComponent<Guide2>();
@@ -135,13 +144,18 @@ namespace Game.Tests
             PushKey("guideId", "0");
             Assert.True(GameFixture.RunUntil(() => db.GuideValue == 1));
 
-            StandInPanel("HeroPanel");
+            GameObject control = new GameObject("control");
+            control.transform.parent = StandInPanel("HeroPanel").transform;
+            control.transform.localPosition = new Vector3(150, -250, 0);
+            control.AddComponent<BoxCollider>().size = new Vector3(100, 60, 0);
             io.panelManager.ShowPanel("HeroPanel");
             Assert.True(point.gameObject.activeSelf);
             Assert.Equal(new Vector3(150, -250, 10), point.transform.localPosition);
+            EngineHost.RunFrame();
             int sent = RequestCount(game);
-            point.finishClick(1);
-            point.finishClick(2);
+            EngineHost.PointerPosition = io.panelManager.uiCamera.WorldToScreenPoint(control.transform.position);
+            EngineHost.Press(true);
+            EngineHost.Press(false);
             Assert.True(GameFixture.RunUntil(() => game.Server.Received.Skip(sent).Any(r => r.Value is proto.set_key)));
             Assert.Equal("2", Last<proto.set_key>().custom_val);
             Assert.Single(game.Server.Received.Skip(sent).ToArray(), r => r.Value is proto.set_key);

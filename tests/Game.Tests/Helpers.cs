@@ -191,8 +191,9 @@ namespace Game.Tests
             go.transform.parent = panel.transform;
             NGUIGridPopulator grid = go.AddComponent<NGUIGridPopulator>();
             grid.Panel = go.AddComponent<UIPanel>();
-            grid.Container = new GameObject("container").AddComponent<NGUIPopulatorContainer>();
-            grid.Container.transform.parent = go.transform;
+            GameObject container = new GameObject("container");
+            container.transform.parent = go.transform;
+            grid.Container = container.AddComponent<NGUIPopulatorContainer>();
             grid.TemplateItem = Ui.Build<TRow>();
             grid.TemplateItem.transform.parent = go.transform;
             grid.MaxPerLine = 1;
@@ -272,7 +273,7 @@ namespace Game.Tests
     }
 
     // The base of the home, arena, hero and gift screen tests: the connected game, the player, the
-    // panels opened (shown, or asked for without a prefab), and those panels hidden at the end.
+    // panels that PanelManager opened, and those panels hidden at the end.
     public abstract class ScreenTest : IDisposable
     {
         protected readonly GameFixture game;
@@ -288,20 +289,12 @@ namespace Game.Tests
             db.PlayerInfoReply = new player_info_reply { player = new com_pb_player_info { nick = "me", level = 30 } };
             db.PlayerFeatureTimes.Clear();
             io.panelManager.OnOpenPanel += opened.Add;
-            EngineHost.Logged += Missing;
             Screen.ResetToasts();
-        }
-
-        void Missing(LogType type, string text)
-        {
-            if (text.Contains("not found panel resource"))
-                opened.Add(text.Substring(text.LastIndexOf(' ') + 1));
         }
 
         public void Dispose()
         {
             io.panelManager.OnOpenPanel -= opened.Add;
-            EngineHost.Logged -= Missing;
             Helpers.HidePanels(panels);
         }
     }

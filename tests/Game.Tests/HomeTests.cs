@@ -16,8 +16,12 @@ namespace Game.Tests
     {
         public HomeTests(GameFixture game)
             : base(game, "UIHomePanel", "BottomButtonsPanel", "SkillPanel2", "BattleStasticPanel",
-                "BattleSettingPanel", "MyinfoPanel", "AdvanceDungeonPanel", "BossSweepPanel")
+                "BattleSettingPanel", "MyinfoPanel", "AdvanceDungeonPanel", "BossSweepPanel", "HeroPanel", "ArenaListPanel",
+                "ChallengeElitenPanel", "BattlePanel")
         {
+            // The panels the home screen opens, not under test here.
+            foreach (string name in new[] { "HeroPanel", "ArenaListPanel", "ChallengeElitenPanel", "BattlePanel" })
+                StandInPanel(name);
         }
 
         [Fact]
@@ -31,7 +35,7 @@ namespace Game.Tests
             db.PlayerInfo.fight_force = 77;
             db.CrystalBattleInfoReply = new guild_battle_crystal_info_reply { info = { new pb_guild_battle_crystal_info() } };
             db.GroupBattleInfoReply = new group_battle_info_reply { info = { new pb_group_battle_info() } };
-            db.MailListReply = new mail_list_reply { mail_list = { new pb_mail_one { mail_goods = { new pb_mail_goods_one() } }, new pb_mail_one() } };
+            db.MailListReply = new mail_list_reply { mail_list = { new pb_mail_one { mail_goods = { new pb_mail_goods_one { goods_tid = 20001, goods_num = 1 } } }, new pb_mail_one() } };
             game.Server.Script = JObject.Parse("{ '11014': { 'timestamp': '13:05:09' }, '12101': { 'free_diamond_seconds': 0 } }");
             int mark = RequestCount(game);
             HomePanel home = ShowPanel<HomePanel>("UIHomePanel", null,
