@@ -119,6 +119,62 @@ namespace Game.Tests
             Assert.Equal(BattleType.monster, bm.NextBattleType);
         }
 
+        // Issue 21: BattlePanel plays the fight on its heads (two a side used of four), shows the log
+        // and its boss button challenges the boss of the player's map.
+        [Fact]
+        public void BattlePanelShowsTheFightOnItsHeadsAndChallengesTheBoss()
+        {
+            RegisterPrefab<UILabel>("Prefabs/Battle_Label");
+            JObject fight = JObject.Parse(@"{ battle_type: 2, battle_infos: [ { last_seconds: 4, battle_result: 1,
+                units: [ { unit_id: 1, name: 'Hero', career: 1, sex: 1, hp: 100, mp: 50 }, { unit_id: 2, name: 'Mage', career: 2, sex: 2, hp: 70, mp: 90 },
+                    { unit_id: 5, orig_id: 1001, name: 'Wolf', level: 3, hp: 80 }, { unit_id: 6, orig_id: 1002, name: 'Bandit', hp: 60 } ],
+                info_list: [ { attacker_id: 1, battle_circul: 1, attack_list: [ { target_id: 5, damage: 30, damage_type: 1 } ] } ] } ] }");
+            BattlePanel panel = ShowPanel<BattlePanel>("BattlePanel", null, p =>
+            {
+                p.ourHeads = Heads(p);
+                p.enemyHeads = Heads(p);
+            });
+            try
+            {
+                SetPlayer().dungeon_id = 1;
+                game.Server.Script["13001"] = fight;
+                game.Server.Push(game.Server.Frame(13001, fight));
+                Assert.True(GameFixture.RunUntil(() => io.battleManager.IsBattling));
+                Assert.Equal(new[] { true, true, false, false }, panel.ourHeads.Select(h => h.gameObject.activeSelf));
+                Assert.Equal(new[] { true, true, false, false }, panel.enemyHeads.Select(h => h.gameObject.activeSelf));
+                Assert.Equal(new[] { "Hero", "Mage", "Wolf", "Bandit" }, new[] { panel.ourHeads[0], panel.ourHeads[1], panel.enemyHeads[0], panel.enemyHeads[1] }.Select(h => h.nameLabel.text));
+                Assert.Equal(new[] { "career111", "icon_mon_1" }, new[] { panel.ourHeads[0].iconSprite.spriteName, panel.enemyHeads[0].iconSprite.spriteName });
+                Assert.Equal("70/70", panel.ourHeads[1].hpLabel.text);
+                Assert.True(GameFixture.RunUntil(() => panel.enemyHeads[0].hpLabel.text == "50/80"));
+                Assert.Contains("Lv3 Wolf (HP:80)", panel.logLabel.text);
+                Assert.Equal(Log(), panel.logLabel.text);
+
+                int mark = RequestCount(game);
+                panel.ClickBossButton();
+                proto.challenge_request req = WaitForRequests<proto.challenge_request>(game, Package.challenge, mark).Last();
+                Assert.Equal(new[] { 1, 3 }, new[] { req.id, req.type });
+            }
+            finally
+            {
+                io.panelManager.HidePanel("BattlePanel");
+                io.panelManager.DestoryPanel("BattlePanel");
+                ClearRequests(game);
+            }
+        }
+
+        // The unit heads of one side as the panel's prefab holds them.
+        static UnitHeadScript[] Heads(BattlePanel panel)
+        {
+            return Enumerable.Range(0, 4).Select(i =>
+            {
+                UnitHeadScript head = Ui.Build<UnitHeadScript>("head" + i, 4);
+                head.Effects = new EffectLoader[0];
+                head.transform.parent = panel.transform;
+                head.gameObject.SetActive(true);
+                return head;
+            }).ToArray();
+        }
+
         [Fact]
         public void OfflineReportOpensTheBigDialog()
         {
