@@ -53,6 +53,24 @@ namespace Example
             camera.transform.parent = root.transform;
             camera.AddComponent<Camera>();
             EngineHost.RegisterPrefab("Prefabs/UI Root", root);
+
+            RegisterDialog<OkDialog>("OkDialog", "Ok");
+            RegisterDialog<OkDialog>("OkDialogBig", "Ok");
+            RegisterDialog<OkCancelDialog>("OkCancelDialog", "Ok", "Cancel");
+        }
+
+        // The dialogs that many jobs end in ("OkDialogBig" is OkDialog in a larger layout): each
+        // button is a child named after the dialog's handler that its click runs.
+        static void RegisterDialog<T>(string name, params string[] buttons) where T : BasePanel
+        {
+            T dialog = Ui.Build<T>(name);
+            foreach (string handler in buttons)
+            {
+                GameObject button = new GameObject(handler);
+                button.transform.parent = dialog.transform;
+                button.AddComponent<UIButton>().onClick.Add(new EventDelegate(dialog, handler));
+            }
+            EngineHost.RegisterPrefab("Panels/" + name, dialog.gameObject);
         }
     }
 }

@@ -155,15 +155,13 @@ namespace Game.Tests
         {
             ArenaPanel arena = ShowArena(ArenaType.player, PlayerList);
             Assert.Equal(db.GetText(100200), arena.title.text);
-            BasePanel dialog = StandInPanel("OkCancelDialog");
             foreach (int groupBought in new[] { 2, 3 })
             {
                 db.PlayerFeatureTimes[FunctionsType.arenaHasBuyTimes] = groupBought;
                 arena.ClickBuyChallengeTimes();
-                OkCancelParameters ask = (OkCancelParameters)dialog.Param;
-                Assert.Equal(string.Format(db.GetText(272), 0, 10, 3), ask.content);
+                Assert.Equal(string.Format(db.GetText(272), 0, 10, 3), ShownDialog().content.text);
                 int mark = RequestCount(game);
-                ask.callBack(true);
+                PressOk();
                 Assert.Equal(2, Exchange<buy_challenge_request>(game, Package.buyChallengeTimes, mark).arena_type);
             }
 
@@ -171,12 +169,12 @@ namespace Game.Tests
             int before = RequestCount(game);
             db.PlayerFeatureTimes[FunctionsType.playerArenaHasBuyTimes] = 3;
             arena.ClickBuyChallengeTimes();
-            ((OkCancelParameters)dialog.Param).callBack(true);
-            Assert.Equal(string.Format(db.GetText(13123), 0), ((OkCancelParameters)dialog.Param).content);
+            PressOk();
+            Assert.Equal(string.Format(db.GetText(13123), 0), ShownDialog().content.text);
             db.PlayerFeatureTimes[FunctionsType.playerArenaHasBuyTimes] = 1;
             arena.ClickBuyChallengeTimes();
-            ((OkCancelParameters)dialog.Param).callBack(true);
-            Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
+            PressOk();
+            Assert.Equal(db.GetText(13121), ShownDialog().content.text);
             RunBriefly();
             Assert.Empty(SentRequests<object>(game, Package.buyChallengeTimes, before));
         }
@@ -186,16 +184,15 @@ namespace Game.Tests
         {
             ArenaPanel arena = ShowArena(ArenaType.group, GroupList.Replace("{0}", "3"));
             BuyArenaTimes buy = AddPanel<BuyArenaTimes>("BuyArenaTimes");
-            BasePanel dialog = StandInPanel("OkCancelDialog");
             arena.ClickBuyChallengeTimes();
             Assert.Equal(db.GetText(266) + "3", buy.challengeTime.text);
             Assert.Equal(string.Format(db.GetText(100173), 2), buy.fistAckTime.text);
 
             int mark = RequestCount(game);
             buy.ClickChallenge();
-            ((OkCancelParameters)dialog.Param).callBack(true);
+            PressOk();
             buy.ClickDefFirst();
-            ((OkCancelParameters)dialog.Param).callBack(true);
+            PressOk();
             Assert.True(GameFixture.RunUntil(() => SentRequests<object>(game, Package.buyChallengeTimes, mark).Count == 2));
             Assert.Equal(new[] { 1, 100 }, SentRequests<buy_challenge_request>(game, Package.buyChallengeTimes, mark).Select(r => r.arena_type));
         }
@@ -246,17 +243,15 @@ namespace Game.Tests
             shop_buy_request buy = Exchange<shop_buy_request>(game, Package.buycommodity, mark);
             Assert.Equal(new[] { 2, 5 }, new[] { buy.shop_id, buy.shop_goods_id });
 
-            BasePanel dialog = StandInPanel("OkCancelDialog");
             arena.RefreshShop();
-            ((OkCancelParameters)dialog.Param).callBack(true);
+            PressOk();
             Assert.Equal(2, Exchange<shop_refresh_request>(game, Package.refreshmarket, mark).shop_id);
 
             // Under 50 honour: a tip, no dialog.
             db.PlayerInfo.honor = 40;
-            dialog.Param = null;
             arena.RefreshShop();
             Assert.Equal(new[] { db.GetText(10002) }, Screen.Toasts());
-            Assert.Null(dialog.Param);
+            Assert.False(io.panelManager.IsPanelShown("OkCancelDialog"));
         }
 
         [Fact]

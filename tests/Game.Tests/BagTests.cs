@@ -176,11 +176,10 @@ namespace Game.Tests
             Assert.Equal(string.Format(db.GetText(11047), 5), panel.info.text);
 
             // 49 diamonds for a cost of 50: the recharge prompt; cancel closes the panel.
-            BasePanel dialog = StandInPanel("OkCancelDialog");
             int from = RequestCount(game);
             panel.AddBagNum();
-            Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
-            ((OkCancelParameters)dialog.Param).callBack(false);
+            Assert.Equal(db.GetText(13121), ShownDialog().content.text);
+            PressCancel();
             Assert.False(io.panelManager.IsPanelShown("AddAddBackpackPanel"));
 
             SetPlayer(coin: 0, gold: 50, vip: 1, level: 20);

@@ -122,7 +122,6 @@ namespace Game.Tests
         [Fact]
         public void OfflineReportOpensTheBigDialog()
         {
-            BasePanel dialog = StandInPanel("OkDialogBig");
             // No report (an empty list): no dialog.
             NetworkManager.AddEvent(13004, game.Server.Frame(13004, new JObject()).Skip(4).ToArray());
             EngineHost.RunFrames(2);
@@ -132,12 +131,13 @@ namespace Game.Tests
                 total_battle: 40, win: 37, exp: 5000, coin: 800, old_level: 11, new_level: 12,
                 drops: [ { drop_type_id: 10001, color: 2, num: 2 } ] } ] }")));
             Assert.True(GameFixture.RunUntil(() => io.panelManager.IsPanelShown("OkDialogBig")));
-            OkParameters p = (OkParameters)dialog.Param;
-            Assert.Equal(db.GetText(530), p.title);
-            Assert.Contains(string.Format(db.GetText(234), 2, 3, "幽暗森林", 40), p.content);
-            Assert.Contains(string.Format(db.GetText(235), 11, 12), p.content);
-            Assert.Contains(string.Format(db.GetText(236), 37, 3), p.content);
-            Assert.Contains(string.Format(db.GetText(239), db.GetColorValue((ColorType)2), "铁剑", 2), p.content);
+            OkDialog report = ShownDialog<OkDialog>("OkDialogBig");
+            string content = report.content.text;
+            Assert.Equal(db.GetText(530), report.title.text);
+            Assert.Contains(string.Format(db.GetText(234), 2, 3, "幽暗森林", 40), content);
+            Assert.Contains(string.Format(db.GetText(235), 11, 12), content);
+            Assert.Contains(string.Format(db.GetText(236), 37, 3), content);
+            Assert.Contains(string.Format(db.GetText(239), db.GetColorValue((ColorType)2), "铁剑", 2), content);
             HidePanels("OkDialogBig");
         }
     }

@@ -191,8 +191,9 @@ namespace Game.Tests
             Assert.Equal(string.Format(Text(177) + Text(200054), 10, 5), panel.Gold.text);
 
             // 10 coin needed, 5 held: the buy-coin prompt, nothing sent.
-            OkCancelParameters prompt = DialogShownBy(panel.ArtifactInheritan);
-            Assert.Equal(Text(13122), prompt.content);
+            panel.ArtifactInheritan();
+            Assert.Equal(Text(13122), ShownDialog().content.text);
+            PressCancel();
             player.coin = 100;
             panel.ArtifactInheritan();
             Assert.Equal(new[] { Text(10028) }, Screen.Toasts());

@@ -75,9 +75,10 @@ namespace Game.Tests
             Assert.Equal(3, panel.Equipment.Count(s => s.icon.spriteName != "image000"));
             ScriptReply(game, Package.equipMelting, new equip_melting_reply { result = 1, new_points = 30, new_info = { new com_pb_goods_info { id = 701, location = 3 }, new com_pb_goods_info { id = 702, location = 3 }, new com_pb_goods_info { id = 703, location = 3 }, GoodsItem(706, 10005, 2) } });
             Screen.ResetToasts();
-            OkCancelParameters confirm = DialogShownBy(panel.Smelting);
-            Assert.Equal(new[] { Text(11040), Text(11041) }, new[] { confirm.title, confirm.content });
-            confirm.callBack(true);
+            panel.Smelting();
+            OkCancelDialog confirm = ShownDialog();
+            Assert.Equal(new[] { Text(11040), Text(11041) }, new[] { confirm.title.text, confirm.content.text });
+            PressOk();
             Assert.Equal(new[] { 701, 702, 703 }, WaitForRequests<equip_melting_request>(game, Package.equipMelting).Single().melt_list.Select(m => m.id).OrderBy(id => id));
             Assert.True(GameFixture.RunUntil(() => db.GetGoodsInfo(706) != null));
             Assert.Equal(new[] { string.Format(Text(10007), 30), string.Format(Text(10008), Colour.GetColor(2), "皮甲") }, Screen.Toasts());
@@ -115,7 +116,9 @@ namespace Game.Tests
             Assert.Equal(string.Format(Text(192), 0), panel.FreeRefreshCount.text);
             // No free refresh left, the no-ask toggle on, no diamonds: the recharge prompt.
             panel.toggle.value = true;
-            Assert.Equal(Text(13121), DialogShownBy(panel.RefreshEquipment).content);
+            panel.RefreshEquipment();
+            Assert.Equal(Text(13121), ShownDialog().content.text);
+            PressCancel();
             Assert.Single(WaitForRequests<equip_make_refresh_request>(game, Package.makeEquipRefresh));
 
             player.equip_points = 500;
@@ -146,11 +149,12 @@ namespace Game.Tests
             Assert.Equal(string.Format(Text(197), 7000), panel.Reputation.text);
 
             // The artifact blade: 5000 prestige and 200 smelting points, asked first.
-            OkCancelParameters ask = DialogShownBy(rows[0].ButtonCallBack);
-            Assert.Equal(string.Format(Text(11042), "声望 5000" + Text(11143) + "熔炼值 200"), ask.content);
-            ask.callBack(false);
+            rows[0].ButtonCallBack();
+            Assert.Equal(string.Format(Text(11042), "声望 5000" + Text(11143) + "熔炼值 200"), ShownDialog().content.text);
+            PressCancel();
             ScriptReply(game, Package.makeEquipSpecial, new equip_special_make_reply { result = 1, equip_info = { GoodsItem(901, 10008, 5) } });
-            ask.callBack(true);
+            rows[0].ButtonCallBack();
+            PressOk();
             equip_special_make_request sent = WaitForRequests<equip_special_make_request>(game, Package.makeEquipSpecial).Single();
             Assert.Equal(new[] { 1, 10008 }, new[] { sent.type, sent.goods_type_id });
             Assert.True(GameFixture.RunUntil(() => db.GetGoodsInfo(901) != null));

@@ -173,22 +173,19 @@ namespace Game.Tests
             Assert.Equal(new[] { "icon_skill_101", "icon_skill_201" },
                 row.skillRootTrans.GetComponentsInChildren<UISprite>().Select(s => s.spriteName));
 
-            BasePanel dialog = StandInPanel("OkCancelDialog");
             db.TeamMembersReply = new gb_team_members_reply { kick_num = 1 };
             row.ClickKick();
-            OkCancelParameters param = (OkCancelParameters)dialog.Param;
-            Assert.Equal("踢出该队员需要20钻石，确定吗？", param.content);
-            param.callBack(true);
+            Assert.Equal("踢出该队员需要20钻石，确定吗？", ShownDialog().content.text);
+            PressOk();
             Assert.Equal(9, WaitForRequests<gb_kick_member_request>(game, 13045).Last().id);
 
             // Past the end of the price list the last price holds; 50 is more than the player has.
             db.TeamMembersReply = new gb_team_members_reply { kick_num = 3 };
             db.PlayerInfo.gold = 30;
             row.ClickKick();
-            param = (OkCancelParameters)dialog.Param;
-            Assert.Equal("踢出该队员需要50钻石，确定吗？", param.content);
-            param.callBack(true);
-            Assert.Equal("钻石不足，是否前往充值？", ((OkCancelParameters)dialog.Param).content);
+            Assert.Equal("踢出该队员需要50钻石，确定吗？", ShownDialog().content.text);
+            PressOk();
+            Assert.Equal("钻石不足，是否前往充值？", ShownDialog().content.text);
             Assert.Equal(1, SentRequests<object>(game, 13045).Count);
         }
 

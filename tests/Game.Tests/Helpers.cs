@@ -96,8 +96,8 @@ namespace Game.Tests
             return panel;
         }
 
-        // A panel that the job opens but that is not under test ("OkCancelDialog" has no class):
-        // a plain BasePanel under that name, so the test reads what ShowPanel handed it (Param).
+        // A panel that the job opens but whose class is not in the files: a plain BasePanel under
+        // that name, so the test reads what ShowPanel handed it (Param).
         public static BasePanel StandInPanel(string name)
         {
             BasePanel panel = Ui.Build<BasePanel>(name);
@@ -105,14 +105,37 @@ namespace Game.Tests
             return panel;
         }
 
-        // What the action showed the OK/cancel dialog with (null if it did not show it).
-        public static OkCancelParameters DialogShownBy(Action action)
+        // The dialog shown now under that name, as the game's ShowPanel loaded it from its prefab
+        // ("OkCancelDialog", "OkDialog", "OkDialogBig"); fails if it is not shown.
+        public static T ShownDialog<T>(string name) where T : BasePanel
         {
-            BasePanel dialog = StandInPanel("OkCancelDialog");
-            action();
-            OkCancelParameters shown = io.panelManager.IsPanelShown("OkCancelDialog") ? dialog.Param as OkCancelParameters : null;
-            io.panelManager.HidePanel("OkCancelDialog");
-            return shown;
+            Assert.True(io.panelManager.IsPanelShown(name), name + " is not shown");
+            foreach (Transform t in io.panelManager.PanelRoot.transform)
+                if (t.name == name && t.gameObject.activeSelf)
+                    return t.GetComponent<T>();
+            return null;
+        }
+
+        public static OkCancelDialog ShownDialog()
+        {
+            return ShownDialog<OkCancelDialog>("OkCancelDialog");
+        }
+
+        // Presses a button ("Ok" or "Cancel") of the dialog shown under that name as a click
+        // would: the button's OnClick runs the dialog's handler, which runs the job's callback.
+        public static void PressDialogButton(string dialog, string button)
+        {
+            ShownDialog<BasePanel>(dialog).transform.FindChild(button).gameObject.SendMessage("OnClick");
+        }
+
+        public static void PressOk(string dialog = "OkCancelDialog")
+        {
+            PressDialogButton(dialog, "Ok");
+        }
+
+        public static void PressCancel()
+        {
+            PressDialogButton("OkCancelDialog", "Cancel");
         }
 
         public static void HidePanels(params string[] names)

@@ -61,19 +61,17 @@ namespace Game.Tests
             Assert.Equal(new[] { 1, 2 }, SentRequests<shop_buy_request>(game, 12021, from).Select(r => r.shop_goods_id));
 
             // Refresh: the confirmation shows the price, OK sends the request.
-            BasePanel dialog = StandInPanel("OkCancelDialog");
             market.RefreshShop();
-            OkCancelParameters ok = (OkCancelParameters)dialog.Param;
-            Assert.Equal(string.Format(db.GetText(10000), Utils.ReflushMarketCount(1, 0)), ok.content);
+            Assert.Equal(string.Format(db.GetText(10000), Utils.ReflushMarketCount(1, 0)), ShownDialog().content.text);
             from = RequestCount(game);
-            ok.callBack(true);
+            PressOk();
             Assert.True(GameFixture.RunUntil(() => SentRequests<shop_refresh_request>(game, 12022, from).Count == 1));
 
             // Fewer than 50 diamonds: the recharge prompt instead of a request.
             SetPlayer(coin: 150, gold: 40, vip: 1, level: 20);
             market.RefreshShop();
-            ((OkCancelParameters)dialog.Param).callBack(true);
-            Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
+            PressOk();
+            Assert.Equal(db.GetText(13121), ShownDialog().content.text);
             EngineHost.RunFrames(5);
             Assert.Single(SentRequests<shop_refresh_request>(game, 12022, from));
             HidePanels("OkCancelDialog", "MarketPanel");
@@ -98,10 +96,9 @@ namespace Game.Tests
             Assert.Contains(string.Format(db.GetText(10005), 3000), Screen.Toasts());
 
             // Buying the 3 left costs 60 diamonds: with 50 the recharge prompt, with 60 the request.
-            BasePanel dialog = StandInPanel("OkCancelDialog");
             from = RequestCount(game);
             market.BuyAllCallBack();
-            Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
+            Assert.Equal(db.GetText(13121), ShownDialog().content.text);
             SetPlayer(coin: 0, gold: 60, vip: 1, level: 20);
             market.BuyAllCallBack();
             Assert.True(GameFixture.RunUntil(() => SentRequests<buy_coin_request>(game, 12024, from).Count == 1));
@@ -110,7 +107,7 @@ namespace Game.Tests
             // No purchases left: the VIP prompt.
             db.PlayerFeatureTimes[FunctionsType.buyCoinTimes] = 5;
             market.BuyCallBack();
-            Assert.Equal(string.Format(db.GetText(13123), 1), ((OkCancelParameters)dialog.Param).content);
+            Assert.Equal(string.Format(db.GetText(13123), 1), ShownDialog().content.text);
 
             // Slip 16: new feature times redraw the counters although no playerStatus reply came.
             game.Server.Push(game.Server.Frame(11002, JObject.Parse(
@@ -151,10 +148,9 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => SentRequests<buy_box_info_request>(game, 12101, from).Count == 1));
 
             // The diamond chest is not free yet and costs 300 diamonds: the recharge prompt.
-            BasePanel dialog = StandInPanel("OkCancelDialog");
             from = RequestCount(game);
             chests.ClickBuyCoinBox();
-            Assert.Equal(db.GetText(13121), ((OkCancelParameters)dialog.Param).content);
+            Assert.Equal(db.GetText(13121), ShownDialog().content.text);
             EngineHost.RunFrames(5);
             Assert.Empty(SentRequests<buy_luck_box_request>(game, 12100, from));
             HidePanels("OkCancelDialog", "BuyChestsSuccessPanel", "BuyChestsPanel");

@@ -1,10 +1,11 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 8 (panel management), 10 (toast tips) and 12 (exit confirmation).
+    // Jobs 8 (panel management), 10 (toast tips) and 12 (exit confirmation), and the dialogs.
     [Collection("Game")]
     public class PanelTests : System.IDisposable
     {
@@ -137,21 +138,43 @@ namespace Game.Tests
         [Fact]
         public void EscapeAsksBeforeQuittingAndOnlyOkQuits()
         {
-            BasePanel dialog = Add("OkCancelDialog");
             EngineHost.RunFrame();
             Assert.False(pm.IsPanelShown("OkCancelDialog"));
 
+            PressEscape();
+            OkCancelDialog ask = ShownDialog();
+            Assert.Equal("提示", ask.title.text);
+            Assert.StartsWith("[ffc100]您确定要退出游戏？[-]", ask.content.text);
+            PressCancel();
+            Assert.False(Screen.TakeQuit());
+            PressEscape();
+            PressOk();
+            Assert.True(Screen.TakeQuit());
+            Assert.False(pm.IsPanelShown("OkCancelDialog"));
+        }
+
+        static void PressEscape()
+        {
             EngineHost.PressKey(KeyCode.Escape, true);
             EngineHost.RunFrame();
             EngineHost.PressKey(KeyCode.Escape, false);
-            Assert.True(pm.IsPanelShown("OkCancelDialog"));
-            OkCancelParameters ask = (OkCancelParameters)dialog.Param;
-            Assert.Equal("提示", ask.title);
-            Assert.StartsWith("[ffc100]您确定要退出游戏？[-]", ask.content);
-            ask.callBack(false);
-            Assert.False(Screen.TakeQuit());
-            ask.callBack(true);
-            Assert.True(Screen.TakeQuit());
+        }
+
+        [Fact]
+        public void DialogsCloseOnTheirButtonsAndAnswerTheCallback()
+        {
+            List<bool> answers = new List<bool>();
+            OkCancelParameters ask = new OkCancelParameters { title = "t", content = "c", callBack = answers.Add };
+            pm.ShowPanel("OkCancelDialog", ask);
+            PressCancel();
+            pm.ShowPanel("OkCancelDialog", ask);
+            PressOk();
+            Assert.Equal(new[] { false, true }, answers);
+            Assert.False(pm.IsPanelShown("OkCancelDialog"));
+
+            pm.ShowPanel("OkDialog", new OkParameters { title = "t", content = "c" });
+            PressOk("OkDialog");
+            Assert.False(pm.IsPanelShown("OkDialog"));
         }
     }
 }

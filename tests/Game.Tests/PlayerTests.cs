@@ -47,13 +47,13 @@ namespace Game.Tests
             Assert.Equal("点击输入签名", panel.sign.text);
 
             ChangeSignaturePanel change = AddPanel<ChangeSignaturePanel>("ChangeSignaturePanel");
-            BasePanel dialog = StandInPanel("OkCancelDialog");
             panel.ClickChangeSignBtn();
             Assert.True(io.panelManager.IsPanelShown("ChangeSignaturePanel"));
             // Blank after trimming: a dialog, nothing sent.
             change.contentLabel.text = "   ";
             change.ClickSaveButton();
-            Assert.Equal("签名不能为空", ((OkCancelParameters)dialog.Param).content);
+            Assert.Equal("签名不能为空", ShownDialog().content.text);
+            PressOk();
             change.contentLabel.text = " 今天也要加油 ";
             change.ClickSaveButton();
             Assert.Equal("今天也要加油", WaitForRequests<set_selfdesc_request>(game, 11011).Last().desc_info);
@@ -85,16 +85,15 @@ namespace Game.Tests
         public void LogoutAsksFirstThenClosesTheConnectionAndGoesToLoading()
         {
             MyinfoPanel panel = ShowMyInfo();
-            BasePanel dialog = StandInPanel("OkCancelDialog");
             panel.ClickCancellationButton();
-            OkCancelParameters param = (OkCancelParameters)dialog.Param;
-            Assert.Equal("确定要注销并返回登录界面吗？", param.content);
-            param.callBack(false);
+            Assert.Equal("确定要注销并返回登录界面吗？", ShownDialog().content.text);
+            PressCancel();
             Assert.True(SocketClient.loggedIn);
             Assert.True(io.panelManager.IsPanelShown("MyinfoPanel"));
 
             StandInPanel("LoadingPanel");
-            param.callBack(true);
+            panel.ClickCancellationButton();
+            PressOk();
             Assert.False(SocketClient.loggedIn);
             Assert.False(io.panelManager.IsPanelShown("MyinfoPanel"));
             Assert.True(io.panelManager.IsPanelShown("LoadingPanel"));

@@ -21,7 +21,7 @@ namespace Game.Tests
             Connect(game);
         }
 
-        // The dialogs and screens stood in for are taken away again, with the script.
+        // The dialogs and the screens stood in for are taken away again, with the script.
         public void Dispose()
         {
             foreach (string name in new[] { "OkDialog", "BottomButtonsPanel", "UIHomePanel", "LoadingPanel", "OkCancelDialog",
@@ -60,34 +60,35 @@ namespace Game.Tests
         [Fact]
         public void CodeWithADialogGoesHomeBackToLoginOrQuitsOnOk()
         {
-            BasePanel ok = StandInPanel("OkDialog"), bottom = StandInPanel("BottomButtonsPanel"),
-                home = StandInPanel("UIHomePanel"), loading = StandInPanel("LoadingPanel");
+            StandInPanel("BottomButtonsPanel");
+            StandInPanel("UIHomePanel");
+            StandInPanel("LoadingPanel");
             TimeAnswered(7);
             Assert.True(GameFixture.RunUntil(() => pm.IsPanelShown("OkDialog")));
-            OkParameters tell = (OkParameters)ok.Param;
-            Assert.Equal(new[] { "提示", "数据异常，请返回主界面" }, new[] { tell.title, tell.content });
-            tell.callBack();
+            OkDialog tell = ShownDialog<OkDialog>("OkDialog");
+            Assert.Equal(new[] { "提示", "数据异常，请返回主界面" }, new[] { tell.title.text, tell.content.text });
+            PressOk("OkDialog");
             Assert.Equal(new[] { false, true, true }, new[] { pm.IsPanelShown("OkDialog"), pm.IsPanelShown("BottomButtonsPanel"), pm.IsPanelShown("UIHomePanel") });
 
             TimeAnswered(8);
             Assert.True(GameFixture.RunUntil(() => pm.IsPanelShown("OkDialog")));
-            ((OkParameters)ok.Param).callBack();
+            PressOk("OkDialog");
             Assert.False(SocketClient.loggedIn);
             Assert.Equal(new[] { false, true }, new[] { pm.IsPanelShown("UIHomePanel"), pm.IsPanelShown("LoadingPanel") });
 
             Connect(game);
             TimeAnswered(9);
             Assert.True(GameFixture.RunUntil(() => pm.IsPanelShown("OkDialog")));
-            Assert.Equal("服务器维护中，请稍后再来", ((OkParameters)ok.Param).content);
+            Assert.Equal("服务器维护中，请稍后再来", ShownDialog<OkDialog>("OkDialog").content.text);
             Assert.False(Screen.TakeQuit());
-            ((OkParameters)ok.Param).callBack();
+            PressOk("OkDialog");
             Assert.True(Screen.TakeQuit());
         }
 
         [Fact]
         public void CoinAndGoldShortagePromptOnlyAboveTheBalanceAndLeadToTheShops()
         {
-            BasePanel ask = StandInPanel("OkCancelDialog"), market = StandInPanel("MarketPanel");
+            BasePanel market = StandInPanel("MarketPanel");
             StandInPanel("RechargePanel");
             StandInPanel("TbBuying");
             db.PlayerInfo = new com_pb_player_info { coin = 100, gold = 50 };
@@ -96,27 +97,26 @@ namespace Game.Tests
             Assert.False(pm.IsPanelShown("OkCancelDialog"));
 
             Assert.True(io.protoManager.ConvertCoinPanel(101, "TbBuying"));
-            OkCancelParameters p = (OkCancelParameters)ask.Param;
-            Assert.Equal(new[] { "提示", db.GetText(13122) }, new[] { p.title, p.content });
-            p.callBack(true);
+            OkCancelDialog ask = ShownDialog();
+            Assert.Equal(new[] { "提示", db.GetText(13122) }, new[] { ask.title.text, ask.content.text });
+            PressOk();
             Assert.True(pm.IsPanelShown("MarketPanel"));
             Assert.Equal("abc", market.Param);
             // Cancel closes the panel that was buying.
             pm.ShowPanel("TbBuying");
             io.protoManager.ConvertCoinPanel(101, "TbBuying");
-            ((OkCancelParameters)ask.Param).callBack(false);
+            PressCancel();
             Assert.False(pm.IsPanelShown("TbBuying"));
 
             Assert.True(io.protoManager.ConvertGoldPanel(51));
-            Assert.Equal(db.GetText(13121), ((OkCancelParameters)ask.Param).content);
-            ((OkCancelParameters)ask.Param).callBack(true);
+            Assert.Equal(db.GetText(13121), ShownDialog().content.text);
+            PressOk();
             Assert.True(pm.IsPanelShown("RechargePanel"));
         }
 
         [Fact]
         public void VipPromptOnceTheCoinBuysReachTheVipLimit()
         {
-            BasePanel ask = StandInPanel("OkCancelDialog");
             StandInPanel("VipinfoPanel");
             db.PlayerInfo = new com_pb_player_info { vip = 1 };
             // VIP 1 may buy coins 5 times a day (base_vip).
@@ -125,9 +125,8 @@ namespace Game.Tests
             Assert.False(pm.IsPanelShown("OkCancelDialog"));
             db.PlayerFeatureTimesReplay = new player_feature_times_reply { features = { new pb_player_feature_time { type = (int)FunctionsType.buyCoinTimes, val = 5 } } };
             Assert.True(io.protoManager.ConvertVipPanel(FunctionsType.buyCoinTimes));
-            OkCancelParameters p = (OkCancelParameters)ask.Param;
-            Assert.Equal("当前VIP等级为1，提升VIP等级可获得更多次数", p.content);
-            p.callBack(true);
+            Assert.Equal("当前VIP等级为1，提升VIP等级可获得更多次数", ShownDialog().content.text);
+            PressOk();
             Assert.True(pm.IsPanelShown("VipinfoPanel"));
         }
     }
