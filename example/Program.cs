@@ -45,6 +45,7 @@ namespace Example
             manager.AddComponent<BroadManager>();
             manager.AddComponent<BattleManager>();
             manager.AddComponent<JsonManager>();
+            manager.AddComponent<ChatManager>();
             manager.AddComponent<GameManager>();
             EngineHost.RegisterPrefab("Prefabs/GameManager", manager);
 

@@ -1923,8 +1923,8 @@ public class ProtoManager:MonoBehaviour{
 	}
     private void GetChatList()
     {
-        // Sends nothing. It only marks the chat list for refresh.
         io.dbManager.SetDataNeedRefresh(RefreshDataType.chatList);
+        io.dbManager.CheckDataRefresh(RefreshDataType.chatList);
     }
     #endregion
     /// <summary>充值获得钻石的提示</summary>

@@ -20,6 +20,7 @@ public static class io
     public static BattleManager battleManager { get { return GetManager<BattleManager>(); } }
     public static GameManager gameManager { get { return GetManager<GameManager>(); } }
     public static JsonManager JsonManager { get { return GetManager<JsonManager>(); } }
+    public static ChatManager chatManager { get { return GetManager<ChatManager>(); } }
 
     /// <summary>
     /// Not a component: one instance for the whole game.

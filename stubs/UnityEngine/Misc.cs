@@ -228,6 +228,16 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true;
+
+        // This collider alone along the ray (only boxes are hit).
+        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        {
+            BoxCollider box = this as BoxCollider;
+            float d;
+            bool hit = box != null && enabled && box.Hit(ray, out d) && d <= maxDistance;
+            hitInfo = new RaycastHit(hit ? this : null);
+            return hit;
+        }
     }
 
     // A box around center, of size, in the object's space (its position and scale; no rotation).

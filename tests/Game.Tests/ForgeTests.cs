@@ -57,7 +57,12 @@ namespace Game.Tests
             db.SmeltToggleState = 0;
             EquipmentChooseFromRolePanel chooser = AddPanel<EquipmentChooseFromRolePanel>("EquipmentChooseFromRolePanel",
                 p => p.populator = Populator(p, Ui.Build<EquipChooseItem>()));
+            // Opened the first time: the guide tip tells what smelting is.
+            db.LoginState.smeltingState = 0;
+            GuideTipsPanel tip = AddPanel<GuideTipsPanel>("GuideTipsPanel");
             SmeltingPanel panel = ShowPanel<SmeltingPanel>("SmeltingPanel", null, p => p.Equipment = Enumerable.Range(0, 6).Select(n => Ui.Build<SmeltingPanelPrefab>()).ToList());
+            Assert.Equal(new[] { Text(13133), Text(13134) }, new[] { tip.title.text, tip.content.text });
+            HidePanels("GuideTipsPanel");
 
             panel.Smelting();
             Assert.Equal(new[] { Text(10006) }, Screen.Toasts());

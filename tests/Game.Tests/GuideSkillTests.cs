@@ -60,7 +60,7 @@ namespace Game.Tests
             HandleReply(Package.skillList, new proto.skill_list_reply { result = 1, skill_set = 3, skill_list = { new proto.com_pb_skill_info { skill_tid = 102 } } });
             Assert.Equal(102, db.DefenseSkillListReply.skill_list.Single().skill_tid);
 
-            BasePanel info = StandInPanel("SkillInfoPanel");
+            SkillInfoPanel info = AddPanel<SkillInfoPanel>("SkillInfoPanel", p => (p.des = Ui.Build<SkillDesPrefab>()).transform.parent = p.transform);
             SkillPage.pagetype = SkillPage.PageType.skillpanel;
             GameObject inPage = Icon("101", Vector3.zero);
             UIEventListener.Get(inPage).onPress(inPage, true);
@@ -68,6 +68,7 @@ namespace Game.Tests
             UIEventListener.Get(inPage).onPress(inPage, false);
             Assert.True(io.panelManager.IsPanelShown("SkillInfoPanel"));
             Assert.Equal(101, info.Param);
+            Assert.Equal(new[] { "重击", "Mp:10", "对单个敌人造成150%伤害。", "Lv.1" }, new[] { info.des.nameLabel.text, info.des.mp.text, info.des.des.text, info.des.level.text });
             HidePanels("SkillInfoPanel");
 
             // Dragged with the pointer: pressed on the icon, the copy follows the pointer.
@@ -94,6 +95,47 @@ namespace Game.Tests
             Object.DestroyImmediate(other.transform.parent.gameObject);
         }
 
+        [Fact]
+        public void SkillScreenListsTheCareerSkillsAndASkillDroppedOnASlotChangesTheSet()
+        {
+            EngineHost.Caught.Clear();
+            SetPlayer();
+            RegisterPrefab<SkillItemPrefab>("Prefabs/SkillItemPrefab", go =>
+            {
+                go.AddComponent<UIToggle>();
+                go.GetComponent<SkillItemPrefab>().icon.gameObject.AddComponent<DragIcon>();
+                go.GetComponent<SkillItemPrefab>().icon.gameObject.AddComponent<BoxCollider>().size = new Vector3(80, 80, 0);
+            });
+            SkillPage page = ShowPanel<SkillPage>("SkillPanel2", null, p =>
+            {
+                foreach (UISprite slot in p.slots)
+                    slot.gameObject.AddComponent<BoxCollider>().size = new Vector3(80, 80, 0);
+                p.slots[1].transform.localPosition = new Vector3(0, 300, 0);
+            });
+            proto.com_pb_skill_info first = new proto.com_pb_skill_info { index = 1, skill_tid = 101, skill_id = 11 };
+            HandleReply(Package.skillList, new proto.skill_list_reply { result = 1, skill_set = 0, skill_list = { first, new proto.com_pb_skill_info { index = 2, skill_tid = 102, skill_id = 12 } } });
+            HandleReply(Package.skillList, new proto.skill_list_reply { result = 1, skill_set = 1, skill_list = { first } });
+            SkillItemPrefab[] items = page.grid.GetComponentsInChildren<SkillItemPrefab>();
+            Assert.Equal(new[] { "icon_skill_101", "icon_skill_102" }, items.Select(i => i.icon.spriteName));
+            Assert.Equal("icon_skill_101", page.slots[0].spriteName);
+
+            // The second skill dragged with the pointer onto the second slot.
+            game.Server.Script["13007"] = JObject.Parse("{ skill_set: 1, skill_list: [ { index: 1, skill_tid: 101, skill_id: 11 }, { index: 2, skill_tid: 102, skill_id: 12 } ] }");
+            int sent = RequestCount(game);
+            Camera camera = io.panelManager.uiCamera;
+            EngineHost.PointerPosition = camera.WorldToScreenPoint(items[1].icon.transform.position);
+            EngineHost.Press(true);
+            EngineHost.PointerPosition = camera.WorldToScreenPoint(page.slots[1].transform.position);
+            EngineHost.RunFrame();
+            EngineHost.Press(false);
+            proto.change_skill_request change = WaitForRequests<proto.change_skill_request>(game, Package.changeSkill, sent).Single();
+            Assert.Equal(1, change.skill_set);
+            Assert.Equal(new[] { "1:101:11", "2:102:12" }, change.skill_list.Select(s => s.index + ":" + s.skill_tid + ":" + s.skill_id));
+            Assert.True(GameFixture.RunUntil(() => page.slots[1].spriteName == "icon_skill_102"));
+            HidePanels("SkillPanel2");
+            Assert.Empty(EngineHost.Caught);
+        }
+
         static GameObject Icon(string tid, Vector3 position)
         {
             GameObject page = new GameObject("Page");
@@ -112,13 +154,13 @@ namespace Game.Tests
             foreach (UISprite tip in new[] { click.tipsTop, click.tipsBottom, click.tipsLeft, click.tipsRight })
                 new GameObject("Text").AddComponent<UILabel>().transform.parent = tip.transform;
             EngineHost.RegisterPrefab("Prefabs/Guide_GuideClick", click.gameObject);
-            BasePanel tips = StandInPanel("GuideTipsPanel");
+            GuideTipsPanel tips = AddPanel<GuideTipsPanel>("GuideTipsPanel");
             Guide guide = new GameObject("Guide").AddComponent<Guide>();
             EngineHost.RunFrame();
 
             PushKey("guideId", "1");
             Assert.True(GameFixture.RunUntil(() => guide.IsWaitingGuideClick));
-            Assert.Equal("欢迎来到游戏，跟随指引开始冒险吧！", ((GuideTipsParam)tips.Param).content);
+            Assert.Equal(new[] { "", "欢迎来到游戏，跟随指引开始冒险吧！" }, new[] { tips.title.text, tips.content.text });
             GuideClickScript shown = io.panelManager.PanelRoot.GetComponentsInChildren<GuideClickScript>(true).Last();
             Assert.True(shown.gameObject.activeSelf);
             Assert.Equal(new Vector3(-200, -300, 0), shown.trans.localPosition);

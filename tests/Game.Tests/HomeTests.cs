@@ -81,7 +81,7 @@ namespace Game.Tests
 
             // Issue 9 slip 10: a second tap on the skill button while SkillPanel2 shows does not
             // hide and reopen it.
-            StandInPanel("SkillPanel2");
+            AddPanel<SkillPage>("SkillPanel2");
             bar.ClickSkill();
             bar.ClickSkill();
             Assert.Equal(new[] { "SkillPanel2" }, opened.Where(n => n != "BottomButtonsPanel"));

@@ -35,11 +35,14 @@ namespace Game.Tests
         [Fact]
         public void ChatRepliesFillTheWorldAndGuildLogs()
         {
+            int from = RequestCount(game);
             LogIn(game, 12);
-            ChatManager chat = new GameObject("ChatManager").AddComponent<ChatManager>();
-            EngineHost.RunFrame();
+            // The login asks for the world chat.
+            Assert.Equal(1, SentRequests<proto.chat_list_request>(game, Package.chatList, from).Single().channel);
+            ChatManager chat = io.chatManager;
             List<ChatType> changes = new List<ChatType>();
-            chat.OnChatLogChange += t => changes.Add(t);
+            OneParamaterDelegate<ChatType> change = changes.Add;
+            chat.OnChatLogChange += change;
 
             Push(15003, "{ list: [ " + Chat(1, 8, "Ann", "hi") + ", " + Chat(1, 7, "Tester", "yo") + " ] }");
             Assert.True(GameFixture.RunUntil(() => chat.WorldChatLog.Count == 2));
@@ -63,7 +66,28 @@ namespace Game.Tests
             Push(11006, "{ settings: [ { type: 6, val: 0 } ] }");
             Assert.True(GameFixture.RunUntil(() => !db.IsGameSettingOpen(GameSettingType.CloseChat) && db.ChatReply == null));
             Assert.DoesNotContain(chat.WorldChatLog.Cast<string>(), l => l.Contains("closed"));
-            UnityEngine.Object.DestroyImmediate(chat.gameObject);
+            chat.OnChatLogChange -= change;
+        }
+
+        [Fact]
+        public void ChatScreenShowsTheWorldChatPushedAndSendsWhatIsTyped()
+        {
+            EngineHost.Caught.Clear();
+            io.chatManager.WorldChatLog.Clear();
+            ChatPanel panel = ShowPanel<ChatPanel>("ChatPanel");
+            Push(15001, Chat(1, 8, "Ann", "hi"));
+            Push(15001, Chat(1, 9, "Bob", "yo"));
+            Assert.True(GameFixture.RunUntil(() => panel.log.text == Colour.black + "Ann：hi[-]\n" + Colour.black + "Bob：yo[-]"));
+
+            game.Server.Script["15001"] = JObject.Parse(Chat(1, db.PlayerInfo.id, "me", "hello"));
+            panel.input.value = "hello";
+            panel.ClickSend();
+            proto.chat_request sent = WaitForRequests<proto.chat_request>(game, Package.chat).Last();
+            Assert.Equal(new object[] { 1, "hello" }, new object[] { sent.channel, sent.content });
+            Assert.True(GameFixture.RunUntil(() => panel.log.text.EndsWith(Colour.darkGreen + "me[-]" + Colour.black + "：hello[-]")));
+            Assert.Equal("", panel.input.value);
+            HidePanels("ChatPanel");
+            Assert.Empty(EngineHost.Caught);
         }
 
         [Fact]
