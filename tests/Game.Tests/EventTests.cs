@@ -25,7 +25,7 @@ namespace Game.Tests
 
         public void Dispose()
         {
-            HidePanels("EventListPanel", "EventHeroUpPanel", "ArenaListPanel");
+            HidePanels("EventListPanel", "EventHeroUpPanel", "ArenaListPanel", "EventAwardPanel", "GiftPackagePanel");
         }
 
         [Fact]
@@ -33,9 +33,11 @@ namespace Game.Tests
         {
             int now = (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
             game.Server.Script = JObject.Parse("{ '17033': { 'activities': [ { 'activity_id': 1, 'end_time': " + (now + 3700)
-                + ", 'activities': [ { 'a_id': 1, 'a_sub_id': 1, 'state': 1 } ] }, { 'activity_id': 2, 'end_time': 1 } ] } }");
+                + ", 'activities': [ { 'a_id': 1, 'a_sub_id': 2, 'state': 0 }, { 'a_id': 1, 'a_sub_id': 1, 'state': 1 } ] }, { 'activity_id': 2, 'end_time': 1 } ] } }");
             EngineHost.RegisterPrefab("Prefabs/Event_EventListItemPrefab", Ui.Build<EventListItemPrefab>().gameObject);
-            BasePanel award = StandInPanel("EventAwardPanel");
+            RegisterPrefab<EventawardItemPrefab>("Prefabs/Event_EventawardItemPrefab", go =>
+                go.GetComponent<EventawardItemPrefab>().awards = new List<EventGoodsItemPrefab> { Ui.Build<EventGoodsItemPrefab>(), Ui.Build<EventGoodsItemPrefab>() });
+            EventAwardPanel award = AddPanel<EventAwardPanel>("EventAwardPanel", p => p.table.sorted = true);
 
             EventListItemPanel panel = ShowPanel<EventListItemPanel>("EventListPanel");
             Assert.True(GameFixture.RunUntil(() => panel.Table.transform.childCount == 2));
@@ -52,7 +54,11 @@ namespace Game.Tests
 
             rows[1].ButtonCallBack();
             Assert.True(io.panelManager.IsPanelShown("EventAwardPanel"));
-            Assert.Equal(1, ((pb_activity_info)award.Param).activity_id);
+            // One row a cell of the event, the claimable one first; its button claims it.
+            EventawardItemPrefab[] awards = award.table.GetChildList().Select(t => t.GetComponent<EventawardItemPrefab>()).ToArray();
+            Assert.Equal(new[] { "累计充值100钻石 领取", "累计充值500钻石 未达成" }, awards.Select(a => a.title.text + " " + a.buttonText.text));
+            awards[0].ButtonCallBack();
+            Assert.Equal(1, WaitForRequests<get_special_activity_award_request>(game, 17031).Last().a_sub_id);
         }
 
         [Fact]
@@ -125,10 +131,28 @@ namespace Game.Tests
             home.CheckDailyActivity();
             Assert.Equal("2", home.LivenessNum.GetComponent<UILabel>().text);
 
-            GiftPackagePrefab row = Ui.Build<GiftPackagePrefab>();
-            row.button.AddComponent<UIButton>();
-            row.itemlist = new[] { Ui.Build<GiftAwardItem>(), Ui.Build<GiftAwardItem>(), Ui.Build<GiftAwardItem>() };
-            row.SetData(new DailyActivityInfo { info = db.DailyActivityListReply.daily_activity_list[1] });
+            // The home screen's button opens the list: a row an activity.
+            GiftPackagePanel panel = AddPanel<GiftPackagePanel>("GiftPackagePanel", p =>
+            {
+                p.populator = GridPopulator<GiftPackagePrefab>(p);
+                GiftPackagePrefab template = (GiftPackagePrefab)p.populator.TemplateItem;
+                template.button.AddComponent<UIButton>();
+                template.itemlist = new GiftAwardItem[3];
+                for (int i = 0; i < 3; i++)
+                {
+                    template.itemlist[i] = Ui.Build<GiftAwardItem>();
+                    template.itemlist[i].transform.parent = template.transform;
+                }
+            });
+            ClickButton2Panel button = Ui.Build<ClickButton2Panel>();
+            button.panelName = "GiftPackagePanel";
+            button.gameObject.SetActive(true);
+            EngineHost.RunFrame();
+            button.gameObject.SendMessage("OnClick");
+            EngineHost.RunFrame();
+            GiftPackagePrefab[] rows = GridRows<GiftPackagePrefab>(panel.populator);
+            Assert.Equal(2, rows.Length);
+            GiftPackagePrefab row = rows[1];
             Assert.Equal("挑战竞技场", row.nameLabel.text);
             Assert.Equal("奖励：光环石x1", row.awardLabel.text);
             Assert.Equal("领取", row.buttonName.text);
@@ -139,7 +163,9 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => db.DailyActivityListReply.daily_activity_list[1].state == 2));
             home.CheckDailyActivity();
             Assert.Equal("1", home.LivenessNum.GetComponent<UILabel>().text);
-            row.SetData(new DailyActivityInfo { info = db.DailyActivityListReply.daily_activity_list[1] });
+            // The claim's reply fills the rows again.
+            EngineHost.RunFrame();
+            row = GridRows<GiftPackagePrefab>(panel.populator)[1];
             Assert.Equal("1/1", row.countLabel.text);
             Assert.False(row.button.activeSelf);
             Assert.True(row.sprite.activeSelf);
@@ -149,6 +175,7 @@ namespace Game.Tests
             row.SetData(new DailyActivityInfo { info = new pb_daily_activity { activity_id = 2, state = 0 } });
             row.ClickButton();
             Assert.True(io.panelManager.IsPanelShown("ArenaListPanel"));
+            Assert.False(io.panelManager.IsPanelShown("GiftPackagePanel"));
             Assert.Equal(1, SentRequests<object>(game, 17011).Count);
         }
     }

@@ -27,7 +27,7 @@ namespace Game.Tests
 
         public void Dispose()
         {
-            HidePanels("UnionSearchPanel", "UnionRankPanel", "UnoinRankPanel", "OkCancelDialog");
+            HidePanels("UnionSearchPanel", "UnionRankPanel", "UnoinRankPanel", "OkCancelDialog", "UnionPanel", "GroupBattleListPanel", "OtherPlayerInfoPanel");
             db.GuildInfo = new pb_guild_info();
         }
 
@@ -39,9 +39,13 @@ namespace Game.Tests
                 'notice': '周末攻城' } ] } }");
             io.networkManager.Send(Package.guildinforequest, null);
             Assert.True(GameFixture.RunUntil(() => db.GuildInfo != null && db.GuildInfo.guild_id == 88));
-            MyUnion union = Ui.Build<MyUnion>();
-            union.gameObject.SetActive(true);
+            // The home screen's guild button opens the guild screen, whose MyUnion shows the guild.
+            db.PlayerInfo.level = 20;
+            UnionPanel panel = AddPanel<UnionPanel>("UnionPanel", p => p.myUnion = Ui.Build<MyUnion>());
+            panel.myUnion.transform.parent = panel.transform;
+            Ui.Build<HomePanel>().ClickUnion();
             EngineHost.RunFrame();
+            MyUnion union = panel.myUnion;
             Assert.Equal("龙骑士团  Lv:3", union.vip.text);
             Assert.Equal("人数：20/30", union.glimit.text);
             Assert.Equal("水晶：500/2000", union.crystal.text);
@@ -157,22 +161,27 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TeamRowKicksAMemberForItsPriceAndPromptsWhenGoldIsShort()
+        public void TeamListShowsTheMembersKicksForThePriceAndPromptsWhenGoldIsShort()
         {
             EngineHost.RegisterPrefab("Prefabs/GroupBattleSkillPrefab", Ui.Build<UISprite>().gameObject);
-            GroupBattleItem row = Ui.Build<GroupBattleItem>();
-            row.gameObject.SetActive(true);
-            row.SetData(new GroupBattleItem.GroupBattleItemData { id = 9, name = "阿明", skillList = new List<int> { 101 } });
-            Assert.False(row.kick.activeSelf);
-            Assert.True(row.captain.activeSelf);
-            row.SetData(new GroupBattleItem.GroupBattleItemData { id = 9, name = "队友", fightForce = 1234, skillList = new List<int> { 101, 201 } });
+            game.Server.Script = JObject.Parse(@"{ '13044': { 'kick_num': 1, 'members': [ { 'id': 1001, 'name': '阿明', 'skill_ids': [ 101 ] },
+                { 'id': 9, 'name': '队友', 'career': 1, 'fight_force': 1234, 'skill_ids': [ 101, 201 ] } ] } }");
+            // The home screen's battle button opens the team list: a row a member.
+            GroupBattleListPanel panel = AddPanel<GroupBattleListPanel>("GroupBattleListPanel", p =>
+                p.items = Enumerable.Range(0, 3).Select(i => Ui.Build<GroupBattleItem>()).ToList());
+            Ui.Build<HomePanel>().ClickBattleList();
+            WaitForRequests<gb_team_members_request>(game, Package.teamMembersReply);
+            Assert.True(GameFixture.RunUntil(() => panel.items[1].gameObject.activeSelf));
+            GroupBattleItem captain = panel.items[0], row = panel.items[1];
+            Assert.False(captain.kick.activeSelf);
+            Assert.True(captain.captain.activeSelf);
+            Assert.False(panel.items[2].gameObject.activeSelf);
             Assert.True(row.kick.activeSelf);
             Assert.False(row.captain.activeSelf);
-            Assert.Equal("1234", row.battlePower.text);
+            Assert.Equal(new[] { "队友", "1234", "career10" }, new[] { row.roleName.text, row.battlePower.text, row.icon.spriteName });
             Assert.Equal(new[] { "icon_skill_101", "icon_skill_201" },
                 row.skillRootTrans.GetComponentsInChildren<UISprite>().Select(s => s.spriteName));
 
-            db.TeamMembersReply = new gb_team_members_reply { kick_num = 1 };
             row.ClickKick();
             Assert.Equal("踢出该队员需要20钻石，确定吗？", ShownDialog().content.text);
             PressOk();
@@ -186,6 +195,11 @@ namespace Game.Tests
             PressOk();
             Assert.Equal("钻石不足，是否前往充值？", ShownDialog().content.text);
             Assert.Equal(1, SentRequests<object>(game, 13045).Count);
+
+            // A member's row opens his info, which asks for him.
+            AddPanel<OtherPlayerInfoPanel>("OtherPlayerInfoPanel", p => p.EquipmentOrtherPanelRolePrefabs = new List<EquipmentOrtherPanelRolePrefab>());
+            row.ClickOtherPlayer();
+            Assert.Equal(9, WaitForRequests<player_other_info_request>(game, Package.playerOtherInfo).Last().player_id);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using proto;
 using UnityEngine;
 using Xunit;
@@ -118,23 +119,23 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ArenaLogAndTeamRowsOpenTheOtherPlayersInfo()
+        public void ArenaLogRowOpensTheOtherPlayersWornItems()
         {
-            BasePanel other = StandInPanel("OtherPlayerInfoPanel");
+            game.Server.Script["11005"] = JObject.Parse(@"{ 'player': { 'id': 77, 'nick': '对手' }, 'goods_list': [
+                { 'id': 1, 'tid': 10001, 'color': 3, 'stren': 5 }, { 'id': 2, 'tid': 10005, 'color': 2, 'top_attrs': [ { 'top_attr_id': 1 } ] } ] }");
+            OtherPlayerInfoPanel other = AddPanel<OtherPlayerInfoPanel>("OtherPlayerInfoPanel", p => p.EquipmentOrtherPanelRolePrefabs =
+                new[] { "10", "11", "12" }.Select(subtype => Ui.Build<EquipmentOrtherPanelRolePrefab>(subtype)).ToList());
             ArenaLogItem log = Ui.Build<ArenaLogItem>();
             log.SetData(new ArenaLogItem.ArenaLogItemData { type = 1, timestamp = "12:30 ", enermy_id = 77, enermy_nick = "对手",
                 is_win = 1, old_rank = 5, new_rank = 3, career = 3, sex = 1 });
             Assert.Equal("career31", log.enemyIcon.spriteName);
             Assert.Equal("12:30 你挑战了对手，胜利，排名由5升至3", log.content.text);
             log.ClickOtherPlayer();
-            Assert.Equal(77, other.Param);
-
-            GroupBattleItem row = Ui.Build<GroupBattleItem>();
-            row.gameObject.SetActive(true);
-            row.SetData(new GroupBattleItem.GroupBattleItemData { id = 78, name = "队友" });
-            row.ClickOtherPlayer();
-            Assert.True(io.panelManager.IsPanelShown("OtherPlayerInfoPanel"));
-            Assert.Equal(78, other.Param);
+            Assert.Equal(77, Exchange<player_other_info_request>(game, Package.playerOtherInfo, 0).player_id);
+            EquipmentOrtherPanelRolePrefab[] slots = other.EquipmentOrtherPanelRolePrefabs.ToArray();
+            Assert.Equal(new[] { "icon_equip_1 5 Lv1 color3", "image000   color1", "icon_equip_5  Lv5 color2" },
+                slots.Select(s => s.Icon.spriteName + " " + s.Stre.text + " " + s.Lv.text + " " + s.Backcolor.spriteName));
+            Assert.Equal(new[] { false, false, true }, slots.Select(s => s.Eff.gameObject.activeSelf));
         }
 
         [Fact]
