@@ -58,11 +58,18 @@ namespace Game.Tests
             EventawardItemPrefab[] awards = award.table.GetChildList().Select(t => t.GetComponent<EventawardItemPrefab>()).ToArray();
             Assert.Equal(new[] { "累计充值100钻石 领取", "累计充值500钻石 未达成" }, awards.Select(a => a.title.text + " " + a.buttonText.text));
             awards[0].ButtonCallBack();
-            Assert.Equal(1, WaitForRequests<get_special_activity_award_request>(game, 17031).Last().a_sub_id);
+            get_special_activity_award_request claim = WaitForRequests<get_special_activity_award_request>(game, 17031).Last();
+            Assert.Equal(new[] { 1, 1 }, new[] { claim.a_id, claim.a_sub_id });
+
+            // The server tells the event changed; the client asks for it and the rows follow.
+            game.Server.Script["17030"] = JObject.Parse("{ 'activities': [ { 'activity_id': 1, 'activities': [ { 'a_id': 1, 'a_sub_id': 1, 'state': 2 }, { 'a_id': 1, 'a_sub_id': 2, 'state': 0 } ] } ] }");
+            PushAndWait(game, Package.specialActivityUpdateNotify, "{ 'a_id': [ 1 ] }");
+            Assert.True(GameFixture.RunUntil(() => award.table.GetChildList().Last().name == "30001"));
+            Assert.Equal(new[] { "未达成", "已领取" }, award.table.GetChildList().Select(t => t.GetComponent<EventawardItemPrefab>().buttonText.text));
         }
 
         [Fact]
-        public void AwardRowClaimsAReadyAwardAndTipsWhileNotReached()
+        public void AwardRowShowsItsRewardsAndTipsWhileNotReached()
         {
             EventawardItemPrefab row = Ui.Build<EventawardItemPrefab>();
             row.awards = new List<EventGoodsItemPrefab> { Ui.Build<EventGoodsItemPrefab>(), Ui.Build<EventGoodsItemPrefab>() };
@@ -74,11 +81,6 @@ namespace Game.Tests
             Assert.Equal("领取", row.buttonText.text);
             Assert.Equal("10001", row.gameObject.name);
 
-            row.ButtonCallBack();
-            get_special_activity_award_request req = WaitForRequests<get_special_activity_award_request>(game, 17031).Last();
-            Assert.Equal(1, req.a_id);
-            Assert.Equal(1, req.a_sub_id);
-
             // Sub id 2 has one reward: the second slot is hidden; not reached yet: a tip, no request.
             row.InitItemData(new pb_activity_cell_info { a_id = 1, a_sub_id = 2, state = 0 });
             Assert.False(row.awards[1].gameObject.activeSelf);
@@ -86,7 +88,7 @@ namespace Game.Tests
             Screen.ResetToasts();
             row.ButtonCallBack();
             Assert.Equal(new[] { "未达到领取条件" }, Screen.Toasts());
-            Assert.Equal(1, SentRequests<object>(game, 17031).Count);
+            Assert.Empty(SentRequests<object>(game, 17031));
         }
 
         [Fact]

@@ -61,13 +61,16 @@ namespace Game.Tests
             Assert.Equal(new[] { "[00ff00]签到成功[-]" }, Screen.Toasts());
             // The sign-up reply marks the guild signed and the button goes off.
             Assert.True(GameFixture.RunUntil(() => !union.signUp.isEnabled));
-            UnityEngine.Object.Destroy(union.gameObject);
 
             // Kicked out: the client asks again and an empty answer clears the guild.
             game.Server.Script = new JObject();
             game.Server.Push(game.Server.Frame(18007, null));
             Assert.True(GameFixture.RunUntil(() => db.GuildInfo == null));
             Assert.Equal(2, SentRequests<object>(game, 18001).Count);
+            // Without a guild the guild screen has no guild to show.
+            Ui.Build<HomePanel>().ClickUnion();
+            Assert.False(union.gameObject.activeSelf);
+            UnityEngine.Object.Destroy(union.gameObject);
         }
 
         [Fact]
