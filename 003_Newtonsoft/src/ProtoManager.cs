@@ -1422,7 +1422,7 @@ public class ProtoManager:MonoBehaviour{
     /// Rebuilds the home screen, then requests player info. The full init burst follows only if the
     /// init guard has been cleared.
     /// </summary>
-    private void Return2HomeAndInitData() {
+    public void Return2HomeAndInitData() {
         io.panelManager.HideAll();
         io.panelManager.ShowPanel("BottomButtonsPanel", null);
         io.panelManager.ShowPanel("UIHomePanel", null);

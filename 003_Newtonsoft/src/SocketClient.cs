@@ -81,6 +81,11 @@ public class SocketClient : MonoBehaviour {
 			}
 			return;
 		}
+		// A later SendConnect has replaced this connection; that one reports for itself.
+		if (client != tcp) {
+			tcp.Close();
+			return;
+		}
 		loggedIn = true;
 		NetworkManager.AddEvent((int)Package.connected, null);
 		try {

@@ -14,7 +14,7 @@ namespace UnityEngine
     {
         private readonly string m_Text;
 
-        internal TextAsset(string text)
+        public TextAsset(string text)
         {
             m_Text = text;
         }

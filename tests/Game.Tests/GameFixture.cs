@@ -7,8 +7,10 @@ using Xunit;
 namespace Game.Tests
 {
     // The start as the example does it, with the game server stand-in in-process on a free
-    // loopback port and the server list (loaded with the tables) pointed at it. Tests that
-    // use the game join [Collection("Game")], so they run one at a time.
+    // loopback port and the server list (loaded with the tables) pointed at it. The start logs in
+    // (no role with the server's default replies) and its loading panel is then put away, so that
+    // the tests' account replies reach no screen. Tests that use the game join
+    // [Collection("Game")], so they run one at a time.
     public class GameFixture : IDisposable
     {
         public readonly GameServer.Server Server = new GameServer.Server();
@@ -19,9 +21,11 @@ namespace Game.Tests
             EngineHost.ResourcesFolder = Path.Combine(Example.Program.Root(), "003_Newtonsoft", "Resources");
             Example.Program.RegisterPrefabs();
             Server.Start(0);
+            EngineHost.RegisterPrefab("Data/servers", new TextAsset("[ { id: 1, address: '127.0.0.1', port: " + Server.Port + " } ]"));
             new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
-            EngineHost.RunFrames(2);
-            io.dbManager.ServerList[0].port = Server.Port;
+            object before = io.dbManager.AccountCheckReplay;
+            RunUntil(() => io.dbManager.AccountCheckReplay != before);
+            io.panelManager.HidePanel("LoadingPanel");
         }
 
         // Runs frames (letting the socket threads work between them) until the condition holds;

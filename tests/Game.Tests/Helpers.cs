@@ -27,11 +27,9 @@ namespace Game.Tests
             io.networkManager.OnReceiveMessage -= onConnected;
         }
 
-        // The logged-in player as the server sends it, with the scene's broadcast ticker that the
-        // login burst switches on.
+        // The logged-in player as the server sends it.
         public static void LogIn(GameFixture game, int level)
         {
-            BroadcastTicker();
             game.Server.Script["11001"] = JObject.Parse("{ player: { id: 7, nick: 'Tester', level: " + level + ", dungeon_id: 1, max_dungeon_id: 1 } }");
             player_info_reply old = io.dbManager.PlayerInfoReply;
             io.protoManager.InitNetWorkData();
@@ -54,18 +52,10 @@ namespace Game.Tests
             GameFixture.RunUntil(() => false, 0.2f);
         }
 
-        // The scene's broadcast ticker ("Borad Msg" under the UI camera).
+        // The scene's broadcast ticker ("Borad Msg" under the UI camera, from the UI Root prefab).
         public static BroadMsgPanel BroadcastTicker()
         {
-            Transform camera = io.panelManager.uiCamera.transform;
-            Transform found = camera.FindChild("Borad Msg");
-            if (found != null)
-                return found.GetComponent<BroadMsgPanel>();
-            BroadMsgPanel ticker = Ui.Build<BroadMsgPanel>("Borad Msg");
-            ticker.transform.parent = camera;
-            ticker.tran2.localPosition = new Vector3(-0.1f, 0, 0);
-            ticker.tran3.localPosition = new Vector3(-0.2f, 0, 0);
-            return ticker;
+            return io.panelManager.uiCamera.transform.FindChild("Borad Msg").GetComponent<BroadMsgPanel>();
         }
 
         // The player as a player info reply would set it.

@@ -23,8 +23,6 @@ namespace Game.Tests
         [Fact]
         public void HomeScreenShowsThePlayerClockBadgesAndOpensPanels()
         {
-            RegisterPrefab<DirectionMove>("Prefabs/Tips");
-            RegisterPrefab<UILabel>("Prefabs/Home_Label");
             db.PlayerInfo.level = 12;
             db.PlayerInfo.coin = 500;
             db.PlayerInfo.gold = 30;
@@ -34,13 +32,7 @@ namespace Game.Tests
             db.MailListReply = new mail_list_reply { mail_list = { new pb_mail_one { mail_goods = { new pb_mail_goods_one() } }, new pb_mail_one() } };
             game.Server.Script = JObject.Parse("{ '11014': { 'timestamp': '13:05:09' }, '12101': { 'free_diamond_seconds': 0 } }");
             int mark = RequestCount(game);
-            HomePanel home = ShowPanel<HomePanel>("UIHomePanel", null,
-                p =>
-                {
-                    p.homepanelPrefabList = new List<HomePanelPrefab> { Ui.Build<HomePanelPrefab>(), Ui.Build<HomePanelPrefab>() };
-                    p.mailNum.AddComponent<UILabel>();
-                    p.LivenessNum.AddComponent<UILabel>();
-                });
+            HomePanel home = ShowPanel<HomePanel>("UIHomePanel", null, Example.Program.HomeParts);
             Exchange<server_time_request>(game, Package.getServerTime, mark);
             Exchange<buy_box_info_request>(game, Package.queryboxinfo, mark);
 

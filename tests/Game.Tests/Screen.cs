@@ -17,12 +17,7 @@ namespace Game.Tests
         {
             if (panel != null)
                 Object.DestroyImmediate(panel.gameObject);
-            GameObject label = new GameObject("Tips_TipsLabel");
-            label.SetActive(false);
-            label.AddComponent<UILabel>();
-            label.AddComponent<SlowlyDestroy>();
-            EngineHost.RegisterPrefab("Prefabs/Tips_TipsLabel", label);
-            panel = Ui.Build<TipsPanel>("TipsPanel");
+            panel = Example.Program.Tips();
             panel.gameObject.SetActive(true);
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json.Linq;
@@ -9,8 +10,8 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 1 (start-up), 5 (reconnect: account check), 6 (account replies stored) and 7 (post-login
-    // sync), as the started game does them against the server stand-in.
+    // Jobs 1 (start-up and login), 5 (reconnect: account check), 6 (account replies stored) and 7
+    // (post-login sync), as the started game does them against the server stand-in.
     [Collection("Game")]
     public class StartupTests : System.IDisposable
     {
@@ -33,17 +34,16 @@ namespace Game.Tests
         {
             this.game = game;
             Connect(game);
-            // The UI Root prefab's broadcast ticker under the camera, which the login burst switches on.
-            BroadcastTicker();
         }
 
         public void Dispose()
         {
             game.Server.Script = new JObject();
+            HidePanels("LoadingPanel", "BottomButtonsPanel", "UIHomePanel");
         }
 
         [Fact]
-        public void StartSetsTheScreenLoadsTextsAndAsksForTheLoadingPanel()
+        public void StartLogsInFromTheLoadingPanelToTheHomeScreenAndAFailedLoginStaysThere()
         {
             // (Which managers io hands out is CoreTests'.)
             Assert.Same(io.panelManager.PanelRoot.GetComponent<Camera>(), io.panelManager.uiCamera);
@@ -51,10 +51,41 @@ namespace Game.Tests
             Assert.Equal("提示", io.dbManager.GetText(11106));
             lock (startLog)
             {
-                // LoadingPanel has no prefab here: PanelManager says so, and the start goes on.
-                Assert.Contains(startLog, l => l.Contains("not found panel resource : LoadingPanel"));
+                // The tables loaded, the loading panel shown: it connects to log in.
                 Assert.Contains(startLog, l => l.StartsWith("OnInitScene-->>"));
+                Assert.Contains(startLog, l => l.Contains("send connect"));
             }
+
+            // The loading panel again, as a return to login shows it, against the start's script.
+            game.Server.Script = JObject.Parse(File.ReadAllText(Path.Combine(Example.Program.Root(), "stubs", "GameServer", "start.json")));
+            // Without its battle, which would start the idle loop for good (that loop is BattleTests').
+            game.Server.Script.Remove("13001");
+            io.dbManager.Account.loginServerid = null;
+            // The battle infos as a first login's burst leaves them (the shared game may have logged in already).
+            io.dbManager.CrystalBattleInfoReply = new guild_battle_crystal_info_reply { info = { new pb_guild_battle_crystal_info() } };
+            io.dbManager.GroupBattleInfoReply = new group_battle_info_reply { info = { new pb_group_battle_info() } };
+            int from = RequestCount(game);
+            io.protoManager.Return2Login();
+            Assert.True(GameFixture.RunUntil(() => io.panelManager.IsPanelShown("UIHomePanel") && io.dbManager.PlayerInfo.nick == "Hero"));
+            account_check_request check = SentRequests<account_check_request>(game, Package.accountCheck, from).Single();
+            Assert.Equal(new object[] { "10001", 1, 0, "1700000000", "start-sign" },
+                new object[] { check.accid, check.server_id, check.reconnect, check.timestamp, check.safecode });
+            Assert.Equal("1", io.dbManager.Account.loginServerid);
+            AwaitPendingReplies();
+            HomePanel home = io.panelManager.PanelRoot.transform.FindChild("UIHomePanel").GetComponent<HomePanel>();
+            Assert.Equal(new[] { "Hero", "12", "5000", "300" }, new[] { home.roleName.text, home.leve.text, home.coin.text, home.gold.text });
+            Assert.True(io.panelManager.IsPanelShown("BottomButtonsPanel"));
+            Assert.False(io.panelManager.IsPanelShown("LoadingPanel"));
+
+            // A refused login (5: a red tip) leaves the earlier login stored: no account check, the panel stays.
+            game.Server.Script["10502"] = JObject.Parse("{ 'result': 5 }");
+            Screen.ResetToasts();
+            from = RequestCount(game);
+            io.protoManager.Return2Login();
+            Assert.Equal(new[] { "[ff0000]等级不足[-]" }, Screen.Toasts());
+            Assert.Empty(SentRequests<object>(game, Package.accountCheck, from));
+            Assert.True(io.panelManager.IsPanelShown("LoadingPanel"));
+            Assert.False(io.panelManager.IsPanelShown("UIHomePanel"));
         }
 
         [Fact]
