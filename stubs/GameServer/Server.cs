@@ -2,8 +2,8 @@
 // client's frames (big-endian Int16 length counting the 4 header bytes, big-endian Int16 command,
 // protobuf payload), decodes each request with the project's ProtoModelSerializerCreator, logs it
 // and answers one frame of the same command: its reply class filled from a JSON script
-// (command id -> field values; default result = 1). The script's "push" section (command id ->
-// field values) is sent on connect. No game rules.
+// (command id -> field values; a command it lacks: the Defaults' entry; default result = 1). The
+// script's "push" section (command id -> field values) is sent on connect. No game rules.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -68,6 +68,7 @@ namespace GameServer
 
         public int Port;
         public JObject Script = new JObject();
+        public JObject Defaults = new JObject();
         public List<KeyValuePair<int, object>> Received = new List<KeyValuePair<int, object>>();
 
         readonly Dictionary<int, Type> replyTypes = Table(Replies);
@@ -192,7 +193,7 @@ namespace GameServer
                     lock (Received)
                         Received.Add(new KeyValuePair<int, object>(cmd, request));
                     Console.WriteLine("[server] " + cmd + " " + (request == null ? body.Length + " bytes" : request.GetType().Name + " " + JsonConvert.SerializeObject(request)));
-                    Send(stream, Frame(cmd, Script[cmd.ToString()]));
+                    Send(stream, Frame(cmd, Script[cmd.ToString()] ?? Defaults[cmd.ToString()]));
                 }
             }
             catch (Exception e)

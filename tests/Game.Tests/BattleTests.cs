@@ -23,19 +23,10 @@ namespace Game.Tests
             FreshBattleManager();
         }
 
-        // The loop runs as long as the game does; a fresh BattleManager (as after a scene load)
-        // keeps it from going on into the other tests.
+        // The loop is not to go on into the other tests.
         public void Dispose()
         {
             FreshBattleManager();
-        }
-
-        static void FreshBattleManager()
-        {
-            GameObject manager = io.gameManager.gameObject;
-            UnityEngine.Object.DestroyImmediate(io.battleManager);
-            manager.AddComponent<BattleManager>();
-            EngineHost.RunFrame();
         }
 
         static JObject Fight(int type, int result, string enemy, int hp)
@@ -79,10 +70,10 @@ namespace Game.Tests
             Assert.DoesNotContain("Bear", log);
             Assert.True(bm.BattleRestTime >= 3);
             Assert.True(db.IsDataNeedRefresh(RefreshDataType.equipBag));
-            Assert.Single(game.Server.Received.Skip(before).ToArray(), r => r.Key == 13001);
+            Assert.Single(Requests(game, before), r => r.Key == 13001);
 
             // After the rest time the loop asks for the next battle by itself.
-            Assert.True(GameFixture.RunUntil(() => game.Server.Received.Skip(before).Count(r => r.Key == 13001) == 2));
+            Assert.True(GameFixture.RunUntil(() => Requests(game, before).Count(r => r.Key == 13001) == 2));
         }
 
         [Fact]
@@ -98,8 +89,8 @@ namespace Game.Tests
             try
             {
                 bm.ChallengeBoss(2, "Bandit King", 3);
-                Assert.True(GameFixture.RunUntil(() => game.Server.Received.Any(r => r.Value is proto.challenge_request)));
-                proto.challenge_request req = (proto.challenge_request)game.Server.Received.Last(r => r.Value is proto.challenge_request).Value;
+                Assert.True(GameFixture.RunUntil(() => Requests(game).Any(r => r.Value is proto.challenge_request)));
+                proto.challenge_request req = (proto.challenge_request)Requests(game).Last(r => r.Value is proto.challenge_request).Value;
                 Assert.Equal(3, req.type);
                 Assert.Equal(2, req.id);
                 Assert.Equal(BattleType.boss, bm.NextBattleType);

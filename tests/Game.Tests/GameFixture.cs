@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Threading;
+using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
 using Xunit.Sdk;
@@ -22,6 +23,11 @@ namespace Game.Tests
             EngineHost.Reset();
             EngineHost.ResourcesFolder = Path.Combine(Example.Program.Root(), "003_Newtonsoft", "Resources");
             Example.Program.RegisterPrefabs();
+            // What a real server always fills and the game reads unguarded (a custom key, a battle,
+            // the battlefields' infos): the start script's entries, under each test's own script.
+            JObject start = JObject.Parse(File.ReadAllText(Path.Combine(Example.Program.Root(), "stubs", "GameServer", "start.json")));
+            foreach (string cmd in new[] { "11009", "13001", "13040", "13060" })
+                Server.Defaults[cmd] = start[cmd];
             Server.Start(0);
             EngineHost.RegisterPrefab("Data/servers", new TextAsset("[ { id: 1, address: '127.0.0.1', port: " + Server.Port + " } ]"));
             new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
@@ -53,9 +59,7 @@ namespace Game.Tests
     }
 
     // After each test of the collection: it fails if the engine caught an exception in a game
-    // callback since the last check (the test's own setup included). Not yet on the collection:
-    // the login burst's empty replies and DBManager's unguarded CheckSkill (issues 15 and 17)
-    // still throw in the tests that log in.
+    // callback since the last check (the test's own setup included).
     public class NoCaughtExceptionAttribute : BeforeAfterTestAttribute
     {
         public override void After(MethodInfo methodUnderTest)
@@ -67,7 +71,7 @@ namespace Game.Tests
         }
     }
 
-    [CollectionDefinition("Game")]
+    [CollectionDefinition("Game"), NoCaughtException]
     public class GameCollection : ICollectionFixture<GameFixture>
     {
     }

@@ -22,7 +22,7 @@ namespace Game.Tests
 
         T Last<T>() where T : class
         {
-            return (T)game.Server.Received.Last(r => r.Value is T).Value;
+            return (T)Requests(game).Last(r => r.Value is T).Value;
         }
 
         void PushKey(string key, string value)
@@ -44,13 +44,14 @@ namespace Game.Tests
                 int sent = RequestCount(game);
                 LogIn(game, 12);
                 Assert.True(GameFixture.RunUntil(() => badges >= 4));
-                Assert.Equal(new[] { 0, 1, 2, 3 }, game.Server.Received.Skip(sent).Where(r => r.Key == 13007)
+                Assert.Equal(new[] { 0, 1, 2, 3 }, Requests(game, sent).Where(r => r.Key == 13007)
                     .Select(r => ((proto.skill_list_requst)r.Value).skill_set).ToArray());
                 Assert.False(db.IsDataNeedRefresh(RefreshDataType.battleMonsterSkill));
                 // Already synced: the next player info asks for no skills.
                 sent = RequestCount(game);
                 LogIn(game, 12);
-                Assert.DoesNotContain(game.Server.Received.Skip(sent).ToArray(), r => r.Key == 13007);
+                Assert.DoesNotContain(Requests(game, sent), r => r.Key == 13007);
+                FreshBattleManager();
             }
             finally
             {
@@ -168,7 +169,7 @@ namespace Game.Tests
             Assert.Equal(1, db.GuideValue);
 
             shown.ClickButton();
-            Assert.True(GameFixture.RunUntil(() => game.Server.Received.Any(r => r.Value is proto.set_key s && s.custom_val == "100")));
+            Assert.True(GameFixture.RunUntil(() => Requests(game).Any(r => r.Value is proto.set_key s && s.custom_val == "100")));
             Assert.Equal("guideId", Last<proto.set_key>().custom_key);
             Assert.Equal(100, db.GuideValue);
             Assert.False(shown.gameObject.activeSelf);
@@ -201,9 +202,9 @@ namespace Game.Tests
             EngineHost.PointerPosition = io.panelManager.uiCamera.WorldToScreenPoint(control.transform.position);
             EngineHost.Press(true);
             EngineHost.Press(false);
-            Assert.True(GameFixture.RunUntil(() => game.Server.Received.Skip(sent).Any(r => r.Value is proto.set_key)));
+            Assert.True(GameFixture.RunUntil(() => Requests(game, sent).Any(r => r.Value is proto.set_key)));
             Assert.Equal("2", Last<proto.set_key>().custom_val);
-            Assert.Single(game.Server.Received.Skip(sent).ToArray(), r => r.Value is proto.set_key);
+            Assert.Single(Requests(game, sent), r => r.Value is proto.set_key);
             Assert.Equal(2, db.GuideValue);
             Assert.False(point.gameObject.activeSelf);
             HidePanels("HeroPanel");
@@ -224,11 +225,11 @@ namespace Game.Tests
             // Already opened once: nothing to save.
             Assert.False(db.SetLoginOpenState(FirstOpenType.smelt));
             Assert.True(db.SetLoginOpenState(FirstOpenType.shop));
-            Assert.True(GameFixture.RunUntil(() => game.Server.Received.Skip(sent).Any(r => r.Value is proto.set_key)));
+            Assert.True(GameFixture.RunUntil(() => Requests(game, sent).Any(r => r.Value is proto.set_key)));
             proto.set_key req = Last<proto.set_key>();
             Assert.Equal("LoginFirstOpen", req.custom_key);
             Assert.Equal("1,0,1,0,1,0,0,0,0", req.custom_val);
-            Assert.Single(game.Server.Received.Skip(sent).ToArray(), r => r.Value is proto.set_key);
+            Assert.Single(Requests(game, sent), r => r.Value is proto.set_key);
         }
     }
 }

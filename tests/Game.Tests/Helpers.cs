@@ -46,6 +46,18 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => io.dbManager.ServerTime != before));
         }
 
+        // The idle battle loop, which the first player info starts and which runs as long as the game
+        // does, stopped by a fresh BattleManager (as after a scene load) once the replies asked for
+        // are in (a battle reply still on its way would start the fresh one's loop).
+        public static void FreshBattleManager()
+        {
+            AwaitPendingReplies();
+            GameObject manager = io.gameManager.gameObject;
+            UnityEngine.Object.DestroyImmediate(io.battleManager);
+            manager.AddComponent<BattleManager>();
+            EngineHost.RunFrame();
+        }
+
         // Runs frames for a fifth of a second.
         public static void RunBriefly()
         {
@@ -205,6 +217,13 @@ namespace Game.Tests
             return grid.Container.GetComponentsInChildren<TRow>(true);
         }
 
+        // The requests the server received after the first `from` (the server's thread adds to them).
+        public static KeyValuePair<int, object>[] Requests(GameFixture game, int from = 0)
+        {
+            lock (game.Server.Received)
+                return game.Server.Received.Skip(from).ToArray();
+        }
+
         public static int RequestCount(GameFixture game)
         {
             lock (game.Server.Received)
@@ -221,8 +240,7 @@ namespace Game.Tests
         // first `from` requests (a request without body: null).
         public static List<T> SentRequests<T>(GameFixture game, object cmd, int from = 0)
         {
-            lock (game.Server.Received)
-                return game.Server.Received.Skip(from).Where(r => r.Key == Convert.ToInt32(cmd)).Select(r => (T)r.Value).ToList();
+            return Requests(game, from).Where(r => r.Key == Convert.ToInt32(cmd)).Select(r => (T)r.Value).ToList();
         }
 
         // The same, once at least one has come.

@@ -33,6 +33,7 @@ namespace Game.Tests
         public void AnalyticsReportOnlyOnAndroidBetweenFocusAndPause()
         {
             LogIn(game, 12);
+            FreshBattleManager();
             TalkingData td = io.TalkingData;
             int from = TalkingDataCalls.List.Count;
             // Not Android: the start does nothing, so nothing is reported.

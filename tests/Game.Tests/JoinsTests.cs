@@ -81,6 +81,7 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => RankTypesSent(mark).Length >= 2));
             Assert.Equal(new[] { 101, 102 }, RankTypesSent(mark));
             Assert.True(io.protoManager.IsPlayerInit);
+            FreshBattleManager();
 
             // The arena list: a rank moving within 21+ asks nothing, one entering the top 20 asks both.
             db.ChallengerListReply = new challenge_list_reply { arena_type = 1, self_info = { new com_pb_player_list_info { rank = 35 } } };

@@ -37,6 +37,7 @@ namespace Game.Tests
         {
             int from = RequestCount(game);
             LogIn(game, 12);
+            FreshBattleManager();
             // The login asks for the world chat.
             Assert.Equal(1, SentRequests<proto.chat_list_request>(game, Package.chatList, from).Single().channel);
             ChatManager chat = io.chatManager;
@@ -112,6 +113,7 @@ namespace Game.Tests
         public void LosingFocusSchedulesOneAlarmPerMessageTypeAndRegainingClearsThem()
         {
             LogIn(game, 12);
+            FreshBattleManager();
             db.BoxInfoReply = new proto.buy_box_info_reply { free_diamond_seconds = 3600 };
             // The box info came 10 minutes ago, at a second-of-minute other than now's.
             int now = (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
@@ -170,7 +172,7 @@ namespace Game.Tests
             var first = (Dictionary<string, object>)TalkingDataCalls.List[calls].Value[1];
             Assert.Equal(6, first["金额"]);
             Assert.Equal(60, first["虚拟币"]);
-            Assert.Equal(2, game.Server.Received.Skip(sent).Count(r => r.Key == 17020));
+            Assert.Equal(2, Requests(game, sent).Count(r => r.Key == 17020));
         }
     }
 }

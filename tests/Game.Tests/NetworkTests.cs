@@ -37,7 +37,7 @@ namespace Game.Tests
             game.Server.Script = JObject.Parse("{ '11014': { 'timestamp': '100' } }");
             io.networkManager.Send(Package.getServerTime, TimeRequest());
             Assert.True(GameFixture.RunUntil(() => TimeIs("100")));
-            Assert.Contains(game.Server.Received.ToArray(), r => r.Key == 11014 && r.Value is proto.server_time_request);
+            Assert.Contains(Requests(game), r => r.Key == 11014 && r.Value is proto.server_time_request);
         }
 
         [Fact]
@@ -97,7 +97,7 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
             Thread.Sleep(100);
             EngineHost.RunFrames(2);
-            Assert.DoesNotContain(game.Server.Received.Skip(before).ToArray(), r => r.Key == 11014);
+            Assert.DoesNotContain(Requests(game, before), r => r.Key == 11014);
         }
     }
 }

@@ -104,7 +104,8 @@ namespace Game.Tests
             pm.HidePanel("TbKept");
             EngineHost.RunFrames(380);
             Assert.True(a != null);
-            EngineHost.RunFrames(40);
+            // The check runs about once a second (a frame past each second): by 22 s it has run.
+            EngineHost.RunFrames(60);
             Assert.True(a == null);
             Assert.True(b != null);
         }

@@ -58,8 +58,6 @@ namespace Game.Tests
 
             // The loading panel again, as a return to login shows it, against the start's script.
             game.Server.Script = JObject.Parse(File.ReadAllText(Path.Combine(Example.Program.Root(), "stubs", "GameServer", "start.json")));
-            // Without its battle, which would start the idle loop for good (that loop is BattleTests').
-            game.Server.Script.Remove("13001");
             io.dbManager.Account.loginServerid = null;
             // The battle infos as a first login's burst leaves them (the shared game may have logged in already).
             io.dbManager.CrystalBattleInfoReply = new guild_battle_crystal_info_reply { info = { new pb_guild_battle_crystal_info() } };
@@ -71,7 +69,8 @@ namespace Game.Tests
             Assert.Equal(new object[] { "10001", 1, 0, "1700000000", "start-sign" },
                 new object[] { check.accid, check.server_id, check.reconnect, check.timestamp, check.safecode });
             Assert.Equal("1", io.dbManager.Account.loginServerid);
-            AwaitPendingReplies();
+            // The idle battle loop that the login started is BattleTests'.
+            FreshBattleManager();
             HomePanel home = io.panelManager.PanelRoot.transform.FindChild("UIHomePanel").GetComponent<HomePanel>();
             Assert.Equal(new[] { "Hero", "12", "5000", "300" }, new[] { home.roleName.text, home.leve.text, home.coin.text, home.gold.text });
             Assert.True(io.panelManager.IsPanelShown("BottomButtonsPanel"));
@@ -110,7 +109,7 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => SentRequests<object>(game, Package.playerInfo, from).Count == 1));
             Assert.Equal(7, io.dbManager.AccountCheckReplay.role_id);
             Assert.True(GameFixture.RunUntil(() => io.dbManager.PlayerInfo.level == 5));
-            AwaitPendingReplies();
+            FreshBattleManager();
         }
 
         [Fact]
@@ -203,7 +202,7 @@ namespace Game.Tests
             finally
             {
                 io.protoManager.OnPlayerUpgrade -= record;
-                AwaitPendingReplies();
+                FreshBattleManager();
             }
         }
 
