@@ -12,7 +12,7 @@ public class NetworkManager : MonoBehaviour {
     /// Static queues let socket callbacks add events from any thread; Update drains them on the
     /// main thread.
     /// </summary>
-    static Queue<KeyValuePair<int, byte[]>> sEvents = new Queue<KeyValuePair<int, byte[]>>(); // List of events
+    static System.Collections.Concurrent.ConcurrentQueue<KeyValuePair<int, byte[]>> sEvents = new System.Collections.Concurrent.ConcurrentQueue<KeyValuePair<int, byte[]>>(); // List of events
 	static Queue<KeyValuePair<string, byte[]>> sHttpEvents = new Queue<KeyValuePair<string, byte[]>>(); // List of events
 
 	/// <summary>
@@ -94,7 +94,8 @@ public class NetworkManager : MonoBehaviour {
         {
             while (sEvents.Count > 0)
             {
-                KeyValuePair<int, byte[]> _event = sEvents.Dequeue();
+                KeyValuePair<int, byte[]> _event;
+                sEvents.TryDequeue(out _event);
                 // Deserialize runs before listeners are notified, so handlers can read the parsed
                 // reply.
                 io.protoManager.Deserialize(_event.Key, _event.Value);
