@@ -68,10 +68,6 @@ namespace Game.Tests
         public void LoginAndAnArenaRankIntoTheTop20AskForBothArenaBoards()
         {
             DBManager db = io.dbManager;
-            // The UI Root prefab's child that the login burst shows.
-            Transform camera = io.panelManager.uiCamera.transform;
-            if (camera.FindChild("Borad Msg") == null)
-                new GameObject("Borad Msg").transform.parent = camera;
             // The burst runs once per login; a reconnect (ReconnectSuccess) clears the guard, and
             // the shared game may have logged in already.
             typeof(ProtoManager).GetField("isInitPlayerInit", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(io.protoManager, false);
