@@ -75,7 +75,7 @@ public class BattlePanel : BasePanel
 				heads[i].gameObject.SetActive(false);
 				continue;
 			}
-			pb_battle_unit unit = io.battleManager.GetUnitData(units[i].unit_id);
+			pb_battle_unit unit = units[i];
 			UnitsState state = io.battleManager.GetUnitsState(unit.unit_id);
 			string icon = unit.career > 0 ? "career" + unit.career + unit.sex : io.dbManager.GetMonster(unit.orig_id).icon;
 			heads[i].gameObject.SetActive(true);
