@@ -146,7 +146,6 @@ public class BattlePanel : BasePanel
 
 	private void ShowLog()
 	{
-		object[] lines = io.battleManager.BattleLog.ToArray();
-		logLabel.text = string.Join("\n", System.Array.ConvertAll(lines, line => (string)line));
+		logLabel.text = string.Join("\n", io.battleManager.BattleLog.ToArray());
 	}
 }

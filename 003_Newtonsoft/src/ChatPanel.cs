@@ -55,8 +55,6 @@ public class ChatPanel : BasePanel
             return;
         }
         System.Collections.Queue queue = channel == ChatType.guild ? io.chatManager.GuildChatLog : io.chatManager.WorldChatLog;
-        string[] lines = new string[queue.Count];
-        queue.CopyTo(lines, 0);
-        log.text = string.Join("\n", lines);
+        log.text = string.Join("\n", queue.ToArray());
     }
 }
