@@ -75,7 +75,7 @@ public class BattlePanel : BasePanel
 				heads[i].gameObject.SetActive(false);
 				continue;
 			}
-			pb_battle_unit unit = io.battleManager.GetUnitData(units[i].unit_id);
+			pb_battle_unit unit = units[i];
 			UnitsState state = io.battleManager.GetUnitsState(unit.unit_id);
 			string icon = unit.career > 0 ? "career" + unit.career + unit.sex : io.dbManager.GetMonster(unit.orig_id).icon;
 			heads[i].gameObject.SetActive(true);
@@ -146,7 +146,6 @@ public class BattlePanel : BasePanel
 
 	private void ShowLog()
 	{
-		object[] lines = io.battleManager.BattleLog.ToArray();
-		logLabel.text = string.Join("\n", System.Array.ConvertAll(lines, line => (string)line));
+		logLabel.text = string.Join("\n", io.battleManager.BattleLog.ToArray());
 	}
 }
