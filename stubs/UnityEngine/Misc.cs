@@ -240,16 +240,15 @@ namespace UnityEngine
         }
     }
 
-    // A box around center, of size, in the object's space (its position and scale; no rotation).
+    // A box of size around the object's position, in its space (its scale; no rotation).
     public class BoxCollider : Collider
     {
-        public Vector3 center;
         public Vector3 size = Vector3.one;
 
         // Where along the ray (in units of its direction) it enters the box, if it does.
         internal bool Hit(Ray ray, out float distance)
         {
-            Vector3 c = transform.TransformPoint(center);
+            Vector3 c = transform.position;
             Vector3 half = Vector3.Scale(transform.lossyScale, size) * 0.5f;
             float[] o = { ray.origin.x - c.x, ray.origin.y - c.y, ray.origin.z - c.z };
             float[] d = { ray.direction.x, ray.direction.y, ray.direction.z };
