@@ -1,6 +1,7 @@
 // Stand-in for the NGUI interface library: event delegates, event listeners, buttons, toggles,
-// scroll bars. No touch input exists here: a host or a test "clicks" by sending the "OnClick"
-// message to the object (or by calling the listener's delegates), which runs the game's handlers.
+// scroll bars. The pointer is the host's (EngineHost.Press sends OnPress and OnClick to the object
+// under it); a host or a test also "clicks" by sending the "OnClick" message to the object (or by
+// calling the listener's delegates), which runs the game's handlers.
 using UnityEngine;
 using System.Collections.Generic;
 using System.Reflection;
