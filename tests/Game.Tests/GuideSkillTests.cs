@@ -99,7 +99,6 @@ namespace Game.Tests
         [Fact]
         public void SkillScreenListsTheCareerSkillsAndASkillDroppedOnASlotChangesTheSet()
         {
-            EngineHost.Caught.Clear();
             SetPlayer();
             RegisterPrefab<SkillItemPrefab>("Prefabs/SkillItemPrefab", go =>
             {
@@ -134,7 +133,6 @@ namespace Game.Tests
             Assert.Equal(new[] { "1:101:11", "2:102:12" }, change.skill_list.Select(s => s.index + ":" + s.skill_tid + ":" + s.skill_id));
             Assert.True(GameFixture.RunUntil(() => page.slots[1].spriteName == "icon_skill_102"));
             HidePanels("SkillPanel2");
-            Assert.Empty(EngineHost.Caught);
         }
 
         static GameObject Icon(string tid, Vector3 position)

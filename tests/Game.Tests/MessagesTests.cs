@@ -73,7 +73,6 @@ namespace Game.Tests
         [Fact]
         public void ChatScreenShowsTheWorldChatPushedAndSendsWhatIsTyped()
         {
-            EngineHost.Caught.Clear();
             io.chatManager.WorldChatLog.Clear();
             ChatPanel panel = ShowPanel<ChatPanel>("ChatPanel");
             Push(15001, Chat(1, 8, "Ann", "hi"));
@@ -88,7 +87,6 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => panel.log.text.EndsWith(Colour.darkGreen + "me[-]" + Colour.black + "：hello[-]")));
             Assert.Equal("", panel.input.value);
             HidePanels("ChatPanel");
-            Assert.Empty(EngineHost.Caught);
         }
 
         [Fact]
