@@ -19,7 +19,7 @@ namespace Game.Tests
         {
             // The panels the arena opens, not under test here.
             AddPanel<OtherPlayerInfoPanel>("OtherPlayerInfoPanel", p => p.EquipmentOrtherPanelRolePrefabs = new List<EquipmentOrtherPanelRolePrefab>());
-            StandInPanel("BattlePanel");
+            AddPanel<BattlePanel>("BattlePanel", p => p.ourHeads = p.enemyHeads = new UnitHeadScript[0]);
             game.Server.Script = JObject.Parse(@"{ '12020': { 'shop_id': 2, 'shop_info': [ { 'shop_goods': [
                 { 'shop_goods_id': 5, 'goods_tid': 20001, 'goods_color': 3, 'num': 2, 'price': 40 } ] } ] } }");
             db.PlayerInfo.gold = 15;

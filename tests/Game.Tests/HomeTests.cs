@@ -21,8 +21,9 @@ namespace Game.Tests
                 "ChallengeElitenPanel", "BattlePanel")
         {
             // The panels the home screen opens, not under test here.
-            foreach (string name in new[] { "HeroPanel", "ArenaListPanel", "ChallengeElitenPanel", "BattlePanel" })
+            foreach (string name in new[] { "HeroPanel", "ArenaListPanel", "ChallengeElitenPanel" })
                 StandInPanel(name);
+            AddPanel<BattlePanel>("BattlePanel", p => p.ourHeads = p.enemyHeads = new UnitHeadScript[0]);
         }
 
         [Fact]
