@@ -89,8 +89,7 @@ namespace Game.Tests
             try
             {
                 bm.ChallengeBoss(2, "Bandit King", 3);
-                Assert.True(GameFixture.RunUntil(() => Requests(game).Any(r => r.Value is proto.challenge_request)));
-                proto.challenge_request req = (proto.challenge_request)Requests(game).Last(r => r.Value is proto.challenge_request).Value;
+                proto.challenge_request req = WaitForRequests<proto.challenge_request>(game, Package.challenge).Last();
                 Assert.Equal(3, req.type);
                 Assert.Equal(2, req.id);
                 Assert.Equal(BattleType.boss, bm.NextBattleType);
