@@ -98,8 +98,9 @@ namespace Game.Tests
             return panel;
         }
 
-        // A panel that the job opens but whose class is not in the files: a plain BasePanel under
-        // that name, so the test reads what ShowPanel handed it (Param).
+        // A panel that the job opens but whose class is not in the files, or whose own code is not
+        // to run here (the loading panel's login, the home screen's requests): a plain BasePanel
+        // under that name, so the test reads what ShowPanel handed it (Param).
         public static BasePanel StandInPanel(string name)
         {
             BasePanel panel = Ui.Build<BasePanel>(name);
