@@ -17,6 +17,12 @@ public class BattlePanel : BasePanel
 
 	private int attackerId;
 
+	public override void AppInit(string panelName)
+	{
+		this.panelName = panelName;
+		io.panelManager.SetPanelMutexType(this.panelName, "main");
+	}
+
 	public override void InitUIData()
 	{
 		if (LeaveBattlePanelEvent != null)

@@ -85,14 +85,17 @@ namespace Game.Tests
         [Fact]
         public void OpponentsChallengeRankListAndTimers()
         {
-            ArenaPanel arena = ShowArena(ArenaType.group, GroupList.Replace("{0}", "3"));
+            // Issue 26: an opponent ranked past the last bracket of the award table but one.
+            ArenaPanel arena = ShowArena(ArenaType.group, GroupList.Replace("{0}", "3").Replace("'challenge_list': [",
+                "'challenge_list': [ { 'id': 10, 'nick': 'Ed', 'rank': 150, 'level': 9, 'career': 2, 'sex': 0, 'fight_force': 100 },"));
             Assert.Equal(1, listRequest.arena_type);
             Assert.Equal(db.GetText(100199), arena.title.text);
             Assert.Equal(db.GetText(266) + "[30f521]3", arena.countLabel.text);
             Assert.EndsWith(db.GetGoods(20001).name + " * 2  ", arena.rewardLabel.text);
             ArenaItem[] rows = Opponents(arena);
-            Assert.Equal(new[] { "Al", "Bo" }, rows.Select(r => r.nameLabel.text));
+            Assert.Equal(new[] { "Al", "Bo", "Ed" }, rows.Select(r => r.nameLabel.text));
             Assert.Equal(db.GetText(269) + " " + Reward(20001, 5, 20003, 1), rows[1].reward.text);
+            Assert.Equal(db.GetText(269) + " " + Reward(20001, 1), rows[2].reward.text);
 
             int mark = RequestCount(game);
             rows[1].ClickChallenge();
@@ -287,7 +290,7 @@ namespace Game.Tests
             ArenaRankRewardPanel rewards = ShowPanel<ArenaRankRewardPanel>("ArenaRankRewardPanel", null, p => p.grid = GridPopulator<ArenaRankRewardItem>(p));
             EngineHost.RunFrame();
             ArenaRankRewardItem[] rows = GridRows<ArenaRankRewardItem>(rewards.grid);
-            Assert.Equal(new[] { "1", "2~10", "11~100" }, rows.Select(r => r.rank.text));
+            Assert.Equal(new[] { "1", "2~10", "11~100", "101~999999" }, rows.Select(r => r.rank.text));
             Assert.Equal(db.GetText(269) + " " + Reward(20001, 10, 20003, 2), rows[0].reward.text);
         }
     }

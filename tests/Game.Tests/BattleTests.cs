@@ -29,7 +29,7 @@ namespace Game.Tests
             FreshBattleManager();
         }
 
-        static JObject Fight(int type, int result, string enemy, int hp)
+        internal static JObject Fight(int type, int result, string enemy, int hp)
         {
             return JObject.Parse(@"{ battle_type: " + type + @", battle_infos: [ { last_seconds: 4, battle_result: " + result + @",
                 exp: 120, coin: 300, drop_list: [ { drop_type_id: 10001, color: 2, num: 1, sell_coin: 15 } ],

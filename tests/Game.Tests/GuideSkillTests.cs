@@ -146,21 +146,29 @@ namespace Game.Tests
             return icon;
         }
 
-        [Fact]
-        public void GuideStartsAtTheSavedIdShowsItsStepsAndSkipSavesGuide100()
+        // The scene's Guide, with its click prefab and tips panel, started at guide 1 and waiting
+        // at its click step.
+        Guide StartGuideOne(out GuideTipsPanel tips, out GuideClickScript shown)
         {
             GuideClickScript click = Ui.Build<GuideClickScript>("Guide_GuideClick");
             foreach (UISprite tip in new[] { click.tipsTop, click.tipsBottom, click.tipsLeft, click.tipsRight })
                 new GameObject("Text").AddComponent<UILabel>().transform.parent = tip.transform;
             EngineHost.RegisterPrefab("Prefabs/Guide_GuideClick", click.gameObject);
-            GuideTipsPanel tips = AddPanel<GuideTipsPanel>("GuideTipsPanel");
+            tips = AddPanel<GuideTipsPanel>("GuideTipsPanel");
             Guide guide = new GameObject("Guide").AddComponent<Guide>();
             EngineHost.RunFrame();
 
             PushKey("guideId", "1");
             Assert.True(GameFixture.RunUntil(() => guide.IsWaitingGuideClick));
+            shown = io.panelManager.PanelRoot.GetComponentsInChildren<GuideClickScript>(true).Last();
+            return guide;
+        }
+
+        [Fact]
+        public void GuideStartsAtTheSavedIdShowsItsStepsAndSkipSavesGuide100()
+        {
+            Guide guide = StartGuideOne(out GuideTipsPanel tips, out GuideClickScript shown);
             Assert.Equal(new[] { "", "欢迎来到游戏，跟随指引开始冒险吧！" }, new[] { tips.title.text, tips.content.text });
-            GuideClickScript shown = io.panelManager.PanelRoot.GetComponentsInChildren<GuideClickScript>(true).Last();
             Assert.True(shown.gameObject.activeSelf);
             Assert.Equal(new Vector3(-200, -300, 0), shown.trans.localPosition);
             Assert.Equal("点击这里查看英雄", shown.GetComponentsInChildren<UILabel>().Single(l => l.gameObject.activeInHierarchy).text);
@@ -175,6 +183,37 @@ namespace Game.Tests
             HidePanels("GuideTipsPanel");
             Object.DestroyImmediate(guide.gameObject);
             Object.DestroyImmediate(shown.gameObject);
+        }
+
+        // Issue 26: the click on the control under the frame, then a boss fight, end guide 1 and
+        // save guide 2 as the next one.
+        [Fact]
+        public void GuideOneEndsAfterTheClickAndABossFight()
+        {
+            FreshBattleManager();
+            GameObject control = new GameObject("control");
+            control.transform.parent = io.panelManager.PanelRoot.transform;
+            control.transform.localPosition = new Vector3(-200, -300, 0);
+            control.layer = LayerMask.NameToLayer("UI");
+            control.AddComponent<BoxCollider>().size = new Vector3(120, 120, 0);
+            Guide guide = StartGuideOne(out GuideTipsPanel tips, out GuideClickScript shown);
+            control.SendMessage("OnClick");
+            Assert.False(guide.IsWaitingGuideClick);
+
+            game.Server.Script["13001"] = BattleTests.Fight(2, 1, "Bandit King", 300);
+            int sent = RequestCount(game);
+            io.battleManager.ChallengeBoss(2, "Bandit King", 3);
+            LogIn(game, 5);
+            Assert.True(GameFixture.RunUntil(() => db.GuideValue == 2, 10));
+            Assert.Equal("2", Last<proto.set_key>().custom_val);
+            Assert.Single(Requests(game, sent), r => r.Value is proto.set_key);
+            // Guide 2 waits for level 10: skipped, so that the guide stops listening.
+            shown.ClickButton();
+            FreshBattleManager();
+            HidePanels("GuideTipsPanel");
+            Object.DestroyImmediate(guide.gameObject);
+            Object.DestroyImmediate(shown.gameObject);
+            Object.DestroyImmediate(control);
         }
 
         [Fact]

@@ -84,6 +84,14 @@ namespace Game.Tests
             io.networkManager.Send(Package.saveGameSetting, io.protoManager.Serialize(new save_setting_request()));
             Assert.True(GameFixture.RunUntil(() => bar.audio.mute));
 
+            // Issue 26: Home after Battle hides the battle screen, whose leave plays the home music.
+            game.Server.Script["11014"] = JObject.Parse("{ 'timestamp': '13:05:09' }");
+            AddPanel<HomePanel>("UIHomePanel", Example.Program.HomeParts);
+            bar.ClickBattle();
+            bar.ClickHome();
+            Assert.False(io.panelManager.IsPanelShown("BattlePanel"));
+            Assert.Equal("bg", bar.audio.clip.name);
+
             // Below the first skill level: a tip with the level, no panel.
             HidePanels("SkillPanel2");
             db.PlayerInfo.level = 0;
@@ -171,6 +179,7 @@ namespace Game.Tests
             Assert.Contains("ChallengeElitenPanel", opened);
             elite.ClosePanel();
             Assert.Contains("BattlePanel", opened);
+            Assert.False(io.panelManager.IsPanelShown("AdvanceDungeonPanel"));
 
             // The sweep notice shows the title and text it is given.
             BossSweepPanel sweep = ShowPanel<BossSweepPanel>("BossSweepPanel", new OkParameters { title = "t", content = "c" });
