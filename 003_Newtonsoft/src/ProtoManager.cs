@@ -1429,14 +1429,15 @@ public class ProtoManager:MonoBehaviour{
         isWaitingReconnected=true;
     }
     /// <summary>
-    /// Rebuilds the home screen, then requests player info. The full init burst follows only if the
-    /// init guard has been cleared.
+    /// Rebuilds the home screen, then requests player info; the full init burst follows, as after
+    /// every login.
     /// </summary>
     public void Return2HomeAndInitData() {
         io.panelManager.HideAll();
         io.panelManager.ShowPanel("BottomButtonsPanel", null);
         io.panelManager.ShowPanel("UIHomePanel", null);
         //重新获取 基础玩家信息
+        isInitPlayerInit=false;
         InitNetWorkData();
     }
     /// <summary>金币的提示界面</summary>

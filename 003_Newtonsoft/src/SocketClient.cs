@@ -67,7 +67,8 @@ public class SocketClient : MonoBehaviour {
 
 	/// <summary>
 	/// Each frame: big-endian Int16 length counting the 4 header bytes, big-endian Int16 command,
-	/// then the payload. A drop is reported only while this connection is still the current one.
+	/// then the payload. A link that breaks once connected is reported as interrupted (NetworkManager
+	/// then reconnects), and only while this connection is still the current one.
 	/// </summary>
 	static void Run(TcpClient tcp, string address, int port)
 	{
@@ -102,7 +103,7 @@ public class SocketClient : MonoBehaviour {
 		}
 		if (client == tcp) {
 			Close();
-			NetworkManager.AddEvent((int)Package.disconnect, null);
+			NetworkManager.AddEvent((int)Package.interrupt, null);
 		}
 	}
 

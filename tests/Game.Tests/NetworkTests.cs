@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
@@ -65,6 +67,8 @@ namespace Game.Tests
         public void ServerClosingReachesProtoManagerAndTheReconnectPath()
         {
             GameServer.Server other = new GameServer.Server();
+            other.Script = JObject.Parse("{ '10001': { 'role_id': 3 }, '11001': { 'player': { 'nick': 'me', 'level': 5 } } }");
+            other.Defaults = game.Server.Defaults;
             other.Start(0);
             io.networkManager.Close();
             io.dbManager.ServerList[0].port = other.Port;
@@ -76,6 +80,19 @@ namespace Game.Tests
                 Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
                 EngineHost.RunFrame();
                 io.networkManager.OnReceiveMessage += record;
+                // Issue 27: a short drop (the link cut, the server still there) reconnects, checks
+                // the account again and asks for the player, with no dialog up.
+                TcpClient link = (TcpClient)typeof(SocketClient).GetField("client", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                link.Client.Shutdown(SocketShutdown.Both);
+                Assert.True(GameFixture.RunUntil(() => got.Contains(Package.playerInfo)));
+                Assert.Equal(Package.interrupt, got[0]);
+                lock (other.Received)
+                    Assert.Equal(1, other.Received.Select(r => r.Value).OfType<proto.account_check_request>().Single().reconnect);
+                Assert.False(io.panelManager.IsPanelShown("OkDialog"));
+                FreshBattleManager();
+
+                // The server gone for good: the quit dialog once the reconnect gives up.
+                got.Clear();
                 other.Stop();
                 Assert.True(GameFixture.RunUntil(() => got.Contains(Package.reconnectFail)));
             }
@@ -84,8 +101,10 @@ namespace Game.Tests
                 io.networkManager.OnReceiveMessage -= record;
                 io.dbManager.ServerList[0].port = game.Server.Port;
             }
-            Assert.Equal(new[] { Package.disconnect, Package.reconnect, Package.exception, Package.reconnect,
-                Package.exception, Package.reconnectFail }, got);
+            // The third try within 10 s is refused (NetworkManager.CheckReconnectTime).
+            Assert.Equal(new[] { Package.interrupt, Package.reconnect, Package.exception, Package.reconnectFail }, got);
+            PressOk("OkDialog");
+            Assert.True(Screen.TakeQuit());
         }
 
         [Fact]

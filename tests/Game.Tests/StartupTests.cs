@@ -76,6 +76,15 @@ namespace Game.Tests
             Assert.True(io.panelManager.IsPanelShown("BottomButtonsPanel"));
             Assert.False(io.panelManager.IsPanelShown("LoadingPanel"));
 
+            // Issue 27: logged in again, as another player: the login burst goes out again and the
+            // home screen shows the new player.
+            game.Server.Script["11001"]["player"]["nick"] = "Second";
+            from = RequestCount(game);
+            io.protoManager.Return2Login();
+            WaitForRequests<object>(game, Package.firstRechargeInfo, from);
+            FreshBattleManager();
+            Assert.Equal("Second", home.roleName.text);
+
             // A refused login (5: a red tip) leaves the earlier login stored: no account check, the panel stays.
             game.Server.Script["10502"] = JObject.Parse("{ 'result': 5 }");
             Screen.ResetToasts();
