@@ -1,7 +1,7 @@
 // The start: does the engine's part for the game scripts and no more. It sets the Resources
-// folder, registers the prefabs that the start path loads, creates the scene's GlobalGenerator
-// and TipsPanel objects and runs frames in real time for the seconds given (default 5) or until
-// the game quits.
+// folder, registers the prefabs that the start path loads, creates the scene's TipsPanel,
+// NetworkTips, TalkingDataMonitoring and GlobalGenerator objects and runs frames in real time for
+// the seconds given (default 5) or until the game quits.
 // The stand-in engine prints the game's log; at the end the screen is printed.
 using System;
 using System.Collections.Generic;
@@ -19,7 +19,7 @@ namespace Example
             EngineHost.ResourcesFolder = Path.Combine(Root(), "003_Newtonsoft", "Resources");
             RegisterPrefabs();
             Tips().gameObject.SetActive(true);
-            new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
+            SceneObjects();
             // Frames at the pace of real time, so that the server's replies come in between them.
             float seconds = args.Length > 0 ? float.Parse(args[0]) : 5f;
             for (float t = 0; t < seconds && !EngineHost.QuitRequested; t += EngineHost.FrameTime)
@@ -46,6 +46,16 @@ namespace Example
             }
         }
 
+        // The scene's objects that no code creates, beside the toast panel: the waiting spinner
+        // over unanswered requests (NetworkTips, its tipsSprite a child), the analytics session
+        // watcher, and GlobalGenerator, which creates the managers and starts the game.
+        public static void SceneObjects()
+        {
+            Ui.Build<NetworkTips>().gameObject.SetActive(true);
+            new GameObject("TalkingDataMonitoring").AddComponent<TalkingDataMonitoring>();
+            new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
+        }
+
         // The checkout's root, where this source file was compiled (the build output may be elsewhere).
         public static string Root()
         {
@@ -57,7 +67,8 @@ namespace Example
             return file;
         }
 
-        // "Prefabs/GameManager" carries the managers that io hands out; "Prefabs/UI Root" has the
+        // "Prefabs/GameManager" carries the managers that io hands out, and the OneSecondTimer that
+        // runs DBManager's group and crystal battle countdowns; "Prefabs/UI Root" has the
         // "Camera" child that PanelManager looks up (NGUI's UI camera: orthographic, size 1, under a
         // root scaled to one unit a screen pixel), and under it the broadcast ticker that the login
         // burst switches on; "Prefabs/PanelBgWithCollider" is the screen-wide click-to-close
@@ -68,7 +79,7 @@ namespace Example
         {
             GameObject manager = new GameObject("GameManager");
             manager.SetActive(false);
-            manager.AddComponent<DBManager>();
+            DBManager db = manager.AddComponent<DBManager>();
             manager.AddComponent<NetworkManager>();
             manager.AddComponent<ProtoManager>();
             manager.AddComponent<PanelManager>();
@@ -77,6 +88,9 @@ namespace Example
             manager.AddComponent<JsonManager>();
             manager.AddComponent<ChatManager>();
             manager.AddComponent<GameManager>();
+            OneSecondTimer timer = manager.AddComponent<OneSecondTimer>();
+            timer.OnTime.Add(new EventDelegate(db, "GroupBattleOneSecondsPassed"));
+            timer.OnTime.Add(new EventDelegate(db, "CrystalOneSecondsPassed"));
             EngineHost.RegisterPrefab("Prefabs/GameManager", manager);
 
             GameObject root = new GameObject("UI Root");

@@ -30,7 +30,8 @@ namespace Game.Tests
                 Server.Defaults[cmd] = start[cmd];
             Server.Start(0);
             EngineHost.RegisterPrefab("Data/servers", new TextAsset("[ { id: 1, address: '127.0.0.1', port: " + Server.Port + " } ]"));
-            new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
+            // The scene as the start makes it; the toast panel is Screen's.
+            Example.Program.SceneObjects();
             object before = io.dbManager.AccountCheckReplay;
             RunUntil(() => io.dbManager.AccountCheckReplay != before);
             io.panelManager.HidePanel("LoadingPanel");

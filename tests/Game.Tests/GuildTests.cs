@@ -145,22 +145,20 @@ namespace Game.Tests
             {
                 io.networkManager.Send(Package.groupBattleInfoReply, null);
                 Assert.True(GameFixture.RunUntil(() => badge));
-                for (int i = 0; i < 4; i++)
-                    db.GroupBattleOneSecondsPassed();
-                Assert.Equal(new[] { "集团战即将开始" }, broad);
+                // Counted down a second a second by the managers' OneSecondTimer (issue 28).
+                Assert.True(GameFixture.RunUntil(() => broad.Contains("集团战即将开始")));
 
                 // The crystal battle's countdown announces too (its badge needs level 20 and a guild).
                 io.networkManager.Send(Package.crystalBattleInfoReply, null);
-                Assert.True(GameFixture.RunUntil(() => db.CrystalBattleInfoReply.role_state == 1));
-                db.CrystalOneSecondsPassed();
-                db.CrystalOneSecondsPassed();
-                Assert.Equal("晶矿战即将开始", broad.Last());
+                Assert.True(GameFixture.RunUntil(() => broad.Contains("晶矿战即将开始")));
             }
             finally
             {
                 db.CheckNewBattlefield -= onBadge;
                 io.broadManager.BroadMessage -= onBroad;
             }
+            // The group battle's countdown, run out by now, announced once.
+            Assert.Single(broad, "集团战即将开始");
         }
 
         [Fact]

@@ -43,8 +43,8 @@ namespace Game.Tests
 
             RuntimePlatform platform = EngineHost.Platform;
             EngineHost.Platform = RuntimePlatform.Android;
-            GameObject monitor = new GameObject("TalkingDataMonitoring");
-            monitor.AddComponent<TalkingDataMonitoring>();
+            // The scene's watcher, as the start creates it.
+            Assert.NotNull(GameObject.Find("TalkingDataMonitoring").GetComponent<TalkingDataMonitoring>());
             try
             {
                 EngineHost.SetFocus(true);
@@ -56,7 +56,6 @@ namespace Game.Tests
             }
             finally
             {
-                UnityEngine.Object.DestroyImmediate(monitor);
                 EngineHost.Platform = platform;
             }
             Assert.Equal(new[] { "TalkingDataGA.OnStart", "TDGAAccount.SetAccount", "TDGAAccount.SetLevel", "TDGAAccount.SetGameServer",

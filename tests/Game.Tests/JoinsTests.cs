@@ -71,7 +71,7 @@ namespace Game.Tests
             // The burst runs once per login; a reconnect (ReconnectSuccess) clears the guard, and
             // the shared game may have logged in already.
             typeof(ProtoManager).GetField("isInitPlayerInit", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(io.protoManager, false);
-            game.Server.Script["11001"] = JObject.Parse("{ 'player': { 'nick': 'me', 'level': 5, 'career': 1 } }");
+            game.Server.Script["11001"] = JObject.Parse("{ 'player': { 'nick': 'me', 'level': 5, 'career': 1, 'dungeon_id': 1 } }");
             int mark = RequestCount(game);
             io.protoManager.InitNetWorkData();
             Assert.True(GameFixture.RunUntil(() => RankTypesSent(mark).Length >= 2));

@@ -67,7 +67,7 @@ namespace Game.Tests
         public void ServerClosingReachesProtoManagerAndTheReconnectPath()
         {
             GameServer.Server other = new GameServer.Server();
-            other.Script = JObject.Parse("{ '10001': { 'role_id': 3 }, '11001': { 'player': { 'nick': 'me', 'level': 5 } } }");
+            other.Script = JObject.Parse("{ '10001': { 'role_id': 3 }, '11001': { 'player': { 'nick': 'me', 'level': 5, 'dungeon_id': 1 } } }");
             other.Defaults = game.Server.Defaults;
             other.Start(0);
             io.networkManager.Close();
@@ -82,6 +82,7 @@ namespace Game.Tests
                 io.networkManager.OnReceiveMessage += record;
                 // Issue 27: a short drop (the link cut, the server still there) reconnects, checks
                 // the account again and asks for the player, with no dialog up.
+                io.dbManager.PlayerInfoReply = new proto.player_info_reply { player = new proto.com_pb_player_info { nick = "me", level = 5, dungeon_id = 1 } };
                 TcpClient link = (TcpClient)typeof(SocketClient).GetField("client", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 link.Client.Shutdown(SocketShutdown.Both);
                 Assert.True(GameFixture.RunUntil(() => got.Contains(Package.playerInfo)));

@@ -62,6 +62,7 @@ namespace Game.Tests
             // The battle infos as a first login's burst leaves them (the shared game may have logged in already).
             io.dbManager.CrystalBattleInfoReply = new guild_battle_crystal_info_reply { info = { new pb_guild_battle_crystal_info() } };
             io.dbManager.GroupBattleInfoReply = new group_battle_info_reply { info = { new pb_group_battle_info() } };
+            io.dbManager.PlayerFeatureTimes.Clear();
             int from = RequestCount(game);
             io.protoManager.Return2Login();
             Assert.True(GameFixture.RunUntil(() => io.panelManager.IsPanelShown("UIHomePanel") && io.dbManager.PlayerInfo.nick == "Hero"));
@@ -75,6 +76,12 @@ namespace Game.Tests
             Assert.Equal(new[] { "Hero", "12", "5000", "300" }, new[] { home.roleName.text, home.leve.text, home.coin.text, home.gold.text });
             Assert.True(io.panelManager.IsPanelShown("BottomButtonsPanel"));
             Assert.False(io.panelManager.IsPanelShown("LoadingPanel"));
+            // The feature times that the script pushes on connect: the home's coin button opens the
+            // market's coin page with the buys left (VIP 1: 5 a day, none used).
+            EngineHost.RegisterPrefab("Prefabs/CommodityPrefab", Ui.Build<Commodity>().gameObject);
+            MarketPanle market = AddPanel<MarketPanle>("MarketPanel");
+            home.CLickCoinButton();
+            Assert.Equal(string.Format(Text(828), 5), market.BuyCount.text);
 
             // Issue 27: logged in again, as another player: the login burst goes out again and the
             // home screen shows the new player.
@@ -113,7 +120,7 @@ namespace Game.Tests
             // No role on the account: the player is not asked for.
             Assert.Empty(SentRequests<object>(game, Package.playerInfo, from));
 
-            game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 7 }, '11001': { 'player': { 'level': 5, 'career': 1 } } }");
+            game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 7 }, '11001': { 'player': { 'level': 5, 'career': 1, 'dungeon_id': 1 } } }");
             io.protoManager.Deserialize((int)Package.reconnectSuccess, null);
             Assert.True(GameFixture.RunUntil(() => SentRequests<object>(game, Package.playerInfo, from).Count == 1));
             Assert.Equal(7, io.dbManager.AccountCheckReplay.role_id);
@@ -124,21 +131,12 @@ namespace Game.Tests
         [Fact]
         public void SpinnerTurnsWhileRequestsWaitForTheirReplies()
         {
-            NetworkTips tips = Ui.Build<NetworkTips>();
-            tips.gameObject.SetActive(true);
-            EngineHost.RunFrame();
-            try
-            {
-                io.protoManager.GetGameSetting();
-                io.protoManager.GetGameSetting();
-                Assert.True(tips.tipsSprite.activeSelf);
-                Assert.True(GameFixture.RunUntil(() => !tips.tipsSprite.activeSelf));
-            }
-            finally
-            {
-                // Its handlers stay subscribed; inactive, it shows nothing.
-                tips.gameObject.SetActive(false);
-            }
+            // The scene's spinner, as the start creates it.
+            NetworkTips tips = GameObject.Find("NetworkTips").GetComponent<NetworkTips>();
+            io.protoManager.GetGameSetting();
+            io.protoManager.GetGameSetting();
+            Assert.True(tips.tipsSprite.activeSelf);
+            Assert.True(GameFixture.RunUntil(() => !tips.tipsSprite.activeSelf));
         }
 
         [Fact]
@@ -184,7 +182,7 @@ namespace Game.Tests
             {
                 // Stored at the same level, so this reply raises no upgrade.
                 io.dbManager.PlayerInfoReply = new player_info_reply { player = new com_pb_player_info { level = 12 } };
-                game.Server.Script = JObject.Parse("{ '11001': { 'player': { 'level': 12, 'career': 2, 'guild_id': 0 } } }");
+                game.Server.Script = JObject.Parse("{ '11001': { 'player': { 'level': 12, 'career': 2, 'guild_id': 0, 'dungeon_id': 1 } } }");
                 int from = RequestCount(game);
                 io.protoManager.GetPlayerInfo();
                 Assert.True(GameFixture.RunUntil(() => SentRequests<object>(game, Package.rankingList, from).Count == 3));
@@ -200,7 +198,7 @@ namespace Game.Tests
                 Assert.True(camera.FindChild("Borad Msg").gameObject.activeSelf);
 
                 // Later infos: no second burst; a new level raises the upgrade and asks for forging again.
-                game.Server.Script = JObject.Parse("{ '11001': { 'player': { 'level': 13, 'career': 2 } } }");
+                game.Server.Script = JObject.Parse("{ '11001': { 'player': { 'level': 13, 'career': 2, 'dungeon_id': 1 } } }");
                 from = RequestCount(game);
                 io.protoManager.GetPlayerInfo();
                 Assert.True(GameFixture.RunUntil(() => upgrades.Count == 1 && SentRequests<object>(game, Package.specialMake, from).Count == 1));
