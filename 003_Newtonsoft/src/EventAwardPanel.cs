@@ -6,7 +6,8 @@ using proto;
 /// The awards of an event of type 1 or 2, shown as "EventAwardPanel" or "EventAwardPanel2" by
 /// EventListItemPrefab with the event's pb_activity_info: one EventawardItemPrefab row a cell,
 /// made from "Prefabs/Event_EventawardItemPrefab" as needed. The rows name themselves by state, so
-/// the table (sorted) puts the claimable ones first. The event coming again refreshes them.
+/// the table (sorted) puts the claimable ones first. The event coming again refreshes them; a claim
+/// asks for it again.
 /// </summary>
 public class EventAwardPanel : BasePanel
 {
@@ -60,6 +61,12 @@ public class EventAwardPanel : BasePanel
     private void ReceiveMessage(Package type)
     {
         DBManager db = io.dbManager;
+        // A successful claim shows the awards and asks for the event again, as EventHeroUpPanel does.
+        if (type == Package.getSpecialactivityAward && activeInfo != null && db.GetSpecialActivityAwardReply.result == 1)
+        {
+            EventHeroUpPanel.ShowAward();
+            io.protoManager.SendSpecialActivityUpdateNotifyMessage(activeInfo.activity_id);
+        }
         if (type == Package.getSpecialActivity && activeInfo != null && db.GetSpecialactivityReply.activities.Count > 0
             && db.GetSpecialactivityReply.activities[0].activity_id == activeInfo.activity_id)
         {

@@ -91,7 +91,7 @@ public class EventHeroUpPanel : BasePanel
         }
     }
 
-    private void ShowAward()
+    public static void ShowAward()
     {
         // Goods ids with no table entry produce no tip; each known good shows its own tip line.
         foreach (pb_award_show_goods info in io.dbManager.GetSpecialActivityAwardReply.awards)

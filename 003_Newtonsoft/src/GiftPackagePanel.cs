@@ -14,6 +14,11 @@ public class GiftPackagePanel : BasePanel
     {
         io.networkManager.OnReceiveMessage += ReceiveMessage;
         InitList();
+        // A flag of 1 means the list is stale: asked for again, as the home screen does.
+        if (io.dbManager.DailyActivityFlag == 1)
+        {
+            io.networkManager.Send(Package.dailyActivity, null);
+        }
     }
 
     public override void DestroyUIData()

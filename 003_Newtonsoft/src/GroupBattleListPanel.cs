@@ -5,7 +5,7 @@ using proto;
 /// <summary>
 /// The group battle team, opened by HomePanel.ClickBattleList: it asks for the team's members and
 /// shows one GroupBattleItem row a member (the rows kick a member and open his info); rows past
-/// the team are hidden.
+/// the team are hidden. After a kick the members are asked for again.
 /// </summary>
 public class GroupBattleListPanel : BasePanel
 {
@@ -14,6 +14,11 @@ public class GroupBattleListPanel : BasePanel
     public override void InitUIData()
     {
         io.networkManager.OnReceiveMessage += ReceiveMessage;
+        GetMembers();
+    }
+
+    private void GetMembers()
+    {
         io.networkManager.Send(Package.teamMembersReply, io.protoManager.Serialize(new gb_team_members_request()));
     }
 
@@ -46,6 +51,11 @@ public class GroupBattleListPanel : BasePanel
         if (type == Package.teamMembersReply)
         {
             UpdateUI();
+        }
+        // A member kicked: the team is asked for again.
+        if (type == Package.kickMemberReply && io.dbManager.KickMemberReply.result == 1)
+        {
+            GetMembers();
         }
     }
 }

@@ -46,6 +46,16 @@ public class UnionRankPanel : BasePanel
 				);
 				foreach (proto.pb_guild_list_one one in io.dbManager.gRankList) {
 						Debug.Log ("rank " + one.rank);
+						data.Add (ListItemData (one));
+				}
+				grid.Populate (data);
+		}
+
+		/// <summary>
+		/// A guild's row data, also for the guild screen's list.
+		/// </summary>
+		public static UnionListItemData ListItemData (proto.pb_guild_list_one one)
+		{
 						UnionListItemData r = new UnionListItemData ();
 						r.id = one.guild_id;
 						r.guild_name = one.guild_name;
@@ -61,8 +71,6 @@ public class UnionRankPanel : BasePanel
 								r.rank = one.rank.ToString ();
 						}
 						r.master = one.master_name;
-						data.Add (r);
-				}
-				grid.Populate (data);
+						return r;
 		}
 }

@@ -57,15 +57,21 @@ namespace Game.Tests
             // One row a cell of the event, the claimable one first; its button claims it.
             EventawardItemPrefab[] awards = award.table.GetChildList().Select(t => t.GetComponent<EventawardItemPrefab>()).ToArray();
             Assert.Equal(new[] { "累计充值100钻石 领取", "累计充值500钻石 未达成" }, awards.Select(a => a.title.text + " " + a.buttonText.text));
+            // Issue 29: the claim's reply shows the award and asks for the event again; the rows follow.
+            game.Server.Script["17031"] = JObject.Parse("{ 'awards': [ { 'goods_tid': 20001, 'goods_num': 5 } ] }");
+            game.Server.Script["17030"] = JObject.Parse("{ 'activities': [ { 'activity_id': 1, 'activities': [ { 'a_id': 1, 'a_sub_id': 1, 'state': 2 }, { 'a_id': 1, 'a_sub_id': 2, 'state': 0 } ] } ] }");
+            Screen.ResetToasts();
             awards[0].ButtonCallBack();
             get_special_activity_award_request claim = WaitForRequests<get_special_activity_award_request>(game, 17031).Last();
             Assert.Equal(new[] { 1, 1 }, new[] { claim.a_id, claim.a_sub_id });
-
-            // The server tells the event changed; the client asks for it and the rows follow.
-            game.Server.Script["17030"] = JObject.Parse("{ 'activities': [ { 'activity_id': 1, 'activities': [ { 'a_id': 1, 'a_sub_id': 1, 'state': 2 }, { 'a_id': 1, 'a_sub_id': 2, 'state': 0 } ] } ] }");
-            PushAndWait(game, Package.specialActivityUpdateNotify, "{ 'a_id': [ 1 ] }");
             Assert.True(GameFixture.RunUntil(() => award.table.GetChildList().Last().name == "30001"));
             Assert.Equal(new[] { "未达成", "已领取" }, award.table.GetChildList().Select(t => t.GetComponent<EventawardItemPrefab>().buttonText.text));
+            Assert.Equal(new[] { "[00ff00]强化石*[-][00ff00]5   [-]" }, Screen.Toasts());
+
+            // The server tells the event changed; the client asks for it.
+            int mark = RequestCount(game);
+            PushAndWait(game, Package.specialActivityUpdateNotify, "{ 'a_id': [ 1 ] }");
+            Assert.Equal(1, WaitForRequests<get_special_activity_request>(game, 17030, mark).Single().activity_id);
         }
 
         [Fact]
@@ -121,7 +127,7 @@ namespace Game.Tests
         [Fact]
         public void DailyActivityClaimUpdatesTheListAndTheHomeBadge()
         {
-            game.Server.Script = JObject.Parse(@"{ '17010': { 'daily_activity_list': [ { 'activity_id': 1, 'state': 1 }, { 'activity_id': 2, 'state': 1 } ] },
+            game.Server.Script = JObject.Parse(@"{ '17010': { 'daily_activity_list': [ { 'activity_id': 1, 'state': 1 }, { 'activity_id': 2, 'state': 0 } ] },
                 '17011': { 'new_activity': [ { 'activity_id': 2, 'num': 1, 'max_num': 1, 'state': 2 } ] } }");
             HomePanel home = Ui.Build<HomePanel>();
             home.LivenessNum.AddComponent<UILabel>();
@@ -131,7 +137,11 @@ namespace Game.Tests
             home.CheckUpdateDailyActivity();
             Assert.True(GameFixture.RunUntil(() => db.DailyActivityListReply.daily_activity_list.Count == 2));
             home.CheckDailyActivity();
-            Assert.Equal("2", home.LivenessNum.GetComponent<UILabel>().text);
+            Assert.Equal("1", home.LivenessNum.GetComponent<UILabel>().text);
+            // Issue 29: the second one completes too; the list opened after that asks for it again.
+            game.Server.Script["17010"] = JObject.Parse("{ 'daily_activity_list': [ { 'activity_id': 1, 'state': 1 }, { 'activity_id': 2, 'state': 1 } ] }");
+            game.Server.Push(game.Server.Frame(17012, JObject.Parse("{ 'has_complete': 1 }")));
+            Assert.True(GameFixture.RunUntil(() => db.DailyActivityFlag == 1));
 
             // The home screen's button opens the list: a row an activity.
             GiftPackagePanel panel = AddPanel<GiftPackagePanel>("GiftPackagePanel", p =>
@@ -151,6 +161,7 @@ namespace Game.Tests
             button.gameObject.SetActive(true);
             EngineHost.RunFrame();
             button.gameObject.SendMessage("OnClick");
+            Assert.True(GameFixture.RunUntil(() => db.DailyActivityFlag == 0));
             EngineHost.RunFrame();
             GiftPackagePrefab[] rows = GridRows<GiftPackagePrefab>(panel.populator);
             Assert.Equal(2, rows.Length);

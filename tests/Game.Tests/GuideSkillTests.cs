@@ -174,8 +174,9 @@ namespace Game.Tests
             Assert.Equal("点击这里查看英雄", shown.GetComponentsInChildren<UILabel>().Single(l => l.gameObject.activeInHierarchy).text);
             Assert.Equal(1, db.GuideValue);
 
+            int sent = RequestCount(game);
             shown.ClickButton();
-            Assert.True(GameFixture.RunUntil(() => Requests(game).Any(r => r.Value is proto.set_key s && s.custom_val == "100")));
+            Assert.True(GameFixture.RunUntil(() => Requests(game, sent).Any(r => r.Value is proto.set_key s && s.custom_val == "100")));
             Assert.Equal("guideId", Last<proto.set_key>().custom_key);
             Assert.Equal(100, db.GuideValue);
             Assert.False(shown.gameObject.activeSelf);

@@ -41,7 +41,7 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => db.GuildInfo != null && db.GuildInfo.guild_id == 88));
             // The home screen's guild button opens the guild screen, whose MyUnion shows the guild.
             db.PlayerInfo.level = 20;
-            UnionPanel panel = AddPanel<UnionPanel>("UnionPanel", p => p.myUnion = Ui.Build<MyUnion>());
+            UnionPanel panel = AddPanel<UnionPanel>("UnionPanel", p => { p.myUnion = Ui.Build<MyUnion>(); p.guildList = GridPopulator<UnionListItem>(p); });
             panel.myUnion.transform.parent = panel.transform;
             Ui.Build<HomePanel>().ClickUnion();
             EngineHost.RunFrame();
@@ -67,9 +67,20 @@ namespace Game.Tests
             game.Server.Push(game.Server.Frame(18007, null));
             Assert.True(GameFixture.RunUntil(() => db.GuildInfo == null));
             Assert.Equal(2, SentRequests<object>(game, 18001).Count);
-            // Without a guild the guild screen has no guild to show.
+            // Issue 29: without a guild the guild screen lists the guilds of the login's guild
+            // list, and a search's guilds once they come back.
+            game.Server.Script = JObject.Parse(@"{ '18012': { 'guild_list': [ { 'guild_id': 5, 'guild_name': '天下', 'rank': 1 } ] },
+                '18013': { 'guild_list': [ { 'guild_id': 88, 'guild_name': '龙骑士团' }, { 'guild_id': 89, 'guild_name': '龙门' } ] } }");
+            io.networkManager.Send(Package.guild_list_request, null);
+            Assert.True(GameFixture.RunUntil(() => db.glist.Count == 1 && db.glist[0].guild_id == 5));
             Ui.Build<HomePanel>().ClickUnion();
             Assert.False(union.gameObject.activeSelf);
+            Func<string[]> guilds = () => GridRows<UnionListItem>(panel.guildList).Where(r => r.gameObject.activeSelf).Select(r => r.guildName.text).ToArray();
+            EngineHost.RunFrame();
+            Assert.Equal(new[] { "天下" }, guilds());
+            io.networkManager.Send(Package.guild_search_request, io.protoManager.Serialize(new guild_search_request { search_str = "龙" }));
+            Assert.True(GameFixture.RunUntil(() => guilds().Length == 2));
+            Assert.Equal(new[] { "龙骑士团", "龙门" }, guilds());
             UnityEngine.Object.Destroy(union.gameObject);
         }
 
@@ -185,8 +196,11 @@ namespace Game.Tests
 
             row.ClickKick();
             Assert.Equal("踢出该队员需要20钻石，确定吗？", ShownDialog().content.text);
+            // Issue 29: once he is kicked, the team is asked for again, without him.
+            game.Server.Script["13044"] = JObject.Parse("{ 'kick_num': 2, 'members': [ { 'id': 1001, 'name': '阿明', 'skill_ids': [ 101 ] } ] }");
             PressOk();
             Assert.Equal(9, WaitForRequests<gb_kick_member_request>(game, 13045).Last().id);
+            Assert.True(GameFixture.RunUntil(() => !row.gameObject.activeSelf));
 
             // Past the end of the price list the last price holds; 50 is more than the player has.
             db.TeamMembersReply = new gb_team_members_reply { kick_num = 3 };
