@@ -103,12 +103,15 @@ public class ArenaLogPanel : BasePanel
 		}
 		else if (	count < itemCount)
 		{
-			// Hidden rows are never shown again, and rows that are shown keep whatever active
-			// state they had.
+			// Rows past count are hidden; rows below count are shown again after this.
 			for(int i = ArenaLogItemList.Count - 1; i > count - 1; i--)
 			{
 				ArenaLogItemList[i].gameObject.SetActive(false);
 			}
+		}
+		for(int i = 0 ; i < count ; i++)
+		{
+			ArenaLogItemList[i].gameObject.SetActive(true);
 		}
 	}
 

@@ -281,6 +281,17 @@ namespace Game.Tests
             Assert.StartsWith("t1" + string.Format(db.GetText(200064), "Bo") + db.GetText(200067), rows[1].content.text);
             rows[0].ClickOtherPlayer();
             Assert.Contains("OtherPlayerInfoPanel", opened);
+
+            // A shorter log hides the row left over; the longer one shows it again.
+            JObject fights = (JObject)game.Server.Script["13010"];
+            JObject one = (JObject)fights.DeepClone();
+            ((JArray)one["info_list"]).RemoveAt(0);
+            foreach (JObject reply in new[] { one, fights })
+            {
+                int count = ((JArray)reply["info_list"]).Count;
+                NetworkManager.AddEvent(13010, game.Server.Frame(13010, reply).Skip(4).ToArray());
+                Assert.True(GameFixture.RunUntil(() => log.Gird.GetComponentsInChildren<ArenaLogItem>().Length == count));
+            }
         }
 
         [Fact]
