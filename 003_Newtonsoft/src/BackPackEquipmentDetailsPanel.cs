@@ -106,6 +106,7 @@ public class BackPackEquipmentDetailsPanel : BasePanel
         Devour.SetActive(false);
         Fusion.SetActive(false);
         Inheritance.SetActive(false);
+        Succinct.SetActive(false);
         eff.SetActive(false);
         eff2.SetActive(false);
         eff3.SetActive(false);
