@@ -273,9 +273,11 @@ public class BattleManager : MonoBehaviour {
       case Package.getGoodsList:
         break;
       case Package.reconnectSuccess:
-        // After a reconnect, a battle is requested again because a reply to the earlier request
-        // may have been lost.
-        LaunchBattle();
+        // After a reconnect while idle, a battle is requested again because a reply to the earlier
+        // request may have been lost.
+        if (!IsBattling) {
+          LaunchBattle();
+        }
         break;
       default:
         break;

@@ -55,9 +55,16 @@ namespace Game.Tests
             Assert.Equal(BattleType.monster, bm.CurBattleType);
             Assert.Contains("Lv3 Wolf (HP:80)", Log());
 
-            // A reply that arrives during playback is ignored; a second player info starts nothing.
+            // A reply that arrives during playback is ignored; a second player info starts nothing,
+            // nor does a reconnect.
             NetworkManager.AddEvent(13001, game.Server.Frame(13001, Fight(2, 0, "Bear", 999)).Skip(4).ToArray());
+            proto.player_info_reply info = db.PlayerInfoReply;
             io.protoManager.InitNetWorkData();
+            Assert.True(GameFixture.RunUntil(() => db.PlayerInfoReply != info));
+            db.Account = new AccountData("acc-7", "pw") { loginServerid = "1" };
+            game.Server.Script["10001"] = JObject.Parse("{ 'role_id': 0 }");
+            Assert.True(bm.IsBattling);
+            NetworkManager.AddEvent((int)Package.reconnectSuccess, null);
             Assert.True(GameFixture.RunUntil(() => bm.GetUnitsState(5).hp == 50));
             Assert.True(GameFixture.RunUntil(() => bm.GetUnitsState(1).hp == 95 && bm.GetUnitsState(1).mp == 40));
             Assert.True(GameFixture.RunUntil(() => !bm.IsBattling));
@@ -72,8 +79,9 @@ namespace Game.Tests
             Assert.True(db.IsDataNeedRefresh(RefreshDataType.equipBag));
             Assert.Single(Requests(game, before), r => r.Key == 13001);
 
-            // After the rest time the loop asks for the next battle by itself.
+            // After the rest time the loop asks for the next battle by itself and plays it.
             Assert.True(GameFixture.RunUntil(() => Requests(game, before).Count(r => r.Key == 13001) == 2));
+            Assert.True(GameFixture.RunUntil(() => bm.IsBattling));
         }
 
         [Fact]

@@ -28,6 +28,8 @@ namespace Game.Tests
             JObject start = JObject.Parse(File.ReadAllText(Path.Combine(Example.Program.Root(), "stubs", "GameServer", "start.json")));
             foreach (string cmd in new[] { "11009", "13001", "13040", "13060" })
                 Server.Defaults[cmd] = start[cmd];
+            // And the player's own place in an arena list.
+            Server.Defaults["13008"] = JObject.Parse("{ self_info: [ { rank: 50 } ] }");
             Server.Start(0);
             EngineHost.RegisterPrefab("Data/servers", new TextAsset("[ { id: 1, address: '127.0.0.1', port: " + Server.Port + " } ]"));
             // The scene as the start makes it; the toast panel is Screen's.
