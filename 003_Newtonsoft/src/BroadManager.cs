@@ -85,9 +85,10 @@ public class BroadManager : MonoBehaviour {
     if (BroadMessage != null) {
       curEventType = BroadEvent.local_msg;
       BroadMessage(new BroadMessage { message = msg, displayTime = defDisplayTime });
+      baseBroadMsg.Add(msg);
     } else {
-      // Base messages are kept for random repeats only when no listener was attached at insert
-      // time.
+      // Base messages are kept for random repeats whether or not a listener was attached at
+      // insert time.
       baseBroadMsg.Add(msg);
     }
   }
