@@ -121,8 +121,8 @@ public class ChatManager : MonoBehaviour
         // refresh
         if (OnChatLogChange != null)
         {
-            // The refresh always reports world, even when the list was guild chat.
-            OnChatLogChange(ChatType.world);
+            // The refresh reports guild for guild chat and world for any other channel.
+            OnChatLogChange(replyList[0].channel == 2 ? ChatType.guild : ChatType.world);
         }
     }
 

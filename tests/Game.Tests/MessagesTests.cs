@@ -53,6 +53,10 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => chat.GuildChatLog.Count == 1));
             Assert.Equal(Colour.violet + db.GetText(200090) + "[-]" + Colour.black + "Bob：guild hi[-]", chat.GuildChatLog.Peek());
             Assert.Equal(new[] { ChatType.world, ChatType.guild }, changes);
+            // A guild chat list refills the guild log and tells of the guild log.
+            Push(15003, "{ list: [ " + Chat(2, 8, "Bob", "again") + " ] }");
+            Assert.True(GameFixture.RunUntil(() => changes.Count == 3));
+            Assert.Equal(ChatType.guild, changes[2]);
             Assert.Null(db.ChatReply);
 
             for (int i = 0; i < 30; i++)
