@@ -328,12 +328,12 @@ public class EquipmentArtifactDevourPanel : BasePanel
         num = 0;
         foreach (com_pb_goods_info temp in db.EquipmentDetailsList)
         {
-            // Each fed item costs feed_costList[1] at its first attribute's level, counted twice
-            // for a two-attribute item, e.g. costs 100 and 100 with one double item total 300.
+            // Each fed item costs feed_costList[1] at each of its top attributes' levels,
+            // e.g. costs 100 and 100 with one double item total 300.
             num += db.GetArtifactLevel(temp.top_attrs[0].top_attr_level).feed_costList[1];
             if (temp.top_attrs.Count == 2)
             {
-                num += db.GetArtifactLevel(temp.top_attrs[0].top_attr_level).feed_costList[1];
+                num += db.GetArtifactLevel(temp.top_attrs[1].top_attr_level).feed_costList[1];
             }
         }
         goldcost = num;
