@@ -193,6 +193,9 @@ public class EquipmentArtifactFusionPanel : BasePanel {
                 TargetStre.text = string.Empty;
             }
 
+            TargetEff.SetActive(false);
+            TargetEff2.SetActive(false);
+            TargetEff3.SetActive(false);
             if (db.EquipmentBeFusion.top_attrs.Count > 0)
             {
                 if (db.EquipmentBeFusion.top_attrs.Count == 1)
