@@ -122,6 +122,7 @@ public class EquipmentChoosePanel : BasePanel
             GameObject childObj = EquListGrid.transform.GetChild(i).gameObject;
             UnityEngine.Object.Destroy(childObj);
         }
+		EquListGrid.transform.DetachChildren();
 		
 		// The comparer sorts ascending, so Reverse puts the highest entries first. It also flips
 		// the order of entries that compare equal.
@@ -413,6 +414,7 @@ public class EquipmentChoosePanel : BasePanel
                  GameObject childObj = Table.transform.GetChild(i).gameObject;
                 UnityEngine.Object.Destroy(childObj);
             }
+            Table.transform.DetachChildren();
             Table.Reposition();
     }
     

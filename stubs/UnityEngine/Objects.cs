@@ -680,6 +680,15 @@ namespace UnityEngine
             return children[index];
         }
 
+        // Every child leaves this transform for the scene's root.
+        public void DetachChildren()
+        {
+            foreach (Transform child in children.ToArray())
+            {
+                child.parent = null;
+            }
+        }
+
         // A child by name, or a descendant by path "a/b"; inactive ones included.
         public Transform FindChild(string name)
         {
