@@ -100,7 +100,7 @@ public class Guide2 : MonoBehaviour {
 				io.networkManager.Send(Package.setCustomData, io.protoManager.Serialize(set));
 				point.gameObject.SetActive(false);
 
-				if (io.dbManager.MaxGuideId != guideId - 1)
+				if (guideId <= io.dbManager.MaxGuideId)
 				{
 						io.panelManager.ShowPanel("BottomButtonsPanel", null);
 				}
