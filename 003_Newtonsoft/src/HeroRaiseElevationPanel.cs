@@ -148,9 +148,10 @@ public class HeroRaiseElevationPanel : BasePanel {
 		int count = 0;
 		List<com_pb_goods_info> list = db.GetGoodsInfoListByTid(db.GetFellowInfo(parameters.type_id).need_piece_id);
 		if(list.Count > 0){
-			// Only the first stack of pieces is counted; more stacks of the same piece are
-			// ignored.
-			count = list[0].num;
+			// Every stack of the same piece is counted.
+			foreach(com_pb_goods_info goods in list){
+				count += goods.num;
+			}
 		}
 		// Bar shows pieces held over pieces needed, for example 15 of 20 gives 0.75.
 		expSprite.fillAmount = count * 1.0f/totoal;
@@ -179,7 +180,9 @@ public class HeroRaiseElevationPanel : BasePanel {
 		int count = 0;
 		List<com_pb_goods_info> list = db.GetGoodsInfoListByTid(db.GetFellowInfo(parameters.type_id).need_piece_id);
 		if(list.Count > 0){
-			count = list[0].num;
+			foreach(com_pb_goods_info goods in list){
+				count += goods.num;
+			}
 		}
 		// Checked on the client as well so a request is not sent with too few pieces.
 		if(count < totoal){

@@ -318,7 +318,8 @@ namespace Game.Tests
             panel.ClickRaiseElevation();
             Assert.Equal(new[] { "[ff0000]" + db.GetText(200078) + "[-]" }, Screen.Toasts());
 
-            Bag(Item(801, 30301, 12));
+            // The fragments of two stacks count together.
+            Bag(Item(801, 30301, 4), Item(802, 30301, 8));
             pb_fellow_info raised = Hero(1, 301, 10, 1);
             raised.color = 3;
             ScriptReply(game, Package.fellowColor, new upgrade_fellow_reply { is_upgrade = 1, new_fellow = { raised } });
