@@ -28,7 +28,8 @@ public class HeroSkillPrefab : MonoBehaviour {
 			grey.SetActive(false);
 		}
 		
-		// += runs on every SetData, so reusing the prefab stacks ClickItem handlers.
+		// Remove before adding so reusing the prefab keeps a single ClickItem handler.
+		UIEventListener.Get(gameObject).onClick -= ClickItem;
 		UIEventListener.Get(gameObject).onClick += ClickItem;
 		this.data = data;
 		icon.spriteName = data.icon;
