@@ -406,7 +406,8 @@ public class HeroUpgradePanel : BasePanel {
 		foreLevel = fellowInfo.level;
 		int currentLevelUpExp = io.dbManager.fellowUpExpContainer[foreLevel] - fellowInfo.exp;
 		if(expAndProvide >0){
-			while(expAndProvide > currentLevelUpExp){
+			// The prediction stops at the last level the table holds.
+			while(expAndProvide > currentLevelUpExp && io.dbManager.fellowUpExpContainer.ContainsKey(foreLevel +1)){
 				foreLevel =foreLevel +1;
 				currentLevelUpExp = currentLevelUpExp + io.dbManager.fellowUpExpContainer[foreLevel];
 			}
