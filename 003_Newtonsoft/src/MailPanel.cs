@@ -54,6 +54,7 @@ public class MailPanel : BasePanel
     }
 
     private void InvokeInit() {
+        mailType = MailType.other;
         InitMailWindow(MailType.other);
     }
 
@@ -118,7 +119,7 @@ public class MailPanel : BasePanel
     /// <summary>
     /// Grows the pool to count by instantiating rows under Gird at zero position and unit scale.
     /// When count is smaller, rows from index count upward are deactivated; a pool of 5 with count
-    /// 3 hides rows 3 and 4.
+    /// 3 hides rows 3 and 4. Rows below count are shown again.
     /// </summary>
     private void AddItem(int count) {
         int listcount = mailInfoList.Count;
@@ -136,6 +137,9 @@ public class MailPanel : BasePanel
             for (int i = mailInfoList.Count - 1; i > count - 1; i--) {
                 mailInfoList[i].gameObject.SetActive(false);
             }
+        }
+        for (int i = 0; i < count; i++) {
+            mailInfoList[i].gameObject.SetActive(true);
         }
     }
 

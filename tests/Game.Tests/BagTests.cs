@@ -83,6 +83,9 @@ namespace Game.Tests
             mail.ClickDeleteAllButton();
             Assert.True(GameFixture.RunUntil(() => SentRequests<mail_list_request>(game, 16001, from).Count == 2));
             Assert.Single(SentRequests<object>(game, 16006, from));
+            // The other tab again: the row hidden for the system tab shows again.
+            mail.ClickPage("other");
+            Assert.True(Row(1).gameObject.activeSelf);
             HidePanels("GpaAwardResult", "MailPanel");
         }
 
