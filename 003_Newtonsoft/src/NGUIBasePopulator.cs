@@ -160,6 +160,7 @@ public class NGUIBasePopulator : MonoBehaviour
         if (_cached.Count > 0)
         {
             item = _cached.Pop();
+            item.OnEvent = OnEvent;
         }
         else
         {
