@@ -114,8 +114,6 @@ public class NGUIGridPopulator : NGUIBasePopulator
         viewportSize.x += 2 * CellSize.x;
         viewportSize.y += 2 * CellSize.y;
 
-        Vector3 itemSize = _itemBounds.size;
-
         Bounds panelBounds = MakePanelBoundsInContainer();
         Bounds containerBounds = GetContainerBounds();
         containerBounds.center = Container.TransformPointToPopulator(containerBounds.center);
@@ -131,11 +129,11 @@ public class NGUIGridPopulator : NGUIBasePopulator
         {
             case NArrangement.Horizontal:
                 visCount = Mathf.CeilToInt(viewportSize.y / CellSize.y) * MaxPerLine;
-                dataIndex = Mathf.FloorToInt((contentMax.y - panelMax.y) / itemSize.y) * MaxPerLine;
+                dataIndex = Mathf.FloorToInt((contentMax.y - panelMax.y) / CellSize.y) * MaxPerLine;
                 break;
             case NArrangement.Vertical:
                 visCount = Mathf.CeilToInt(viewportSize.x / CellSize.x) * MaxPerLine;
-                dataIndex = Mathf.FloorToInt((panelMin.x - contentMin.x) / itemSize.x) * MaxPerLine;
+                dataIndex = Mathf.FloorToInt((panelMin.x - contentMin.x) / CellSize.x) * MaxPerLine;
                 break;
         }
 
