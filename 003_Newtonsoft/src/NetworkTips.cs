@@ -105,9 +105,10 @@ public class NetworkTips : MonoBehaviour {
     void Receive(string pack)
     {
 		int iPack = 0;
-		// A numeric HTTP key is an error code; it clears the socket waits, not the HTTP waits.
+		// A numeric HTTP key is an error code; it clears the socket waits and the HTTP waits.
 		if (int.TryParse (pack, out iPack)) {
 						waitingReceiveMessage.Clear ();
+						waitingReceiveHttpMessage.Clear ();
 						tipsSprite.SetActive (false);
 						return;
 				}
