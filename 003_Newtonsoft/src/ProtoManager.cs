@@ -1420,7 +1420,7 @@ public class ProtoManager:MonoBehaviour{
         AccountData data= io.dbManager.Account;
         proto.account_check_request request = new proto.account_check_request();
         request.accid = data.loginAccountID;
-        request.server_id = 1;
+        request.server_id = int.Parse(data.loginServerid);
         request.reconnect = 1;
         request.timestamp = data.t;
         request.safecode = data.sign;

@@ -106,7 +106,7 @@ namespace Game.Tests
         [Fact]
         public void ReconnectSuccessChecksTheAccountAndAsksForThePlayerOnlyWithARole()
         {
-            io.dbManager.Account = new AccountData("acc-5", "pw") { t = "1700000005", sign = "sig-5" };
+            io.dbManager.Account = new AccountData("acc-5", "pw") { loginServerid = "2", t = "1700000005", sign = "sig-5" };
             game.Server.Script = JObject.Parse("{ '10001': { 'role_id': 0 } }");
             int from = RequestCount(game);
             account_check_reply before = io.dbManager.AccountCheckReplay;
@@ -115,7 +115,8 @@ namespace Game.Tests
             io.protoManager.Deserialize((int)Package.reconnectSuccess, null);
             Assert.True(GameFixture.RunUntil(() => io.dbManager.AccountCheckReplay != before));
             account_check_request check = SentRequests<account_check_request>(game, Package.accountCheck, from).Single();
-            Assert.Equal(new object[] { "acc-5", 1, 1, "1700000005", "sig-5" },
+            // The account is checked on the server the player logged into.
+            Assert.Equal(new object[] { "acc-5", 2, 1, "1700000005", "sig-5" },
                 new object[] { check.accid, check.server_id, check.reconnect, check.timestamp, check.safecode });
             // No role on the account: the player is not asked for.
             Assert.Empty(SentRequests<object>(game, Package.playerInfo, from));
