@@ -9,7 +9,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 21-27: the arena screens, against the server stand-in.
+    // The arena screens, against the server stand-in.
     [Collection("Game")]
     public class ArenaTests : ScreenTest
     {
@@ -85,7 +85,7 @@ namespace Game.Tests
         [Fact]
         public void OpponentsChallengeRankListAndTimers()
         {
-            // Issue 26: an opponent ranked past the last bracket of the award table but one.
+            // An opponent ranked past the last bracket of the award table but one.
             ArenaPanel arena = ShowArena(ArenaType.group, GroupList.Replace("{0}", "3").Replace("'challenge_list': [",
                 "'challenge_list': [ { 'id': 10, 'nick': 'Ed', 'rank': 150, 'level': 9, 'career': 2, 'sex': 0, 'fight_force': 100 },"));
             Assert.Equal(1, listRequest.arena_type);
@@ -127,7 +127,7 @@ namespace Game.Tests
             Assert.Empty(SentRequests<object>(game, Package.challenge, mark));
         }
 
-        // Issue 9 slip 7: after the arena was shown and closed twice, a player-info reply opens
+        // After the arena was shown and closed twice, a player-info reply opens
         // OtherPlayerInfoPanel once while the arena shows, and not at all once it is closed.
         [Fact]
         public void RankRowClickOpensPlayerInfoOncePerReply()
@@ -158,7 +158,7 @@ namespace Game.Tests
         const string PlayerList = @"{ 'arena_type': 2, 'challenge_time': 1, 'second_left': 0,
             'self_info': [ { 'id': 1, 'nick': 'me', 'rank': 0 } ], 'halos': [ { 'index': 1, 'halo_id': 1 } ] }";
 
-        // Issue 9 slip 8: the player-arena purchase is checked against the player-arena counter,
+        // The player-arena purchase is checked against the player-arena counter,
         // whatever the group-arena counter says.
         [Fact]
         public void BuyPlayerArenaAttemptsChecksVipAndGoldOnItsOwnCounter()

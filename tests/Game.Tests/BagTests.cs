@@ -8,7 +8,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 31-34: mail, the backpack, extending the bag, equipment details.
+    // Mail, the backpack, extending the bag, equipment details.
     [Collection("Game")]
     public class BagTests
     {

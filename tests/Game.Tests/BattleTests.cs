@@ -8,7 +8,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 15-17: the idle battle loop, the boss challenge and the offline battle report
+    // The idle battle loop, the boss challenge and the offline battle report
     // (BattleManager), from the server's battle replies.
     [Collection("Game")]
     public class BattleTests : IDisposable
@@ -117,7 +117,7 @@ namespace Game.Tests
             Assert.Equal(BattleType.monster, bm.NextBattleType);
         }
 
-        // Issue 21: BattlePanel plays the fight on its heads (two a side used of four), shows the log
+        // BattlePanel plays the fight on its heads (two a side used of four), shows the log
         // and its boss button challenges the boss of the player's map.
         [Fact]
         public void BattlePanelShowsTheFightOnItsHeadsAndChallengesTheBoss()

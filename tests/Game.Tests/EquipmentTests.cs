@@ -7,7 +7,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 35-39: character sheet, choosing an item for a slot, artifact devour, fusion and
+    // Character sheet, choosing an item for a slot, artifact devour, fusion and
     // inheritance.
     [Collection("Game")]
     public class EquipmentTests

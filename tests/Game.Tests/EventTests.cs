@@ -9,7 +9,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 51 (events list and event awards) and 52 (daily activity).
+    // The events list and event awards, and the daily activity.
     [Collection("Game")]
     public class EventTests : IDisposable
     {
@@ -57,7 +57,7 @@ namespace Game.Tests
             // One row a cell of the event, the claimable one first; its button claims it.
             EventawardItemPrefab[] awards = award.table.GetChildList().Select(t => t.GetComponent<EventawardItemPrefab>()).ToArray();
             Assert.Equal(new[] { "累计充值100钻石 领取", "累计充值500钻石 未达成" }, awards.Select(a => a.title.text + " " + a.buttonText.text));
-            // Issue 29: the claim's reply shows the award and asks for the event again; the rows follow.
+            // The claim's reply shows the award and asks for the event again; the rows follow.
             game.Server.Script["17031"] = JObject.Parse("{ 'awards': [ { 'goods_tid': 20001, 'goods_num': 5 } ] }");
             game.Server.Script["17030"] = JObject.Parse("{ 'activities': [ { 'activity_id': 1, 'activities': [ { 'a_id': 1, 'a_sub_id': 1, 'state': 2 }, { 'a_id': 1, 'a_sub_id': 2, 'state': 0 } ] } ] }");
             Screen.ResetToasts();
@@ -138,7 +138,7 @@ namespace Game.Tests
             Assert.True(GameFixture.RunUntil(() => db.DailyActivityListReply.daily_activity_list.Count == 2));
             home.CheckDailyActivity();
             Assert.Equal("1", home.LivenessNum.GetComponent<UILabel>().text);
-            // Issue 29: the second one completes too; the list opened after that asks for it again.
+            // The second one completes too; the list opened after that asks for it again.
             game.Server.Script["17010"] = JObject.Parse("{ 'daily_activity_list': [ { 'activity_id': 1, 'state': 1 }, { 'activity_id': 2, 'state': 1 } ] }");
             game.Server.Push(game.Server.Frame(17012, JObject.Parse("{ 'has_complete': 1 }")));
             Assert.True(GameFixture.RunUntil(() => db.DailyActivityFlag == 1));

@@ -6,7 +6,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 40-43: gem upgrade, smelting, ordinary and special forging.
+    // Gem upgrade, smelting, ordinary and special forging.
     [Collection("Game")]
     public class ForgeTests
     {

@@ -8,7 +8,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Job 50: growth gifts (GpaAwardPanel and its rows) and the reward popup GpaAwardResult.
+    // Growth gifts (GpaAwardPanel and its rows) and the reward popup GpaAwardResult.
     [Collection("Game")]
     public class GiftTests : ScreenTest
     {

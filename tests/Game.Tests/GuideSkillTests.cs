@@ -7,7 +7,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 61 skills data sync and drag icons, 62 guide/tutorial, 63 first-open badges.
+    // Skills data sync and drag icons, the guide (tutorial), first-open badges.
     [Collection("Game")]
     public class GuideSkillTests
     {
@@ -186,7 +186,7 @@ namespace Game.Tests
             Object.DestroyImmediate(shown.gameObject);
         }
 
-        // Issue 26: the click on the control under the frame, then a boss fight, end guide 1 and
+        // The click on the control under the frame, then a boss fight, end guide 1 and
         // save guide 2 as the next one.
         [Fact]
         public void GuideOneEndsAfterTheClickAndABossFight()

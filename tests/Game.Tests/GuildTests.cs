@@ -10,7 +10,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 55 (guild) and 56 (group and crystal battle).
+    // The guild, and the group and crystal battles.
     [Collection("Game")]
     public class GuildTests : IDisposable
     {
@@ -67,7 +67,7 @@ namespace Game.Tests
             game.Server.Push(game.Server.Frame(18007, null));
             Assert.True(GameFixture.RunUntil(() => db.GuildInfo == null));
             Assert.Equal(2, SentRequests<object>(game, 18001).Count);
-            // Issue 29: without a guild the guild screen lists the guilds of the login's guild
+            // Without a guild the guild screen lists the guilds of the login's guild
             // list, and a search's guilds once they come back.
             game.Server.Script = JObject.Parse(@"{ '18012': { 'guild_list': [ { 'guild_id': 5, 'guild_name': '天下', 'rank': 1 } ] },
                 '18013': { 'guild_list': [ { 'guild_id': 88, 'guild_name': '龙骑士团' }, { 'guild_id': 89, 'guild_name': '龙门' } ] } }");
@@ -156,7 +156,7 @@ namespace Game.Tests
             {
                 io.networkManager.Send(Package.groupBattleInfoReply, null);
                 Assert.True(GameFixture.RunUntil(() => badge));
-                // Counted down a second a second by the managers' OneSecondTimer (issue 28).
+                // Counted down a second a second by the managers' OneSecondTimer.
                 Assert.True(GameFixture.RunUntil(() => broad.Contains("集团战即将开始")));
 
                 // The crystal battle's countdown announces too (its badge needs level 20 and a guild).
@@ -196,7 +196,7 @@ namespace Game.Tests
 
             row.ClickKick();
             Assert.Equal("踢出该队员需要20钻石，确定吗？", ShownDialog().content.text);
-            // Issue 29: once he is kicked, the team is asked for again, without him.
+            // Once he is kicked, the team is asked for again, without him.
             game.Server.Script["13044"] = JObject.Parse("{ 'kick_num': 2, 'members': [ { 'id': 1001, 'name': '阿明', 'skill_ids': [ 101 ] } ] }");
             PressOk();
             Assert.Equal(9, WaitForRequests<gb_kick_member_request>(game, 13045).Last().id);

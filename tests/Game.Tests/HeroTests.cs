@@ -7,7 +7,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 44-49: the hero list and line-ups, recruiting, feeding, star and colour raise, star books.
+    // The hero list and line-ups, recruiting, feeding, star and colour raise, star books.
     [Collection("Game")]
     public class HeroTests : ScreenTest
     {

@@ -10,7 +10,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 13, 14, 18, 19, 20: the home screen, the bottom bar, battle statistics, settings and
+    // The home screen, the bottom bar, battle statistics, settings and
     // the elite dungeons.
     [Collection("Game")]
     public class HomeTests : ScreenTest
@@ -72,7 +72,7 @@ namespace Game.Tests
             PushAndWait(game, Package.playerStatus, "{ 'exp': 300, 'timestamp': '1:0:0' }");
             Assert.Equal(0.5f, bar.exp.fillAmount);
 
-            // Issue 9 slip 10: a second tap on the skill button while SkillPanel2 shows does not
+            // A second tap on the skill button while SkillPanel2 shows does not
             // hide and reopen it.
             AddPanel<SkillPage>("SkillPanel2");
             bar.ClickSkill();
@@ -84,7 +84,7 @@ namespace Game.Tests
             io.networkManager.Send(Package.saveGameSetting, io.protoManager.Serialize(new save_setting_request()));
             Assert.True(GameFixture.RunUntil(() => bar.audio.mute));
 
-            // Issue 26: Home after Battle hides the battle screen, whose leave plays the home music.
+            // Home after Battle hides the battle screen, whose leave plays the home music.
             game.Server.Script["11014"] = JObject.Parse("{ 'timestamp': '13:05:09' }");
             AddPanel<HomePanel>("UIHomePanel", Example.Program.HomeParts);
             bar.ClickBattle();

@@ -11,8 +11,8 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 65 analytics (the TalkingData wrapper), 66 NGUI list populators, 67 Json.NET samples,
-    // 68 effect and layout scripts.
+    // Analytics (the TalkingData wrapper), NGUI list populators, Json.NET samples, effect and
+    // layout scripts.
     [Collection("Game")]
     public class InfrastructureTests
     {

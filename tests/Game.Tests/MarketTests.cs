@@ -8,7 +8,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 28-30: the market (list, buy all, refresh), buying coins, lucky chests.
+    // The market (list, buy all, refresh), buying coins, lucky chests.
     [Collection("Game")]
     public class MarketTests
     {
@@ -25,7 +25,7 @@ namespace Game.Tests
         {
             this.game = game;
             Connect(game, "{ '12020': " + Shop + ", '12022': " + Shop + ", '12024': { 'buy_coin': 3000 } }");
-            // Before any playerStatus push, as the playerFeatureTimes case needs (slip 16).
+            // Before any playerStatus push, as the playerFeatureTimes case needs.
             db.PlayerStatusUpdateReply = new player_status_update_reply();
             db.PlayerFeatureTimes[FunctionsType.storeRefreshTimes] = 0;
             db.PlayerFeatureTimes[FunctionsType.buyCoinTimes] = 2;

@@ -8,8 +8,8 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 57 chat, 58 broadcast ticker, 59 offline notifications, 60 recharge notification and
-    // first charge.
+    // Chat, the broadcast ticker, offline notifications, the recharge notification and the first
+    // charge.
     [Collection("Game")]
     public class MessagesTests
     {

@@ -80,7 +80,7 @@ namespace Game.Tests
                 Assert.True(GameFixture.RunUntil(() => SocketClient.loggedIn));
                 EngineHost.RunFrame();
                 io.networkManager.OnReceiveMessage += record;
-                // Issue 27: a short drop (the link cut, the server still there) reconnects, checks
+                // A short drop (the link cut, the server still there) reconnects, checks
                 // the account again and asks for the player, with no dialog up.
                 io.dbManager.PlayerInfoReply = new proto.player_info_reply { player = new proto.com_pb_player_info { nick = "me", level = 5, dungeon_id = 1 } };
                 TcpClient link = (TcpClient)typeof(SocketClient).GetField("client", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

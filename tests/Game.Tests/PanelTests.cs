@@ -5,7 +5,7 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 8 (panel management), 10 (toast tips) and 12 (exit confirmation), and the dialogs.
+    // Panel management, toast tips, exit confirmation and the dialogs.
     [Collection("Game")]
     public class PanelTests : System.IDisposable
     {

@@ -8,8 +8,8 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 53 (player info, signature, title, logout), 54 (bug report), 64 (view another player),
-    // 11 (help and notice dialogs), and ExchangeCDKPanel / ArenaMessagePanel as far as their code goes.
+    // Player info, signature, title and logout, the bug report, viewing another player, the help
+    // and notice dialogs, and ExchangeCDKPanel / ArenaMessagePanel as far as their code goes.
     [Collection("Game")]
     public class PlayerTests : IDisposable
     {

@@ -6,8 +6,8 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 4 (server error codes -> tip or dialog, from the notice table) and 9 (coin, gold and
-    // VIP shortage prompts).
+    // Server error codes (a tip or a dialog, from the notice table) and the coin, gold and VIP
+    // shortage prompts.
     [Collection("Game")]
     public class PromptTests : System.IDisposable
     {

@@ -10,8 +10,8 @@ using static Game.Tests.Helpers;
 
 namespace Game.Tests
 {
-    // Jobs 1 (start-up and login), 5 (reconnect: account check), 6 (account replies stored) and 7
-    // (post-login sync), as the started game does them against the server stand-in.
+    // Start-up and login, the reconnect's account check, the account replies stored and the
+    // post-login sync, as the started game does them against the server stand-in.
     [Collection("Game")]
     public class StartupTests : System.IDisposable
     {
@@ -83,7 +83,7 @@ namespace Game.Tests
             home.CLickCoinButton();
             Assert.Equal(string.Format(Text(828), 5), market.BuyCount.text);
 
-            // Issue 27: logged in again, as another player: the login burst goes out again and the
+            // Logged in again, as another player: the login burst goes out again and the
             // home screen shows the new player.
             game.Server.Script["11001"]["player"]["nick"] = "Second";
             from = RequestCount(game);
