@@ -1,7 +1,7 @@
 using proto;
-using _root_ = global::ProtoBuf.Meta.TypeModel;
+using ProtoBuf.Meta;
 
-public sealed partial class ProtoModelSerializerCreator: _root_ {
+public sealed partial class ProtoModelSerializerCreator: TypeModel {
   /// <summary>
   /// Builds a goods_equip_request from the current message or sub-item. Fields may arrive in any
   /// order and any number of times, and a repeated scalar field keeps its last value. The instance
@@ -69,7 +69,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   private static void Write(goods_equip_reply obj, global::ProtoBuf.ProtoWriter writer) {
     // Only this exact type may be written. A subclass would lose its own fields without notice, so
     // it is rejected with an exception.
-    if(obj.GetType() != typeof(goods_equip_reply)) _root_.ThrowUnexpectedSubtype(typeof(goods_equip_reply), obj.GetType());
+    if(obj.GetType() != typeof(goods_equip_reply)) TypeModel.ThrowUnexpectedSubtype(typeof(goods_equip_reply), obj.GetType());
     int result = obj.result;
     // The key byte is (field << 3) | wire type. For field 1 as a varint that is (1 << 3) | 0 = 8,
     // so result 7 goes out as 08 07.
@@ -151,7 +151,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   /// Writes the single id field, then any kept unknown fields. An id of 300 goes out as 08 AC 02.
   /// </summary>
   private static void Write(equip_wash_request obj, global::ProtoBuf.ProtoWriter writer) {
-    if(obj.GetType() != typeof(equip_wash_request)) _root_.ThrowUnexpectedSubtype(typeof(equip_wash_request), obj.GetType());
+    if(obj.GetType() != typeof(equip_wash_request)) TypeModel.ThrowUnexpectedSubtype(typeof(equip_wash_request), obj.GetType());
     int id = obj.id;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
@@ -188,7 +188,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   /// entry per new_info element as field 2.
   /// </summary>
   private static void Write(equip_wash_reply obj, global::ProtoBuf.ProtoWriter writer) {
-    if(obj.GetType() != typeof(equip_wash_reply)) _root_.ThrowUnexpectedSubtype(typeof(equip_wash_reply), obj.GetType());
+    if(obj.GetType() != typeof(equip_wash_reply)) TypeModel.ThrowUnexpectedSubtype(typeof(equip_wash_reply), obj.GetType());
     int result = obj.result;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(result, writer);
@@ -255,7 +255,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   /// exactly the six bytes 08 01 10 02 18 03, plus any kept unknown fields.
   /// </summary>
   private static void Write(pb_sell_goods_info obj, global::ProtoBuf.ProtoWriter writer) {
-    if(obj.GetType() != typeof(pb_sell_goods_info)) _root_.ThrowUnexpectedSubtype(typeof(pb_sell_goods_info), obj.GetType());
+    if(obj.GetType() != typeof(pb_sell_goods_info)) TypeModel.ThrowUnexpectedSubtype(typeof(pb_sell_goods_info), obj.GetType());
     int typeId = obj.type_id;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(typeId, writer);
@@ -322,7 +322,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   /// unknown fields were kept.
   /// </summary>
   private static void Write(sell_goods_request obj, global::ProtoBuf.ProtoWriter writer) {
-    if(obj.GetType() != typeof(sell_goods_request)) _root_.ThrowUnexpectedSubtype(typeof(sell_goods_request), obj.GetType());
+    if(obj.GetType() != typeof(sell_goods_request)) TypeModel.ThrowUnexpectedSubtype(typeof(sell_goods_request), obj.GetType());
     global::System.Collections.Generic.List<pb_goods_use_one> sellList = obj.sell_list;
     if(sellList != null) {
       foreach(pb_goods_use_one item in sellList){
@@ -377,7 +377,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   /// list is the order on the wire.
   /// </summary>
   private static void Write(sell_goods_reply obj, global::ProtoBuf.ProtoWriter writer) {
-    if(obj.GetType() != typeof(sell_goods_reply)) _root_.ThrowUnexpectedSubtype(typeof(sell_goods_reply), obj.GetType());
+    if(obj.GetType() != typeof(sell_goods_reply)) TypeModel.ThrowUnexpectedSubtype(typeof(sell_goods_reply), obj.GetType());
     int result = obj.result;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(result, writer);
@@ -444,7 +444,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   /// zero.
   /// </summary>
   private static void Write(equip_make_hole_request obj, global::ProtoBuf.ProtoWriter writer) {
-    if(obj.GetType() != typeof(equip_make_hole_request)) _root_.ThrowUnexpectedSubtype(typeof(equip_make_hole_request), obj.GetType());
+    if(obj.GetType() != typeof(equip_make_hole_request)) TypeModel.ThrowUnexpectedSubtype(typeof(equip_make_hole_request), obj.GetType());
     int id = obj.id;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
@@ -496,7 +496,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   /// decode replies with the shared layout.
   /// </summary>
   private static void Write(equip_make_hole_reply obj, global::ProtoBuf.ProtoWriter writer) {
-    if(obj.GetType() != typeof(equip_make_hole_reply)) _root_.ThrowUnexpectedSubtype(typeof(equip_make_hole_reply), obj.GetType());
+    if(obj.GetType() != typeof(equip_make_hole_reply)) TypeModel.ThrowUnexpectedSubtype(typeof(equip_make_hole_reply), obj.GetType());
     int result = obj.result;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(result, writer);
@@ -559,7 +559,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   /// any order.
   /// </summary>
   private static void Write(embed_stone_request obj, global::ProtoBuf.ProtoWriter writer) {
-    if(obj.GetType() != typeof(embed_stone_request)) _root_.ThrowUnexpectedSubtype(typeof(embed_stone_request), obj.GetType());
+    if(obj.GetType() != typeof(embed_stone_request)) TypeModel.ThrowUnexpectedSubtype(typeof(embed_stone_request), obj.GetType());
     int equipId = obj.equip_id;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(equipId, writer);
@@ -620,7 +620,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
     return obj;
   }
   private static void Write(embed_stone_reply obj, global::ProtoBuf.ProtoWriter writer) {
-    if(obj.GetType() != typeof(embed_stone_reply)) _root_.ThrowUnexpectedSubtype(typeof(embed_stone_reply), obj.GetType());
+    if(obj.GetType() != typeof(embed_stone_reply)) TypeModel.ThrowUnexpectedSubtype(typeof(embed_stone_reply), obj.GetType());
     int result = obj.result;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(result, writer);
@@ -686,7 +686,7 @@ public sealed partial class ProtoModelSerializerCreator: _root_ {
   /// fields.
   /// </summary>
   private static void Write(proto.remove_stone_request obj, global::ProtoBuf.ProtoWriter writer) {
-    if(obj.GetType() != typeof(proto.remove_stone_request)) _root_.ThrowUnexpectedSubtype(typeof(proto.remove_stone_request), obj.GetType());
+    if(obj.GetType() != typeof(proto.remove_stone_request)) TypeModel.ThrowUnexpectedSubtype(typeof(proto.remove_stone_request), obj.GetType());
     int id = obj.id;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
