@@ -73,11 +73,11 @@ public class ChatManager : MonoBehaviour
         {
             // Channel 1 is world and 2 is guild; any other channel is logged as world by AddLog
             // but raises no refresh.
-            if (reply.channel == 1)
+            if (reply.channel == (int)ChatType.world)
             {
                 OnChatLogChange(ChatType.world);
             }
-            else if (reply.channel == 2)
+            else if (reply.channel == (int)ChatType.guild)
             {
                 OnChatLogChange(ChatType.guild);
             }
@@ -122,7 +122,7 @@ public class ChatManager : MonoBehaviour
         if (OnChatLogChange != null)
         {
             // The refresh reports guild for guild chat and world for any other channel.
-            OnChatLogChange(replyList[0].channel == 2 ? ChatType.guild : ChatType.world);
+            OnChatLogChange(replyList[0].channel == (int)ChatType.guild ? ChatType.guild : ChatType.world);
         }
     }
 
@@ -136,7 +136,7 @@ public class ChatManager : MonoBehaviour
 
         System.Collections.Queue queue;
         // guild filter
-        if (reply.channel == 2) 
+        if (reply.channel == (int)ChatType.guild) 
         {
             queue = GuildChatLog;
             if (reply.id == io.dbManager.PlayerInfo.id)

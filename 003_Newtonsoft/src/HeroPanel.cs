@@ -392,11 +392,11 @@ public class HeroPanel : BasePanel
                 userMe.callBack = ClickTeamButton;
                 // Types 4 and 5 take the third and fourth defence team VIP levels; every other
                 // team needs no VIP rank.
-                if (type == 4)
+                if (type == (int)FellowTeamType.defenseTwo)
                 {
                     userMe.needVip = io.dbManager.GameOptionContainer.defence_team3_vip_level;
                 }
-                else if (type == 5)
+                else if (type == (int)FellowTeamType.defenseThree)
                 {
                     userMe.needVip = io.dbManager.GameOptionContainer.defence_team4_vip_level;
                 }

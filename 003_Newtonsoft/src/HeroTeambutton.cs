@@ -61,9 +61,9 @@ public class HeroTeambutton : MonoBehaviour {
 
 		if (io.dbManager.GetSelfVipFuctionTimes(VipFunctionType.defenceTeamNum) < nameInt - 2) {
 			// Only names 4 and 5 show a VIP tip. Other locked names give no feedback.
-			if (nameInt == 4) {
+			if (nameInt == (int)FellowTeamType.defenseTwo) {
 				io.Tips("[ff0000]" + string.Format (io.dbManager.GetText (13146), io.dbManager.GameOptionContainer.defence_team3_vip_level ) + "[-]");
-			} else if (nameInt == 5) {
+			} else if (nameInt == (int)FellowTeamType.defenseThree) {
 				io.Tips("[ff0000]" + string.Format (io.dbManager.GetText (13146), io.dbManager.GameOptionContainer.defence_team4_vip_level ) + "[-]");
 			}
 

@@ -46,19 +46,19 @@ public class NetworkManager : MonoBehaviour {
 								return;
 						}
 						reconnectTimes++;
-						// More than 3 attempts, or too many within the time window, queue -66
-						// (give up); otherwise -55 is queued and a reconnect is started.
+						// More than 3 attempts, or too many within the time window, queue reconnectFail
+						// (give up); otherwise reconnect is queued and a reconnect is started.
 						if (reconnectTimes > 3 || !CheckReconnectTime(Utils.SystemTime)) {
-								sEvents.Enqueue(new KeyValuePair<int, byte[]>(-66, System.BitConverter.GetBytes(reconnectTimes)));
+								sEvents.Enqueue(new KeyValuePair<int, byte[]>((int)Package.reconnectFail, System.BitConverter.GetBytes(reconnectTimes)));
 								return;
 						} else {
-                                sEvents.Enqueue(new KeyValuePair<int, byte[]>(-55, System.BitConverter.GetBytes(reconnectTimes)));
+                                sEvents.Enqueue(new KeyValuePair<int, byte[]>((int)Package.reconnect, System.BitConverter.GetBytes(reconnectTimes)));
 								SocketClient.ReConnected();
 						}
-				} else if (_event == 0) {
+				} else if (_event == (int)Package.connected) {
 						// 连接成功
 						if (reconnectTimes > 0) {
-                                sEvents.Enqueue(new KeyValuePair<int, byte[]>(-88, System.BitConverter.GetBytes(reconnectTimes)));
+                                sEvents.Enqueue(new KeyValuePair<int, byte[]>((int)Package.reconnectSuccess, System.BitConverter.GetBytes(reconnectTimes)));
 								reconnectTimes = 0;
 						}
 				}

@@ -1721,7 +1721,7 @@ public class ProtoManager:MonoBehaviour{
 		proto.get_goods_list_request req = new proto.get_goods_list_request();
 		// The goods list requests differ only in location. Every reply is stored in
 		// GetGoodsListReply, so the last one received is what remains.
-		req.location =3;
+		req.location = (int)BagType.equipBag;
 		io.networkManager.Send (Package.getGoodsList, io.protoManager.Serialize (req));
 	}
 	/// <summary>
@@ -1738,19 +1738,19 @@ public class ProtoManager:MonoBehaviour{
 	/// <summary>获得背包信息</summary>
 	public void getBackPackGoodsList(){
 		proto.get_goods_list_request req = new proto.get_goods_list_request();
-		req.location =4;
+		req.location = (int)BagType.goodsBag;
 		io.networkManager.Send(Package.getGoodsList, io.protoManager.Serialize(req));
 	}
 	/// <summary>获得玩家自身装备。穿戴的装备和背包的装备</summary>
 	public void GetRoleEquipment(){
 		proto.get_goods_list_request req = new proto.get_goods_list_request();
-		req.location = 1;
+		req.location = (int)BagType.equip;
 		io.networkManager.Send (Package.getGoodsList,io.protoManager.Serialize(req));
 	}
 	/// <summary>获得生产装备</summary>
 	public void GetMakeEquipment(){
 		proto.get_goods_list_request req = new proto.get_goods_list_request();
-		req.location = 5;
+		req.location = (int)BagType.frogeBag;
 		io.networkManager.Send (Package.getGoodsList, io.protoManager.Serialize(req));
 	}
 	/// <summary>获取可以合成的装备</summary>
@@ -1779,13 +1779,13 @@ public class ProtoManager:MonoBehaviour{
             if (io.dbManager.PlayerInfo.level > io.dbManager.GameOptionContainer.arena_level_limit)
             {
                 proto.challenge_list_request request = new proto.challenge_list_request();
-                request.arena_type = 1;
+                request.arena_type = (int)ArenaType.group;
                 io.networkManager.Send(Package.challengeList, Serialize(request));
             }
             if (io.dbManager.PlayerInfo.level > io.dbManager.GameOptionContainer.role_arena_level_limit)
             {
                 proto.challenge_list_request request = new proto.challenge_list_request();
-                request.arena_type = 2;
+                request.arena_type = (int)ArenaType.player;
                 io.networkManager.Send(Package.challengeList, Serialize(request));
             }
         }
@@ -1796,13 +1796,13 @@ public class ProtoManager:MonoBehaviour{
             if (io.dbManager.PlayerInfo.level == io.dbManager.GameOptionContainer.arena_level_limit)
             {
                 proto.challenge_list_request request = new proto.challenge_list_request();
-                request.arena_type = 1;
+                request.arena_type = (int)ArenaType.group;
                 io.networkManager.Send(Package.challengeList, Serialize(request));
             }
             if (io.dbManager.PlayerInfo.level == io.dbManager.GameOptionContainer.role_arena_level_limit)
             {
                 proto.challenge_list_request request = new proto.challenge_list_request();
-                request.arena_type = 2;
+                request.arena_type = (int)ArenaType.player;
                 io.networkManager.Send(Package.challengeList, Serialize(request));
             }
         }

@@ -246,7 +246,7 @@ public class SmeltingOrdinaryBuildPanel : BasePanel
             {
                 // The first returned item not at location 5 is announced; if every item is at
                 // location 5, _info stays null and the next line throws.
-                if (item.location != 5) { _info = item; break; }
+                if (item.location != (int)BagType.frogeBag) { _info = item; break; }
             }
 
             io.Tips(Colour.GetColor(_info.color) + db.GetText(10014) + db.GetEquipment(_info.tid).name + "[-]");
