@@ -44,7 +44,6 @@ public class BackpackPanel : BasePanel
     /// </summary>
     public void InitBackPackEquSV()
     {
-        DBManager manager = io.dbManager;
         string param = null;
         List<com_pb_goods_info> equipl = new List<com_pb_goods_info>();
         // Param is either null for all equipment, or "color,n" or "<other>,subtype" as a filter.
@@ -67,8 +66,7 @@ public class BackpackPanel : BasePanel
                 {
                     foreach (com_pb_goods_info item in io.dbManager.EquipBag)
                     {
-                        int temp = (int)item.color;
-                        if (temp.ToString() == Colors[1])
+                        if (item.color.ToString() == Colors[1])
                         {
                             equipl.Add(item);
                         }
@@ -79,8 +77,7 @@ public class BackpackPanel : BasePanel
                 {
                     foreach (com_pb_goods_info item in io.dbManager.EquipBag)
                     {
-                        int temp = (int)item.color;
-                        if (temp.ToString() == Colors[1])
+                        if (item.color.ToString() == Colors[1])
                         {
                             if (item.top_attrs.Count == 0)
                             {

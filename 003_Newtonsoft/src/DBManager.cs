@@ -3927,8 +3927,6 @@ public class DBManager : MonoBehaviour
             int id, num;
             for (int i = 0; i < indxs.Length; i += 2)
             {
-                id = 0;
-                num = 0;
                 Utils.StringToInt(indxs[i], out id);
                 Utils.StringToInt(indxs[i + 1], out num);
                 // Pairs are (goods id, count). Dictionary.Add throws on a repeated goods id, and a
@@ -4540,8 +4538,6 @@ public class DBManager : MonoBehaviour
             // Requires an even number of cells; a lone trailing id makes indxs[i + 1] throw.
             for (int i = 0; i < indxs.Length; i += 2)
             {
-                id = 0;
-                num = 0;
                 Utils.StringToInt(indxs[i], out id);
                 Utils.StringToInt(indxs[i + 1], out num);
                 if (!rechargeAward.ContainsKey(id))

@@ -205,9 +205,8 @@ public class GuideClickScript : MonoBehaviour
     {
         RaycastHit raycasthit;
         Ray ray = io.panelManager.uiCamera.ScreenPointToRay(center);
-        bool isRay = false;
         // Only objects on the "UI" layer can be hit.
-        isRay = Physics.Raycast(ray, out raycasthit, 10000, 1 << LayerMask.NameToLayer("UI"));
+        bool isRay = Physics.Raycast(ray, out raycasthit, 10000, 1 << LayerMask.NameToLayer("UI"));
         if (!isRay || raycasthit.collider == null)
         {
             return;

@@ -40,10 +40,9 @@ public class GuidePoint : MonoBehaviour
     void CheckClickCallBack()
     {
         RaycastHit raycasthit;
-        bool isRay = false;
         // Casts from the point towards the camera on all layers, so the first collider in front is
         // taken as the control beneath.
-        isRay = Physics.Raycast(trans.position, Vector3.back, out raycasthit, 1000);
+        bool isRay = Physics.Raycast(trans.position, Vector3.back, out raycasthit, 1000);
         if (!isRay || raycasthit.collider == null)
         {
             return;

@@ -39,7 +39,6 @@ public class HeroTeambutton : MonoBehaviour {
 	private bool isEnable;
 
 	public void SetData(HeroTeambuttonData data) {
-		DBManager dbManager = io.dbManager;
 		Utils.StringToInt(transform.name, out nameInt);
 		this.data = data;
 		teamName.text = data.name + " " + data.con;

@@ -402,7 +402,6 @@ public class HeroUpgradePanel : BasePanel {
 		// 30, table[5]=100, table[6]=120, table[7]=150, gain 250. 250>70 gives level 6 with 190
 		// needed. 250>190 gives level 7 with 340 needed, so the result is 7. An exact match does
 		// not advance, because the test is strict.
-		foreLevel = 0;
 		foreLevel = fellowInfo.level;
 		int currentLevelUpExp = io.dbManager.fellowUpExpContainer[foreLevel] - fellowInfo.exp;
 		if(expAndProvide >0){

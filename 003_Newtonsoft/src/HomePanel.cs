@@ -244,7 +244,6 @@ public class HomePanel : BasePanel
 		gold.text = playerInfo.gold.ToString();
 		accountLabel.text = "AccountId: " + dbManager.Account.loginAccountID;
 		
-		battle_stastic_notify reply = dbManager.BattleStasticReply;
 		int score = io.dbManager.PlayerInfo.fight_force;
 		Sorce.text = score.ToString()+"[-]";
 

@@ -115,8 +115,6 @@ public class MarketPanle : BasePanel {
     }
 
     public void ResRefreshShop() {
-        needGold = 0;
-
         OkCancelParameters okCall = new OkCancelParameters();
         okCall.title = db.GetText(10001);
         // needGold is stored for the analytics call made when the refresh reply succeeds. The

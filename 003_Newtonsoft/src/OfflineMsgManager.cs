@@ -30,7 +30,7 @@ public class OfflineMsgManager
         AndroidJavaObject javaObj = new AndroidJavaObject("com.zalmetor.notification.AlarmReceiver");
         foreach (OfflineMsgInfo info in infoList)
         {
-            javaObj.CallStatic("startAlarm", info.iMsg.name, info.iMsg.title, info.iMsg.content, info.iSeconds, (int)info.iMsg.message_type);
+            javaObj.CallStatic("startAlarm", info.iMsg.name, info.iMsg.title, info.iMsg.content, info.iSeconds, info.iMsg.message_type);
         }
     }
 
