@@ -252,27 +252,27 @@ public class BackPackEquipmentDetailsPanel : BasePanel
         }
             if (gemOjb != null)
         {
-            GameObject taskListItemMono = Instantiate(gemOjb) as GameObject;
-            taskListItemMono.transform.parent = infotable.transform;
-            taskListItemMono.transform.localPosition = Vector3.zero;
-            taskListItemMono.transform.localScale = Vector3.one;
-            GroovePrefab dmu = taskListItemMono.GetComponent<GroovePrefab>();
+            GameObject grooveRow = Instantiate(gemOjb) as GameObject;
+            grooveRow.transform.parent = infotable.transform;
+            grooveRow.transform.localPosition = Vector3.zero;
+            grooveRow.transform.localScale = Vector3.one;
+            GroovePrefab groove = grooveRow.GetComponent<GroovePrefab>();
             // All sockets are hidden and blanked, then the first holes are shown, then filled ones
             // get the stone icon and a colour frame.
-            for (int j = 0; j < dmu.gemGroove.Length; j++)
+            for (int j = 0; j < groove.gemGroove.Length; j++)
             {
-                dmu.gemGroove[j].gameObject.SetActive(false);
-                dmu.gemGroove[j].spriteName = "color1";
-                dmu.gemstones[j].spriteName = string.Empty;
+                groove.gemGroove[j].gameObject.SetActive(false);
+                groove.gemGroove[j].spriteName = "color1";
+                groove.gemstones[j].spriteName = string.Empty;
             }
             for (int j = 0; j < info.holes; j++)
             {
-                dmu.gemGroove[j].gameObject.SetActive(true);
+                groove.gemGroove[j].gameObject.SetActive(true);
             }
             for (int j = 0; j < info.stones.Count; j++)
             {
-                dmu.gemstones[info.stones[j].hole - 1].spriteName = io.dbManager.GetStone(info.stones[j].stone_tid).icon;
-                dmu.gemGroove[info.stones[j].hole - 1].spriteName = "color" + io.dbManager.GetStone(info.stones[j].stone_tid).color;
+                groove.gemstones[info.stones[j].hole - 1].spriteName = io.dbManager.GetStone(info.stones[j].stone_tid).icon;
+                groove.gemGroove[info.stones[j].hole - 1].spriteName = "color" + io.dbManager.GetStone(info.stones[j].stone_tid).color;
             }
         }
         // Layout is chained over deferred calls: inner table first, then the outer table, so the

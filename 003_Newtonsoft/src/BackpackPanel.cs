@@ -149,16 +149,16 @@ public class BackpackPanel : BasePanel
                 // The bag is redrawn only when some drop in the first battle gave no coins.
                 if (io.dbManager.BattleReplay.battle_infos.Count > 0 && io.dbManager.BattleReplay.battle_infos[0].drop_list.Count > 0)
                 {
-                    bool isSell = false;
+                    bool hasUnsoldDrop = false;
                     foreach (pb_battle_drop item in io.dbManager.BattleReplay.battle_infos[0].drop_list)
                     {
                         if (item.sell_coin <= 0)
                         {
-                            isSell = true;
+                            hasUnsoldDrop = true;
                             break;
                         }
                     }
-                    if (isSell)
+                    if (hasUnsoldDrop)
                     {
                         InitBagCount();
                         InitBackPackGoodsSV();
@@ -291,12 +291,12 @@ public class BackpackPanel : BasePanel
             }
             if (db.GetFellowInfo(item.goods_tid) != null)
             {
-                FellowInfo goods = db.GetFellowInfo(item.goods_tid);
+                FellowInfo fellow = db.GetFellowInfo(item.goods_tid);
                 AwardIconData data = new AwardIconData();
-                data.icon = goods.icon;
+                data.icon = fellow.icon;
                 data.num = "x" + item.goods_num;
-                data.color = "color" + goods.color;
-                data.namef = goods.name;
+                data.color = "color" + fellow.color;
+                data.namef = fellow.name;
                 awardIconsList.Add(data);
             }
             // The result panel is shown inside the loop, once per award with the list so far.

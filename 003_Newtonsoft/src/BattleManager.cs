@@ -611,17 +611,17 @@ public class BattleManager : MonoBehaviour {
         Debug.Log(" battle info data null");
       }
       if (tmpDropList != null && tmpDropList.Count > 0) {
-        string itemName;
+        string colorCode;
         string tmpInfoLog;
         for (int i = 0; i < tmpDropList.Count; i++) {
           tmpInfoLog = string.Empty;
           pb_battle_drop itemDrop = tmpDropList[i];
-          itemName = tmpDBManager.GetColorValue((ColorType)itemDrop.color);
+          colorCode = tmpDBManager.GetColorValue((ColorType)itemDrop.color);
           // Drop ids below 10000 are common goods. Longer ids are sorted by their first two
           // digits: "10" means equipment and anything else means goods. For example, 10023 is
           // equipment and 20500 is goods.
           if (itemDrop.drop_type_id < 10000) {
-            tmpInfoLog += string.Format(tmpDBManager.GetText(220), itemName, tmpDBManager.GetCommonGoodsName(itemDrop.drop_type_id), itemDrop.num);
+            tmpInfoLog += string.Format(tmpDBManager.GetText(220), colorCode, tmpDBManager.GetCommonGoodsName(itemDrop.drop_type_id), itemDrop.num);
             // Marks the matching bag for reload so the new item shows up there.
             tmpDBManager.SetDataNeedRefresh(RefreshDataType.equipBag);
           } else {
@@ -631,25 +631,25 @@ public class BattleManager : MonoBehaviour {
               //取前两位判断类型，10 开头为装备
               if (tmpId == 10) {
                 if (tmpDBManager.GetEquipment(itemDrop.drop_type_id) != null) {
-                  tmpInfoLog += string.Format(tmpDBManager.GetText(220), itemName, tmpDBManager.GetEquipment(itemDrop.drop_type_id).name, itemDrop.num);
+                  tmpInfoLog += string.Format(tmpDBManager.GetText(220), colorCode, tmpDBManager.GetEquipment(itemDrop.drop_type_id).name, itemDrop.num);
                 }
                 else {
                   // When the item table has no entry, the raw drop id is shown in place of a name.
-                  tmpInfoLog += string.Format(tmpDBManager.GetText(220), itemName, itemDrop.drop_type_id, itemDrop.num);
+                  tmpInfoLog += string.Format(tmpDBManager.GetText(220), colorCode, itemDrop.drop_type_id, itemDrop.num);
                 }
                 tmpDBManager.SetDataNeedRefresh(RefreshDataType.equipBag); 
               }
               else {
                 if (tmpDBManager.GetGoods(itemDrop.drop_type_id) != null) {
-                  tmpInfoLog += string.Format(tmpDBManager.GetText(220), itemName, tmpDBManager.GetGoods(itemDrop.drop_type_id).name, itemDrop.num);
+                  tmpInfoLog += string.Format(tmpDBManager.GetText(220), colorCode, tmpDBManager.GetGoods(itemDrop.drop_type_id).name, itemDrop.num);
                 }
                 else {
-                  tmpInfoLog += string.Format(tmpDBManager.GetText(220), itemName, itemDrop.drop_type_id, itemDrop.num);
+                  tmpInfoLog += string.Format(tmpDBManager.GetText(220), colorCode, itemDrop.drop_type_id, itemDrop.num);
                 }      
                 tmpDBManager.SetDataNeedRefresh(RefreshDataType.goodsBag); 
               }
             } else {
-              tmpInfoLog += string.Format(tmpDBManager.GetText(220), itemName, itemDrop.drop_type_id, itemDrop.num);
+              tmpInfoLog += string.Format(tmpDBManager.GetText(220), colorCode, itemDrop.drop_type_id, itemDrop.num);
             }
             
   
@@ -889,34 +889,34 @@ public class BattleManager : MonoBehaviour {
     log += string.Format(tmpDBManager.GetText(236), offInfo.win, offInfo.total_battle - offInfo.win);
     log += string.Format(tmpDBManager.GetText(237), offInfo.exp, offInfo.coin);
     
-    string itemName;
+    string colorCode;
     for (int i = 0; i < offInfo.drops.Count; i++) {
       pb_battle_drop offDrop = offInfo.drops[i];
-      itemName = tmpDBManager.GetColorValue((ColorType)offDrop.color);
+      colorCode = tmpDBManager.GetColorValue((ColorType)offDrop.color);
       if (offDrop.drop_type_id < 10000) {
-        log += string.Format(tmpDBManager.GetText(239), itemName, tmpDBManager.GetCommonGoodsName(offDrop.drop_type_id), offDrop.num);
+        log += string.Format(tmpDBManager.GetText(239), colorCode, tmpDBManager.GetCommonGoodsName(offDrop.drop_type_id), offDrop.num);
       } else {
         string str = (offDrop.drop_type_id).ToString();
         int tmpId = 0;
         if (Utils.StringToInt(str.Substring(0, 2), out tmpId)) {
           if (tmpId == 10) {
             if (tmpDBManager.GetEquipment(offDrop.drop_type_id) != null) {
-              log += string.Format(tmpDBManager.GetText(239), itemName, tmpDBManager.GetEquipment(offDrop.drop_type_id).name, offDrop.num);
+              log += string.Format(tmpDBManager.GetText(239), colorCode, tmpDBManager.GetEquipment(offDrop.drop_type_id).name, offDrop.num);
             }
             else {
-              log += string.Format(tmpDBManager.GetText(239), itemName, offDrop.drop_type_id, offDrop.num);
+              log += string.Format(tmpDBManager.GetText(239), colorCode, offDrop.drop_type_id, offDrop.num);
             }
           }
           else {
             if (tmpDBManager.GetGoods(offDrop.drop_type_id) != null) {
-              log += string.Format(tmpDBManager.GetText(239), itemName, tmpDBManager.GetGoods(offDrop.drop_type_id).name, offDrop.num);
+              log += string.Format(tmpDBManager.GetText(239), colorCode, tmpDBManager.GetGoods(offDrop.drop_type_id).name, offDrop.num);
             }
             else {
-              log += string.Format(tmpDBManager.GetText(239), itemName, offDrop.drop_type_id, offDrop.num);
+              log += string.Format(tmpDBManager.GetText(239), colorCode, offDrop.drop_type_id, offDrop.num);
             }
           }
         } else {
-          log += string.Format(tmpDBManager.GetText(239), itemName, offDrop.drop_type_id, offDrop.num);
+          log += string.Format(tmpDBManager.GetText(239), colorCode, offDrop.drop_type_id, offDrop.num);
         }
       }
       if (offDrop.sell_coin > 0) {

@@ -710,15 +710,15 @@ public class DBManager : MonoBehaviour
                     // character at each end. Pairs are read as (goods id, count), and a repeated
                     // goods id keeps its first count.
                     string[] indxs = awardsList.Substring(1, awardsList.Length - 2).Split(',');
-                    int indx = 0;
-                    int num = 0;
+                    int goodsCount = 0;
+                    int goodsId = 0;
                     for (int i = 1; i < indxs.Length; i += 2)
                     {
-                        int.TryParse(indxs[i - 1], out num);
-                        int.TryParse(indxs[i], out indx);
-                        if (!reward.awardList.ContainsKey(num))
+                        int.TryParse(indxs[i - 1], out goodsId);
+                        int.TryParse(indxs[i], out goodsCount);
+                        if (!reward.awardList.ContainsKey(goodsId))
                         {
-                            reward.awardList.Add(num, indx);
+                            reward.awardList.Add(goodsId, goodsCount);
                         }
                     }
 
@@ -735,15 +735,15 @@ public class DBManager : MonoBehaviour
                     awardsList = awardsList.Replace('[', ' ');
                     awardsList = awardsList.Replace(']', ' ');
                     string[] indxs = awardsList.Substring(1, awardsList.Length - 2).Split(',');
-                    int indx = 0;
-                    int num = 0;
+                    int goodsCount = 0;
+                    int goodsId = 0;
                     for (int i = 1; i < indxs.Length; i += 2)
                     {
-                        int.TryParse(indxs[i - 1], out num);
-                        int.TryParse(indxs[i], out indx);
-                        if (!reward.awardList.ContainsKey(num))
+                        int.TryParse(indxs[i - 1], out goodsId);
+                        int.TryParse(indxs[i], out goodsCount);
+                        if (!reward.awardList.ContainsKey(goodsId))
                         {
-                            reward.awardList.Add(num, indx);
+                            reward.awardList.Add(goodsId, goodsCount);
                         }
                     }
 

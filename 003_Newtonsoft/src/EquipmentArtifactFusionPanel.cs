@@ -239,19 +239,19 @@ public class EquipmentArtifactFusionPanel : BasePanel {
             }
             gemTable.Reposition();
             gemTable.gameObject.SetActive(true);
-            int artifactType = db.EquipmentBeFusion.top_attrs[0].top_attr_id;
+            int artifactId = db.EquipmentBeFusion.top_attrs[0].top_attr_id;
             // This uses the same display rule as the source item. 53, 68 and 69 show a flat value,
             // and any other type shows the product divided by 10 with a "%" sign. It also reads
             // top_attrs[0] without first checking that the list is non-empty.
-            if (db.GetArtifact(artifactType).attr_type == 53 ||
-                db.GetArtifact(artifactType).attr_type == 68 ||
-                db.GetArtifact(artifactType).attr_type == 69)
+            if (db.GetArtifact(artifactId).attr_type == 53 ||
+                db.GetArtifact(artifactId).attr_type == 68 ||
+                db.GetArtifact(artifactId).attr_type == 69)
             {
-                TableLableAttribute2.text = db.GetAttributeName(db.GetArtifact(artifactType).attr_type) + "+" + db.GetArtifact(artifactType).attr_value * db.EquipmentBeFusion.top_attrs[0].top_attr_level + string.Empty;
+                TableLableAttribute2.text = db.GetAttributeName(db.GetArtifact(artifactId).attr_type) + "+" + db.GetArtifact(artifactId).attr_value * db.EquipmentBeFusion.top_attrs[0].top_attr_level + string.Empty;
             }
             else
             {
-                TableLableAttribute2.text = db.GetAttributeName(db.GetArtifact(artifactType).attr_type) + "+" + (db.GetArtifact(artifactType).attr_value * db.EquipmentBeFusion.top_attrs[0].top_attr_level * 1.0f / 10.0f).ToString() + "%";
+                TableLableAttribute2.text = db.GetAttributeName(db.GetArtifact(artifactId).attr_type) + "+" + (db.GetArtifact(artifactId).attr_value * db.EquipmentBeFusion.top_attrs[0].top_attr_level * 1.0f / 10.0f).ToString() + "%";
             }
             TargetstreAttribute.text = TableLableAttribute2.text;
         }

@@ -529,15 +529,15 @@ public class HeroPanel : BasePanel
     // 请求对应阵容的英雄列表
     private void GetTeamMsg(FellowTeamType type)
     {
-        change_team_request reply = new change_team_request();
-        reply.team_type = (int)type;
-        io.networkManager.Send(Package.fellowTeam, io.protoManager.Serialize(reply));
+        change_team_request request = new change_team_request();
+        request.team_type = (int)type;
+        io.networkManager.Send(Package.fellowTeam, io.protoManager.Serialize(request));
     }
     #endregion ReceiveMessage
 
     public void ClosedPrefab()
     {
-        io.panelManager.ShowPanel("HeroTakeFieldPanel", (object)teamtype);
+        io.panelManager.ShowPanel("HeroTakeFieldPanel", teamtype);
     }
 
     #region TAB
@@ -726,9 +726,9 @@ public class HeroPanel : BasePanel
         bool isUp = UIToggle.current.value;
         if (isUp)
         {
-            foreach (HeroTeambutton yo in buttonList)
+            foreach (HeroTeambutton teamButton in buttonList)
             {
-                yo.CheckState();
+                teamButton.CheckState();
             }
         }
     }

@@ -218,36 +218,36 @@ public class HeroSynthesisBookPanel : BasePanel
         for (int i = 0; i < bookList.Count; i++)
         {
             int num = 0;
-            List<proto.com_pb_goods_info> heroInfoList = io.dbManager.GetGoodsInfoListByTid(bookList[i].id);
-            if (heroInfoList.Count > 0)
+            List<proto.com_pb_goods_info> bookStacks = io.dbManager.GetGoodsInfoListByTid(bookList[i].id);
+            if (bookStacks.Count > 0)
             {
-                HeroSynBookPrefab.HeroSynBookPrefabData heroData;
-                heroData = new HeroSynBookPrefab.HeroSynBookPrefabData();
-                heroData.icon = bookList[i].icon;
-                heroData.tid = bookList[i].id;
-                heroData.name = bookList[i].name;
+                HeroSynBookPrefab.HeroSynBookPrefabData bookData;
+                bookData = new HeroSynBookPrefab.HeroSynBookPrefabData();
+                bookData.icon = bookList[i].icon;
+                bookData.tid = bookList[i].id;
+                bookData.name = bookList[i].name;
                 // Only the first stack's id is kept, while num adds up all stacks; for example,
                 // stacks of 3 and 4 show 7.
-                heroData.id = heroInfoList[0].id;
-                foreach (proto.com_pb_goods_info info in heroInfoList)
+                bookData.id = bookStacks[0].id;
+                foreach (proto.com_pb_goods_info info in bookStacks)
                 {
                     num = num + info.num;
                 }
-                heroData.num = num;
-                heroBookPrefabList[i].SetData(heroData);
+                bookData.num = num;
+                heroBookPrefabList[i].SetData(bookData);
             }
             else
             {
-                HeroSynBookPrefab.HeroSynBookPrefabData heroData;
-                heroData = new HeroSynBookPrefab.HeroSynBookPrefabData();
-                heroData.name = bookList[i].name;
-                heroData.icon = bookList[i].icon;
+                HeroSynBookPrefab.HeroSynBookPrefabData bookData;
+                bookData = new HeroSynBookPrefab.HeroSynBookPrefabData();
+                bookData.name = bookList[i].name;
+                bookData.icon = bookList[i].icon;
                 // A tid of 0 marks an empty slot; a combine request sent from it carries
                 // material_tid 0.
-                heroData.tid = 0;
-                heroData.id = 0;
-                heroData.num = 0;
-                heroBookPrefabList[i].SetData(heroData);
+                bookData.tid = 0;
+                bookData.id = 0;
+                bookData.num = 0;
+                heroBookPrefabList[i].SetData(bookData);
             }
         }
     }

@@ -96,13 +96,13 @@ public class HeroUpgradePanel : BasePanel {
 	List<proto.com_pb_goods_info> GetSelectGoodList(Dictionary<int,int> dic){
 		
 		List<com_pb_goods_info> result = new List<com_pb_goods_info>();
-		foreach(KeyValuePair<int,int> items in dic){
-			com_pb_goods_info temp = db.GetGoodsInfo(items.Key);
+		foreach(KeyValuePair<int,int> entry in dic){
+			com_pb_goods_info temp = db.GetGoodsInfo(entry.Key);
 			com_pb_goods_info temp2 = new com_pb_goods_info();
 			temp2.color = temp.color;
 			temp2.tid = temp.tid;
 			temp2.id = temp.id;
-			temp2.num = items.Value;
+			temp2.num = entry.Value;
 			result.Add(temp2);
 		}
 		return result;

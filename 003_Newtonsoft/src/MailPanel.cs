@@ -144,14 +144,14 @@ public class MailPanel : BasePanel
     }
 
     /// <summary>
-    /// Id 0 is ignored. flag true sends a delete request and false a claim-attachment request; the
+    /// Id 0 is ignored. isDelete true sends a delete request and false a claim-attachment request; the
     /// replies are handled in RecevieMessage.
     /// </summary>
-    private void ClickCallback(int id, bool flag) {
+    private void ClickCallback(int id, bool isDelete) {
         if (id == 0) {
             return;
         }
-        if (flag) {
+        if (isDelete) {
             mail_delete_request request = new mail_delete_request();
             request.id = id;
             io.networkManager.Send(Package.mailDelete, io.protoManager.Serialize(request));

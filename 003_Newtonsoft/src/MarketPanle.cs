@@ -122,12 +122,12 @@ public class MarketPanle : BasePanel {
         needGold = Utils.ReflushMarketCount(1, db.PlayerFeatureTimes[FunctionsType.storeRefreshTimes]);
         okCall.content = string.Format(db.GetText(10000),
             (Utils.ReflushMarketCount(1, db.PlayerFeatureTimes[FunctionsType.storeRefreshTimes])).ToString());
-        okCall.callBack = Diglio;
+        okCall.callBack = DialogCallBack;
         io.panelManager.ShowPanel("OkCancelDialog", okCall);
         
     }
 
-    public void Diglio(bool res)
+    public void DialogCallBack(bool res)
     {
         if (res)
         {

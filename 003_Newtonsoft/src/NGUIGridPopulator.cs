@@ -172,9 +172,9 @@ public class NGUIGridPopulator : NGUIBasePopulator
         {
             _dynamicFirstVisible = firstVisible;
 
-            for (int i = Mathf.Min(_datas.Count, lastVisible), _i = _dynamicFirstVisible; _i < i; _i++)
+            for (int end = Mathf.Min(_datas.Count, lastVisible), i = _dynamicFirstVisible; i < end; i++)
             {
-                item = CreatePopularItem(_datas[_i], _i);
+                item = CreatePopularItem(_datas[i], i);
                 _items.Add(item);
                 item.transform.localPosition = CalculateLayoutedPosition(item.Index);
                 item.SetActivated(true);

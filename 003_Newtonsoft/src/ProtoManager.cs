@@ -1772,9 +1772,9 @@ public class ProtoManager:MonoBehaviour{
     /// 更新擂台数据
     /// </summary>
     /// <param name="flag"></param>
-    private void GetArenaData(bool flag)
+    private void GetArenaData(bool isLogin)
     {
-        if (flag)
+        if (isLogin)
         {
             if (io.dbManager.PlayerInfo.level > io.dbManager.GameOptionContainer.arena_level_limit)
             {

@@ -52,15 +52,15 @@ public class SmeltingSpecialBuildPanel : BasePanel
     public void UpdateSpecialBuildPanel()
     {
         db = io.dbManager;
-        List<IDataHolder> mails = new List<IDataHolder>();
+        List<IDataHolder> entries = new List<IDataHolder>();
         // With no list, the populator is not called, so it keeps the previous entries.
         if (db.SpecialMakeList != null)
         {
             foreach (pb_special_make_list_one item in db.SpecialMakeList)
             {
-                mails.Add(new SpecialEquipment() { one = item });
+                entries.Add(new SpecialEquipment() { one = item });
             }
-            populator.Populate(mails);
+            populator.Populate(entries);
         }
     }
 

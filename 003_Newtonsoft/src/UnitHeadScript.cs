@@ -93,26 +93,26 @@ public class UnitHeadScript : MonoBehaviour
         {
             if (item.name.StartsWith("buff#"))
             {
-                string[] oo = item.name.Remove(0, 5).Split('|');
-                foreach (string o in oo)
+                string[] ids = item.name.Remove(0, 5).Split('|');
+                foreach (string id in ids)
                 {
-                    _effectBuffs.Add(int.Parse(o), item); 
+                    _effectBuffs.Add(int.Parse(id), item); 
                 }
             }
             else if (item.name.StartsWith("damage#"))
             {
-                string[] oo = item.name.Remove(0, 7).Split('|');
-                foreach (string o in oo)
+                string[] ids = item.name.Remove(0, 7).Split('|');
+                foreach (string id in ids)
                 {
-                    _effectDamage.Add(int.Parse(o), item);
+                    _effectDamage.Add(int.Parse(id), item);
                 }
             }
             else if (item.name.StartsWith("status#"))
             {
-                string[] oo = item.name.Remove(0, 7).Split('|');
-                foreach (string o in oo)
+                string[] ids = item.name.Remove(0, 7).Split('|');
+                foreach (string id in ids)
                 {
-                    _effectStatus.Add(int.Parse(o), item);
+                    _effectStatus.Add(int.Parse(id), item);
                 }
             }
         }
