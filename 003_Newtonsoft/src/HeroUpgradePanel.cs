@@ -477,116 +477,84 @@ public class HeroUpgradePanel : BasePanel {
 
 		List<HeroAttribute> temp = new List<HeroAttribute>();
 		string lvStr = string.Format("LV{0}",fellowInfo.level);
-		HeroAttribute str11 = addlable(fontSize,lvStr);
-		temp.Add(str11);
+		temp.Add(addlable(fontSize,lvStr));
 		string lvStrUp = string.Format("[00ff00]LV{0}",FillColor(foreLevel));
-		HeroAttribute str12 = addlable(fontSize,lvStrUp);
-		temp.Add(str12);
+		temp.Add(addlable(fontSize,lvStrUp));
 
 		string hpStr = string.Format("HP:          {0}",fellowInfo.hp);
-		HeroAttribute str1 = addlable(fontSize,hpStr);
-		temp.Add(str1);
+		temp.Add(addlable(fontSize,hpStr));
 		string hpStrUp = string.Format("[00ff00]HP:          {0}",FillColor(hp));
-		HeroAttribute str2 = addlable(fontSize,hpStrUp);
-		temp.Add(str2);
+		temp.Add(addlable(fontSize,hpStrUp));
 
 		string mpStr = string.Format("MP:          {0}",fellowInfo.mp);
-		HeroAttribute str3 = addlable(fontSize,mpStr);
-		temp.Add(str3);
+		temp.Add(addlable(fontSize,mpStr));
 		string mpStrUp = string.Format("[00ff00]MP:          {0}",FillColor(mp));
-		HeroAttribute str4 =addlable(fontSize,mpStrUp);
-		temp.Add(str4);
+		temp.Add(addlable(fontSize,mpStrUp));
 
 		string strStr = string.Format(db.GetText(11145),fellowInfo.str);
-		HeroAttribute str5 = addlable(fontSize,strStr);
-		temp.Add(str5);
+		temp.Add(addlable(fontSize,strStr));
 		string strStrUp = string.Format("[00ff00]"+db.GetText(11145),FillColor(str));
-		HeroAttribute str6 = addlable(fontSize,strStrUp);
-		temp.Add(str6);
+		temp.Add(addlable(fontSize,strStrUp));
 
 		string dexStr = string.Format(db.GetText(11147),fellowInfo.dex);
-		HeroAttribute str7 = addlable(fontSize,dexStr);
-		temp.Add(str7);
+		temp.Add(addlable(fontSize,dexStr));
 		string strDexUp = string.Format("[00ff00]"+db.GetText(11147),FillColor(dex));
-		HeroAttribute str8 = addlable(fontSize,strDexUp);
-		temp.Add(str8);
+		temp.Add(addlable(fontSize,strDexUp));
 
 		string intStr = string.Format(db.GetText(11149),fellowInfo.intel);
-		HeroAttribute str9 = addlable(fontSize,intStr);
-		temp.Add(str9);
+		temp.Add(addlable(fontSize,intStr));
 		string intStrUp = string.Format("[00ff00]"+db.GetText(11149),FillColor(intel));
-		HeroAttribute str10 = addlable(fontSize,intStrUp);
-		temp.Add(str10);
+		temp.Add(addlable(fontSize,intStrUp));
 
 		string endStr = string.Format(db.GetText(11151),fellowInfo.endu);
-		HeroAttribute str23 = addlable(fontSize,endStr);
-		temp.Add(str23);
+		temp.Add(addlable(fontSize,endStr));
 		string endStrUp = string.Format("[00ff00]"+db.GetText(11151),Utils.FillColor(endu));
-		HeroAttribute str24 = addlable(fontSize,endStrUp);
-		temp.Add(str24);
+		temp.Add(addlable(fontSize,endStrUp));
 
 		string phyDefStr = string.Format(db.GetText(11146),fellowInfo.phy_def);
-		HeroAttribute str13 = addlable(fontSize,phyDefStr);
-		temp.Add(str13);
+		temp.Add(addlable(fontSize,phyDefStr));
 		string phyDefStrUp = string.Format("[00ff00]"+db.GetText(11146),FillColor(physDef));
-		HeroAttribute str14 = addlable(fontSize,phyDefStrUp);
-		temp.Add(str14);
+		temp.Add(addlable(fontSize,phyDefStrUp));
 
 		string magDefStr = string.Format(db.GetText(11150),fellowInfo.mag_def);
-		HeroAttribute str15 = addlable(fontSize,magDefStr);
-		temp.Add(str15);
+		temp.Add(addlable(fontSize,magDefStr));
 		string magDefStrUp = string.Format("[00ff00]"+db.GetText(11150),FillColor(magDef));
-		HeroAttribute str16 = addlable(fontSize,magDefStrUp);
-		temp.Add(str16);
+		temp.Add(addlable(fontSize,magDefStrUp));
 
 		string doStr = string.Format(db.GetText(11160),fellowInfo.dodge);
-		HeroAttribute str25 = addlable(fontSize,doStr);
-		temp.Add(str25);
+		temp.Add(addlable(fontSize,doStr));
 		string doStrUp = string.Format("[00ff00]"+db.GetText(11160),FillColor(doge));
-		HeroAttribute str26 = addlable(fontSize,doStrUp);
-		temp.Add(str26);
+		temp.Add(addlable(fontSize,doStrUp));
 
 		string hitStr = string.Format(db.GetText(11159),fellowInfo.hit);
-		HeroAttribute str27 = addlable(fontSize,hitStr);
-		temp.Add(str27);
+		temp.Add(addlable(fontSize,hitStr));
 		string hitStrUp = string.Format("[00ff00]"+db.GetText(11159),Utils.FillColor(hit));
-		HeroAttribute str28 = addlable(fontSize,hitStrUp);
-		temp.Add(str28);
+		temp.Add(addlable(fontSize,hitStrUp));
 
 		string critStr = string.Format(db.GetText(11158),fellowInfo.crit);
-		HeroAttribute str29 = addlable(fontSize,critStr);
-		temp.Add(str29);
+		temp.Add(addlable(fontSize,critStr));
 		string critStrUp = string.Format("[00ff00]"+db.GetText(11158),FillColor(crit));
-		HeroAttribute str30 = addlable(fontSize,critStrUp);
-		temp.Add(str30);
+		temp.Add(addlable(fontSize,critStrUp));
 
 		string tenStr = string.Format(db.GetText(11161),fellowInfo.tenacity);
-		HeroAttribute str31 = addlable(fontSize,tenStr);
-		temp.Add(str31);
+		temp.Add(addlable(fontSize,tenStr));
 		string tenStrUp = string.Format("[00ff00]"+db.GetText(11161),FillColor(ten));
-		HeroAttribute str32 = addlable(fontSize,tenStrUp);
-		temp.Add(str32);
+		temp.Add(addlable(fontSize,tenStrUp));
 
 		string armStr = string.Format(db.GetText(11155),fellowInfo.armor);
-		HeroAttribute str33 = addlable(fontSize,armStr);
-		temp.Add(str33);
+		temp.Add(addlable(fontSize,armStr));
 		string armStrUp = string.Format("[00ff00]"+db.GetText(11155),FillColor(armor));
-		HeroAttribute str34 = addlable(fontSize,armStrUp);
-		temp.Add(str34);
+		temp.Add(addlable(fontSize,armStrUp));
 
 		string minStr = string.Format(db.GetText(11153),fellowInfo.min_damage);
-		HeroAttribute str17 = addlable(fontSize,minStr);
-		temp.Add(str17);
+		temp.Add(addlable(fontSize,minStr));
 		string minStrUp = string.Format("[00ff00]"+db.GetText(11153),FillColor(minDamage));
-		HeroAttribute str18 = addlable(fontSize,minStrUp);
-		temp.Add(str18);
+		temp.Add(addlable(fontSize,minStrUp));
 
 		string maxStr = string.Format(db.GetText(11154),fellowInfo.max_damage);
-		HeroAttribute str19 = addlable(fontSize,maxStr);
-		temp.Add(str19);
+		temp.Add(addlable(fontSize,maxStr));
 		string maxStrUp = string.Format("[00ff00]"+db.GetText(11154),Utils.FillColor(maxDamage));
-		HeroAttribute str20 = addlable(fontSize,maxStrUp);
-		temp.Add(str20);
+		temp.Add(addlable(fontSize,maxStrUp));
 
 		labelTable.SetAttributeTabel(temp);
 	}
