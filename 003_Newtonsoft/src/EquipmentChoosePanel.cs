@@ -129,28 +129,28 @@ public class EquipmentChoosePanel : BasePanel
 		equipmentNeedShow.Sort(Utils.CompareGoodsByTopColorScore);
 		equipmentNeedShow.Reverse();
 		
-		foreach (com_pb_goods_info com_pb_goods_info in equipmentNeedShow)
+		foreach (com_pb_goods_info goods in equipmentNeedShow)
 		{
-			GameObject com_pb_goods_info1 = (GameObject)UnityEngine.Object.Instantiate(EquipmengPrefab);
+			GameObject row = (GameObject)UnityEngine.Object.Instantiate(EquipmengPrefab);
 			
-			com_pb_goods_info1.transform.parent = EquListGrid.transform;
-			com_pb_goods_info1.transform.localPosition = new Vector3(0, 0, 0);
-			com_pb_goods_info1.transform.localScale = new Vector3(1,1,1);
+			row.transform.parent = EquListGrid.transform;
+			row.transform.localPosition = new Vector3(0, 0, 0);
+			row.transform.localScale = new Vector3(1,1,1);
 			
-			Equipmentprefabs eq = com_pb_goods_info1.GetComponent<Equipmentprefabs>();
+			Equipmentprefabs eq = row.GetComponent<Equipmentprefabs>();
 
-			eq.InitEquAtttableList(com_pb_goods_info,id);
+			eq.InitEquAtttableList(goods,id);
 
 		}
 		
 		if(equipmentNeedShow.Count==0)
 		{
 		
-			GameObject com_pb_goods_info1 = (GameObject)UnityEngine.Object.Instantiate(io.LoadPrefab("Prefabs/HaveNoEquipmentPrefab"));
+			GameObject row = (GameObject)UnityEngine.Object.Instantiate(io.LoadPrefab("Prefabs/HaveNoEquipmentPrefab"));
 			
-			com_pb_goods_info1.transform.parent = EquListGrid.transform;
-			com_pb_goods_info1.transform.localPosition = new Vector3(0, 0, 0);
-			com_pb_goods_info1.transform.localScale = new Vector3(1,1,1);
+			row.transform.parent = EquListGrid.transform;
+			row.transform.localPosition = new Vector3(0, 0, 0);
+			row.transform.localScale = new Vector3(1,1,1);
 		}
 
 		EquListGrid.Reposition();	
@@ -211,29 +211,29 @@ public class EquipmentChoosePanel : BasePanel
 	{
 		// Clears first so the method gives the same result when called on its own.
 		equipmentNeedShow.Clear();	
-		foreach (com_pb_goods_info com_pb_goods_info in db.EquipBag)
+		foreach (com_pb_goods_info goods in db.EquipBag)
 		{
-			if(db.GetEquipment(info.tid).subtype==db.GetEquipment(com_pb_goods_info.tid).subtype&&com_pb_goods_info.top_attrs.Count==0)
+			if(db.GetEquipment(info.tid).subtype==db.GetEquipment(goods.tid).subtype&&goods.top_attrs.Count==0)
 			{
-				equipmentNeedShow.Add(com_pb_goods_info);
+				equipmentNeedShow.Add(goods);
 			}
 		}
-		foreach (com_pb_goods_info com_pb_goods_info in db.Equip)
+		foreach (com_pb_goods_info goods in db.Equip)
 		{
-			if(db.GetEquipment(info.tid).subtype==db.GetEquipment(com_pb_goods_info.tid).subtype&&com_pb_goods_info.top_attrs.Count==0)
+			if(db.GetEquipment(info.tid).subtype==db.GetEquipment(goods.tid).subtype&&goods.top_attrs.Count==0)
 			{
-				equipmentNeedShow.Add(com_pb_goods_info);
+				equipmentNeedShow.Add(goods);
 			}
 		}
-		foreach(pb_fellow_info pb_fellow_info in db.FellowBackupListReply.fellows)
+		foreach(pb_fellow_info fellow in db.FellowBackupListReply.fellows)
 		{
-			if(pb_fellow_info.equips.Count!=0)
+			if(fellow.equips.Count!=0)
 			{
-				foreach(com_pb_goods_info com_pb_goods_info in pb_fellow_info.equips)
+				foreach(com_pb_goods_info goods in fellow.equips)
 				{
-					if(db.GetEquipment(info.tid).subtype == db.GetEquipment(com_pb_goods_info.tid).subtype&&com_pb_goods_info.top_attrs.Count==0)
+					if(db.GetEquipment(info.tid).subtype == db.GetEquipment(goods.tid).subtype&&goods.top_attrs.Count==0)
 					{
-						equipmentNeedShow.Add(com_pb_goods_info);
+						equipmentNeedShow.Add(goods);
 					}
 				}
 
@@ -249,24 +249,24 @@ public class EquipmentChoosePanel : BasePanel
 		// Needs info to have at least one top attribute, because [0] is read before any count
 		// check.
 		int artifact_type = db.GetArtifact(info.top_attrs[0].top_attr_id).type;
-		foreach (com_pb_goods_info com_pb_goods_info in db.EquipBag)
+		foreach (com_pb_goods_info goods in db.EquipBag)
 		{
 			// Items already in EquipmentDetailsList are left out.
-			if(!db.EquipmentDetailsList.Contains(com_pb_goods_info)) 
+			if(!db.EquipmentDetailsList.Contains(goods)) 
 			{
 				// A target with one attribute only takes single-attribute items of the same
 				// artifact type, never itself (by id).
-				if(info.top_attrs.Count == 1 && com_pb_goods_info.top_attrs.Count == 1 && com_pb_goods_info.id != info.id 
-					&& db.GetArtifact(com_pb_goods_info.top_attrs[0].top_attr_id).type == artifact_type ) 
+				if(info.top_attrs.Count == 1 && goods.top_attrs.Count == 1 && goods.id != info.id 
+					&& db.GetArtifact(goods.top_attrs[0].top_attr_id).type == artifact_type ) 
 				{
-					equipmentNeedShow.Add(com_pb_goods_info);
+					equipmentNeedShow.Add(goods);
 				}
 				// A target with two attributes takes any other item that has at least one
 				// attribute, whatever its type. The two conditions cannot both hold, so an item is
 				// added at most once.
-				if(info.top_attrs.Count == 2 && com_pb_goods_info.top_attrs.Count > 0 && com_pb_goods_info.id != info.id)
+				if(info.top_attrs.Count == 2 && goods.top_attrs.Count > 0 && goods.id != info.id)
 				{
-					equipmentNeedShow.Add(com_pb_goods_info);
+					equipmentNeedShow.Add(goods);
 				}
 			}
 		}
@@ -280,16 +280,16 @@ public class EquipmentChoosePanel : BasePanel
 		// Bag items with exactly one top attribute and the same subtype, other than info itself,
 		// whose artifact type differs from info's first attribute. Needs info.top_attrs to be
 		// non-empty.
-		foreach(com_pb_goods_info com_pb_goods_info in db.EquipBag)
+		foreach(com_pb_goods_info goods in db.EquipBag)
 		{
-			if(com_pb_goods_info.top_attrs.Count == 1 && db.GetEquipment(com_pb_goods_info.tid).subtype == db.GetEquipment(info.tid).subtype 
-				&& com_pb_goods_info.id != info.id)
+			if(goods.top_attrs.Count == 1 && db.GetEquipment(goods.tid).subtype == db.GetEquipment(info.tid).subtype 
+				&& goods.id != info.id)
 			{
-				int com_type = db.GetArtifact(com_pb_goods_info.top_attrs[0].top_attr_id).type;
+				int com_type = db.GetArtifact(goods.top_attrs[0].top_attr_id).type;
 				int type = db.GetArtifact(info.top_attrs[0].top_attr_id).type;
 				if(com_type!=type)
 				{
-					equipmentNeedShow.Add(com_pb_goods_info);
+					equipmentNeedShow.Add(goods);
 				}
 			}
 		}

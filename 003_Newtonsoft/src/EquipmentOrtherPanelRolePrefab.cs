@@ -22,11 +22,11 @@ public class EquipmentOrtherPanelRolePrefab : MonoBehaviour
     public com_pb_goods_info GetEquInfo()
 	{
 		db = io.dbManager;
-		foreach (com_pb_goods_info com_pb_goods_info in db.PlayerOtherInfoReply.goods_list)
+		foreach (com_pb_goods_info goods in db.PlayerOtherInfoReply.goods_list)
 		{
-			if(db.GetEquipment(com_pb_goods_info.tid).subtype==this.gameObject.name)
+			if(db.GetEquipment(goods.tid).subtype==this.gameObject.name)
 			{
-				return com_pb_goods_info;
+				return goods;
 			}	
 		}
 		return null;

@@ -98,14 +98,14 @@ public class EquipmentPanel : BasePanel
 			
 			if(equipmentPanelRolePrefab.info==null)
 			{
-				foreach (com_pb_goods_info com_pb_goods_info in db.EquipBag)
+				foreach (com_pb_goods_info goods in db.EquipBag)
 				{
 					
-					if(db.GetEquipment(com_pb_goods_info.tid).subtype.ToString()==equipmentPanelRolePrefab.name)
+					if(db.GetEquipment(goods.tid).subtype.ToString()==equipmentPanelRolePrefab.name)
 					{
-						if(db.GetEquipment(com_pb_goods_info.tid).career!="0")
+						if(db.GetEquipment(goods.tid).career!="0")
 						{
-							if(db.GetEquipment(com_pb_goods_info.tid).career!=io.dbManager.PlayerInfo.career.ToString())
+							if(db.GetEquipment(goods.tid).career!=io.dbManager.PlayerInfo.career.ToString())
 							{
 								continue;
 							}
@@ -199,11 +199,11 @@ public class EquipmentPanel : BasePanel
 	public com_pb_goods_info GetEquInfo(EquipmentPanelRolePrefab equ)
 	{
 		db = io.dbManager;
-		foreach (com_pb_goods_info com_pb_goods_info in db.Equip)
+		foreach (com_pb_goods_info goods in db.Equip)
 		{
-			if(db.GetEquipment(com_pb_goods_info.tid).subtype==equ.transform.name)
+			if(db.GetEquipment(goods.tid).subtype==equ.transform.name)
 			{
-				return com_pb_goods_info;
+				return goods;
 			}	
 		}
 		return null;
