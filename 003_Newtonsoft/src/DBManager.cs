@@ -1226,16 +1226,14 @@ public class DBManager : MonoBehaviour
     {
         content = content.Replace('[', ' ');
         content = content.Replace(']', ' ');
-        string[] indxs = content.Split(',');
-        return indxs;
+        return content.Split(',');
     }
 
     private string[] GetCellStringFromString(string content)
     {
         content = content.Replace("[", string.Empty);
         content = content.Replace("]", string.Empty);
-        string[] indxs = content.Split(',');
-        return indxs;
+        return content.Split(',');
     }
 
     public guest_create_reply GusetCreateReply
@@ -1970,7 +1968,7 @@ public class DBManager : MonoBehaviour
 
     public int GetFullStren()
     {
-        int a = 0;
+        int minStren = 0;
         int count = Equip.Count;
         // Returns 0 unless at least fullEquipNum items are worn; otherwise it returns the lowest
         // strengthen level.
@@ -1980,15 +1978,15 @@ public class DBManager : MonoBehaviour
             {
                 if (info == Equip[0])
                 {
-                    a = info.stren;
+                    minStren = info.stren;
                 }
-                else if (a > info.stren)
+                else if (minStren > info.stren)
                 {
-                    a = info.stren;
+                    minStren = info.stren;
                 }
             }
         }
-        return a;
+        return minStren;
     }
 
     public List<com_pb_goods_info> SoldierEquip
@@ -4558,18 +4556,12 @@ public class DBManager : MonoBehaviour
                 Utils.StringToInt(times[i], out time);
                 groupBattleTime.Add(time);
             }
-            string messageOne = gameOptionContainer.halo1_active_cost;
-            AddHalo(1, messageOne);
-            string messageTwo = gameOptionContainer.halo2_active_cost;
-            AddHalo(2, messageTwo);
-            string messageThree = gameOptionContainer.halo3_active_cost;
-            AddHalo(3, messageThree);
-            string messageOnePlayerHalo = gameOptionContainer.arena_role_halo1_cost;
-            AddPlayerHalo(1, messageOnePlayerHalo);
-            string messageTwoPlayerHalo = gameOptionContainer.arena_role_halo2_cost;
-            AddPlayerHalo(2, messageTwoPlayerHalo);
-            string messageThreePlayerHalo = gameOptionContainer.arena_role_halo3_cost;
-            AddPlayerHalo(3, messageThreePlayerHalo);
+            AddHalo(1, gameOptionContainer.halo1_active_cost);
+            AddHalo(2, gameOptionContainer.halo2_active_cost);
+            AddHalo(3, gameOptionContainer.halo3_active_cost);
+            AddPlayerHalo(1, gameOptionContainer.arena_role_halo1_cost);
+            AddPlayerHalo(2, gameOptionContainer.arena_role_halo2_cost);
+            AddPlayerHalo(3, gameOptionContainer.arena_role_halo3_cost);
         }
     }
 

@@ -51,8 +51,7 @@ public class SmeltingOrdinaryBuildPanel : BasePanel
 
         // The toggle means "pay gold for refreshes without asking"; its state persists through
         // OrdBuildState, which ClickToggle also writes to PlayerPrefs.
-        bool state = io.dbManager.OrdBuildState == 1 ? true : false;
-        toggle.value = state;
+        toggle.value = io.dbManager.OrdBuildState == 1;
     }
 
     public override void DestroyUIData()
@@ -107,7 +106,6 @@ public class SmeltingOrdinaryBuildPanel : BasePanel
             
             }
 
-            string str = FreeRefreshCount.text;
             // Items with any top attribute are costed as colour 6 instead of their own colour, so
             // the cost shown differs from the one checked in OrdinaryBuildEquipment, which uses
             // info.color.
@@ -164,8 +162,7 @@ public class SmeltingOrdinaryBuildPanel : BasePanel
     public void Initequipment()
     {
         ClearAttributeTable(table);
-        // The count variable is incremented but never read.
-        Object perfabAttr = io.LoadPrefab("Prefabs/EquAttributes1"); int count = 0;
+        Object perfabAttr = io.LoadPrefab("Prefabs/EquAttributes1");
 
         foreach (KeyValuePair<AttrLabelType, string> item in Utils.EquipmentAttributeMosaic(info))
         {
@@ -178,7 +175,6 @@ public class SmeltingOrdinaryBuildPanel : BasePanel
             // The attribute key is cast to int and used directly as the label font size, so
             // AttrLabelType values double as font sizes.
             obj.GetComponent<BackPackEquAttributeLable>().att.fontSize = (int)item.Key;
-            count++;
         }
         // A zero-delay Invoke defers Reposition to a later frame, after the Destroy calls in
         // ClearAttributeTable have taken effect, so the table does not lay out rows that are about

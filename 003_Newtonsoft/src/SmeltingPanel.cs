@@ -55,8 +55,7 @@ public class SmeltingPanel : BasePanel
             io.panelManager.ShowPanel("GuideTipsPanel",par);
         }
         CheckMark();
-        bool state = io.dbManager.SmeltToggleState == 1 ? true : false;
-        toggle.value = state;
+        toggle.value = io.dbManager.SmeltToggleState == 1;
         // Auto-selection runs only when the list is empty, so any equipment already chosen when
         // the panel opens is kept.
         if(toggle.value && io.dbManager.EquipmengBeSmeltingList.Count == 0)

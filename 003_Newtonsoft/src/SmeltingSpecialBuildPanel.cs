@@ -68,7 +68,6 @@ public class SmeltingSpecialBuildPanel : BasePanel
     {
         if (packageid == Package.makeEquipSpecial && db.MakeEquipSpecialReply.result == 1)
         {
-            string str = db.GetText(10018);
             // Only the first equipment entry of the reply is named; an empty equip_info throws
             // here.
             io.Tips("[00ff00]" + db.GetText(10018) + db.GetEquipment(db.MakeEquipSpecialReply.equip_info[0].tid).name + "[-]");
