@@ -264,201 +264,201 @@ public class EquipmentPanel : BasePanel
 	{
 	    // Font sizes: 22 for the title line, 20 for section headers, 16 for body lines and blank
 	    // spacers.
-	    int pianzuo =22;
-		int font =20;
-		int fontsize =16;
-		int helpfont =16;
+	    int titleFontSize =22;
+		int headerFontSize =20;
+		int bodyFontSize =16;
+		int spacerFontSize =16;
 		
 		com_pb_player_info playerInfo = db.PlayerInfo;
 		par = new FromEquipmentParam();
 		
 		//chart
 		string one =string.Format("[45B5FF]Lv.{0} {1} [{2}][-]",playerInfo.level.ToString(),playerInfo.nick.ToString(),Utils.GetCareerName(playerInfo.career));
-		par.lablelist.Add(addlable(pianzuo,one));
+		par.lablelist.Add(addlable(titleFontSize,one));
 		
 		//power
 		string power =string.Format(db.GetText(11053),playerInfo.fight_force.ToString());
-		par.lablelist.Add(addlable(fontsize,power));
+		par.lablelist.Add(addlable(bodyFontSize,power));
 		
 		string two =db.GetText(11054)+string.Format(db.GetText(11066),playerInfo.level);
-		par.lablelist.Add(addlable(fontsize,two));
-		par.lablelist.Add(addlable(helpfont,string.Empty));
+		par.lablelist.Add(addlable(bodyFontSize,two));
+		par.lablelist.Add(addlable(spacerFontSize,string.Empty));
 		
 		//base
 		string three =db.GetText(11056);
-		par.lablelist.Add(addlable(font,three));
+		par.lablelist.Add(addlable(headerFontSize,three));
 		//power
 		string gl="";
 		gl += string.Format(db.GetText(11057),Utils.FillColor(playerInfo.str))+
 			  string.Format(db.GetText(11058),Utils.FillColor(playerInfo.str),Utils.FillColor(playerInfo.str));
-		par.lablelist.Add(addlable(fontsize,gl));
+		par.lablelist.Add(addlable(bodyFontSize,gl));
 		//mingjie
 		string mj="";
 		mj += string.Format(db.GetText(11059),Utils.FillColor(playerInfo.dex))+
 			  string.Format(db.GetText(11060),Utils.FillColor(playerInfo.dex),Utils.FillColor(playerInfo.dex/2));
-		par.lablelist.Add(addlable(fontsize,mj));
+		par.lablelist.Add(addlable(bodyFontSize,mj));
 		
 		//zhili
 		string zl="";
 		zl += string.Format(db.GetText(11061),Utils.FillColor(playerInfo.intellegent))+
 			  string.Format(db.GetText(11062),Utils.FillColor(playerInfo.intellegent),Utils.FillColor(playerInfo.intellegent/33));
-		par.lablelist.Add(addlable(fontsize,zl));
+		par.lablelist.Add(addlable(bodyFontSize,zl));
 		
 		//naili
 		string nl="";
 		nl += string.Format(db.GetText(11063),Utils.FillColor(playerInfo.endurance))+
 			  string.Format(db.GetText(11064),Utils.FillColor(playerInfo.endurance*10),Utils.FillColor(playerInfo.endurance/2));
-		par.lablelist.Add(addlable(fontsize,nl));
+		par.lablelist.Add(addlable(bodyFontSize,nl));
 		
-		par.lablelist.Add(addlable(helpfont,string.Empty));
+		par.lablelist.Add(addlable(spacerFontSize,string.Empty));
 		
 		//tui
 		string one1 =db.GetText(11065);
-		par.lablelist.Add(addlable(font,one1));
+		par.lablelist.Add(addlable(headerFontSize,one1));
 		//min att
 		string min =string.Format(db.GetText(11067),Utils.FillColor(playerInfo.min_damage));
-		par.lablelist.Add(addlable(fontsize,min));
+		par.lablelist.Add(addlable(bodyFontSize,min));
 		//max att
 		string max =string.Format(db.GetText(11068),Utils.FillColor(playerInfo.max_damage));
-		par.lablelist.Add(addlable(fontsize,max));
+		par.lablelist.Add(addlable(bodyFontSize,max));
 		//fangyu
 		string fanyu ="";
 		fanyu += string.Format(db.GetText(11069),Utils.FillColor(playerInfo.armor))+
 			     string.Format(db.GetText(11070),Utils.FillColor((float)playerInfo.armor/(playerInfo.armor+db.PlayerInfo.level*120)*1000));
-		par.lablelist.Add(addlable(fontsize,fanyu));
+		par.lablelist.Add(addlable(bodyFontSize,fanyu));
 		//wufangyu
 		string wufang="";
 		wufang += string.Format(db.GetText(11071),Utils.FillColor(playerInfo.phydef))+
 			      string.Format(db.GetText(11072),Utils.FillColor((float)playerInfo.phydef/(playerInfo.phydef+2500+db.PlayerInfo.level*120)*1000));
-		par.lablelist.Add(addlable(fontsize,wufang));
+		par.lablelist.Add(addlable(bodyFontSize,wufang));
 		//mofangyu
 		string mofang ="";
 		mofang += string.Format(db.GetText(11073),Utils.FillColor(playerInfo.magdef))+
 			      string.Format(db.GetText(11074),Utils.FillColor((float)playerInfo.magdef/(playerInfo.magdef+2500+db.PlayerInfo.level*120)*1000));
-		par.lablelist.Add(addlable(fontsize,mofang));
+		par.lablelist.Add(addlable(bodyFontSize,mofang));
 		
 		//baoji
 		string baoji ="";
 		baoji += string.Format(db.GetText(11075),Utils.FillColor(playerInfo.crit))+db.GetText(11076);
-		par.lablelist.Add(addlable(fontsize,baoji));
+		par.lablelist.Add(addlable(bodyFontSize,baoji));
 		
 		//mingzhong
 		string mingz="";
 		mingz += string.Format(db.GetText(11077),Utils.FillColor(playerInfo.hit))+string.Format(db.GetText(11078));
-		par.lablelist.Add(addlable(fontsize,mingz));
+		par.lablelist.Add(addlable(bodyFontSize,mingz));
 		
 		//shanbi
 		string shanbi="";
 		shanbi += string.Format(db.GetText(11079),Utils.FillColor(playerInfo.dodge))+string.Format(db.GetText(11080));
-		par.lablelist.Add(addlable(fontsize,shanbi));
+		par.lablelist.Add(addlable(bodyFontSize,shanbi));
 		
 		//zhiri
 		string zhiri="";
 		zhiri += string.Format(db.GetText(11081),Utils.FillColor(playerInfo.tenacity))+db.GetText(11082);
-		par.lablelist.Add(addlable(fontsize,zhiri));
+		par.lablelist.Add(addlable(bodyFontSize,zhiri));
 		
-		par.lablelist.Add(addlable(helpfont,string.Empty));
+		par.lablelist.Add(addlable(spacerFontSize,string.Empty));
 		
 		string ming =db.GetText(11083);
-		par.lablelist.Add(addlable(font,ming));
+		par.lablelist.Add(addlable(headerFontSize,ming));
 		// Each artifact line appears only when its value is positive; the section header above is
 		// always added.
 		if(playerInfo.artifact_xixue>0)
 		{
 			string xixiu =string.Format(db.GetText(11084),Utils.FillColor((float)playerInfo.artifact_xixue));
-			par.lablelist.Add(addlable(fontsize,xixiu));
+			par.lablelist.Add(addlable(bodyFontSize,xixiu));
 		}
 		if(playerInfo.artifact_harm>0)
 		{
 			string huixin =string.Format(db.GetText(11085),Utils.FillColor((float)playerInfo.artifact_harm));
-			par.lablelist.Add(addlable(fontsize,huixin));
+			par.lablelist.Add(addlable(bodyFontSize,huixin));
 		}
 		if(playerInfo.artifact_reflect>0)
 		{
 			string fanShang =string.Format(db.GetText(11086),Utils.FillColor((float)playerInfo.artifact_reflect));
-			par.lablelist.Add(addlable(fontsize,fanShang));
+			par.lablelist.Add(addlable(bodyFontSize,fanShang));
 		}
 		if(playerInfo.artifact_phy_broken>0)
 		{
 			string wcapture =string.Format(db.GetText(11087),Utils.FillColor(playerInfo.artifact_phy_broken));
-			par.lablelist.Add(addlable(fontsize,wcapture));
+			par.lablelist.Add(addlable(bodyFontSize,wcapture));
 		}
 		if(playerInfo.artifact_dodge>0)
 		{
 			string mcapture =string.Format(db.GetText(11088),Utils.FillColor((float)playerInfo.artifact_dodge));
-			par.lablelist.Add(addlable(fontsize,mcapture));
+			par.lablelist.Add(addlable(bodyFontSize,mcapture));
 		}
 		
 		if(playerInfo.artifact_exp>0)
 		{
 			string expj =string.Format(db.GetText(11089),Utils.FillColor((float)playerInfo.artifact_exp));
-			par.lablelist.Add(addlable(fontsize,expj));
+			par.lablelist.Add(addlable(bodyFontSize,expj));
 		}
 		if(playerInfo.artifact_crit_damage>0)
 		{
 			string artifact_crit_damage =string.Format(db.GetText(11090),Utils.FillColor((float)playerInfo.artifact_crit_damage));
-			par.lablelist.Add(addlable(fontsize,artifact_crit_damage));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_crit_damage));
 		}
 		if(playerInfo.artifact_mag_def>0)
 		{
 			string artifact_mag_def =string.Format(db.GetText(11091),Utils.FillColor((float)playerInfo.artifact_mag_def));
-			par.lablelist.Add(addlable(fontsize,artifact_mag_def));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_mag_def));
 		}
 		if(playerInfo.artifact_equip_drop>0)
 		{
 			string artifact_equip_drop =string.Format(db.GetText(11092),Utils.FillColor((float)playerInfo.artifact_equip_drop));
-			par.lablelist.Add(addlable(fontsize,artifact_equip_drop));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_equip_drop));
 		}
 		if(playerInfo.artifact_tenacity>0)
 		{
 			string artifact_tenacity =string.Format(db.GetText(11093),Utils.FillColor((float)playerInfo.artifact_tenacity));
-			par.lablelist.Add(addlable(fontsize,artifact_tenacity));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_tenacity));
 		}
 		if(playerInfo.artifact_hp>0)
 		{
 			string artifact_hp =string.Format(db.GetText(11094),Utils.FillColor((float)playerInfo.artifact_hp));
-			par.lablelist.Add(addlable(fontsize,artifact_hp));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_hp));
 		}
 		if(playerInfo.artifact_phy_def>0)
 		{
 			string artifact_phy_def =string.Format(db.GetText(11095),Utils.FillColor((float)playerInfo.artifact_phy_def));
-			par.lablelist.Add(addlable(fontsize,artifact_phy_def));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_phy_def));
 		}
 		if(playerInfo.artifact_hp_rec>0)
 		{
 			string artifact_hp_rec =string.Format(db.GetText(11096),Utils.FillColor((float)playerInfo.artifact_hp_rec));
-			par.lablelist.Add(addlable(fontsize,artifact_hp_rec));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_hp_rec));
 		}
 		if(playerInfo.artifact_armor>0)
 		{
 			string artifact_armor =string.Format(db.GetText(11097),Utils.FillColor((float)playerInfo.artifact_armor));
-			par.lablelist.Add(addlable(fontsize,artifact_armor));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_armor));
 		}
 		if(playerInfo.artifact_debuff_def>0)
 		{
 			string artifact_debuff_def =string.Format(db.GetText(11098),Utils.FillColor((float)playerInfo.artifact_debuff_def));
-			par.lablelist.Add(addlable(fontsize,artifact_debuff_def));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_debuff_def));
 		}
 		if(playerInfo.artifact_hit>0)
 		{
 			string artifact_hit =string.Format(db.GetText(11099),Utils.FillColor((float)playerInfo.artifact_hit));
-			par.lablelist.Add(addlable(fontsize,artifact_hit));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_hit));
 		}
 		if(playerInfo.artifact_armor_broken>0)
 		{
 			string artifact_armor_broken =string.Format(db.GetText(11100),Utils.FillColor(playerInfo.artifact_armor_broken));
-			par.lablelist.Add(addlable(fontsize,artifact_armor_broken));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_armor_broken));
 		}
 		if(playerInfo.artifact_mag_broken>0)
 		{
 			string artifact_mag_broken =string.Format(db.GetText(11101),Utils.FillColor(playerInfo.artifact_mag_broken));
-			par.lablelist.Add(addlable(fontsize,artifact_mag_broken));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_mag_broken));
 		}
 		
 		if(playerInfo.artifact_coin_drop>0)
 		{
 			string artifact_coin_drop =string.Format(db.GetText(11102),Utils.FillColor((float)playerInfo.artifact_coin_drop));
-			par.lablelist.Add(addlable(fontsize,artifact_coin_drop));
+			par.lablelist.Add(addlable(bodyFontSize,artifact_coin_drop));
 		}
 		
 		io.panelManager.ShowPanel("EquipmentMoreInfoPanel",par);
