@@ -69,7 +69,7 @@ public class BuyArenaTimes : BasePanel
         int remainTimes = db.GetVipFunctionTimes(db.PlayerInfo.vip, VipFunctionType.buychallengetime) - db.GetFunctionUsedTimes(FunctionsType.defFirstHasBuyTimes);
         // Cost shown is for the next purchase, so the index is used count plus one.
         param.content = string.Format(db.GetText(272), userdTime, db.GetBuyDefFirstBuyCost(userdTime + 1), remainTimes);
-        param.callBack = OkCancelDialogCallBack2;
+        param.callBack = BuyDefFirstDialogCallBack;
 
         io.panelManager.ShowPanel("OkCancelDialog", param);
     }
@@ -83,12 +83,12 @@ public class BuyArenaTimes : BasePanel
         int userdTime = db.GetFunctionUsedTimes(FunctionsType.arenaHasBuyTimes);
         int remainTimes = db.GetVipFunctionTimes(db.PlayerInfo.vip, VipFunctionType.buychallengetime) - db.GetFunctionUsedTimes(FunctionsType.arenaHasBuyTimes);
         param.content = string.Format(db.GetText(272), userdTime, db.GetBuyChallengePlayerCost(userdTime + 1), remainTimes);
-        param.callBack = OkCancelDialogCallBack1;
+        param.callBack = BuyChallengeDialogCallBack;
 
         io.panelManager.ShowPanel("OkCancelDialog", param);
     }
     
-    private void OkCancelDialogCallBack1(bool isOk)
+    private void BuyChallengeDialogCallBack(bool isOk)
     {
         if (isOk)
         {
@@ -113,7 +113,7 @@ public class BuyArenaTimes : BasePanel
         }
     }
     
-    private void OkCancelDialogCallBack2(bool isOk)
+    private void BuyDefFirstDialogCallBack(bool isOk)
     {
         if (!isOk)
         {

@@ -46,8 +46,8 @@ public class CloudFlyAround : MonoBehaviour {
         else if (windDeriction == FlyDeriction.both)
         {//双向飞
             // A roll below 50 makes the wind start blowing to the left.
-            int rangd = Utils.Random(1, 100);
-            if (rangd < 50)
+            int roll = Utils.Random(1, 100);
+            if (roll < 50)
             {
                 currentSpeed *= -1;
             }        

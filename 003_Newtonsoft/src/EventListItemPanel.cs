@@ -80,12 +80,12 @@ public class EventListItemPanel : BasePanel
             trans.localPosition = Vector3.zero;
             trans.localScale = Vector3.one;
 
-            EventListItemPrefab ompt = obj.GetComponent<EventListItemPrefab>();
+            EventListItemPrefab item = obj.GetComponent<EventListItemPrefab>();
 
             // If the prefab lacks the component, nothing is added and the indexing below fails.
-            if (ompt != null)
+            if (item != null)
             {
-                itemList.Add(ompt);
+                itemList.Add(item);
             }
         }
 

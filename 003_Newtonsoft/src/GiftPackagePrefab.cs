@@ -23,7 +23,7 @@ public class GiftPackagePrefab : NGUIPopulatorBaseItem
 
     public UILabel awardLabel;
 
-    private DailyActivityInfo awd;
+    private DailyActivityInfo activityInfo;
 
     private BaseDailyActivityAward award;
 
@@ -31,10 +31,10 @@ public class GiftPackagePrefab : NGUIPopulatorBaseItem
     #region Method
     protected override void DoSetData(IDataHolder data)
     {
-        awd = data as DailyActivityInfo;
+        activityInfo = data as DailyActivityInfo;
         // The indexer is assumed to return null for an unknown id; the null check below then
         // leaves the card showing whatever it held before.
-        award = io.dbManager.DailyActivityAwardList[awd.info.activity_id];
+        award = io.dbManager.DailyActivityAwardList[activityInfo.info.activity_id];
         if (award == null)
         {
             return;
@@ -45,7 +45,7 @@ public class GiftPackagePrefab : NGUIPopulatorBaseItem
             io.dbManager.GetGoods(award.AwardList[0].tid).name, award.AwardList[0].num);
 
         // Progress reads as done over cap, e.g. 3/5.
-        countLabel.text = awd.info.num + "/" + awd.info.max_num;
+        countLabel.text = activityInfo.info.num + "/" + activityInfo.info.max_num;
 
 
         // Both start hidden so a recycled card never keeps the button or sprite from its previous
@@ -53,7 +53,7 @@ public class GiftPackagePrefab : NGUIPopulatorBaseItem
         button.SetActive(false);
         sprite.SetActive(false);
 
-        switch (awd.info.state)
+        switch (activityInfo.info.state)
         {
             case 0:
                 buttonName.text = io.dbManager.GetText(100232);
@@ -100,13 +100,13 @@ public class GiftPackagePrefab : NGUIPopulatorBaseItem
     /// </summary>
     public void ClickButton()
     {
-        if (awd.info.state == 1) //领取
+        if (activityInfo.info.state == 1) //领取
         {
             daily_activity_finish_request request = new daily_activity_finish_request();
-            request.award_id = awd.info.activity_id;
+            request.award_id = activityInfo.info.activity_id;
             io.networkManager.Send(Package.dailyActivityFinish, io.protoManager.Serialize(request));
         }
-        else if (awd.info.state == 0) //前往
+        else if (activityInfo.info.state == 0) //前往
         {
             io.panelManager.ShowPanel(award.panel);
             io.panelManager.HidePanel("GiftPackagePanel");

@@ -82,8 +82,8 @@ public class PanelManager : MonoBehaviour
 
         // load UIRoot prefab
         string panelRootPrefab = "UI Root";
-        GameObject util = Object.Instantiate(io.LoadPrefab("Prefabs/" + panelRootPrefab)) as GameObject;
-        util.name = panelRootPrefab;
+        GameObject uiRoot = Object.Instantiate(io.LoadPrefab("Prefabs/" + panelRootPrefab)) as GameObject;
+        uiRoot.name = panelRootPrefab;
         // The panel root is the Camera child of the instantiated UI Root; all panels are parented
         // under it.
         panelRoot = GameObject.Find(panelRootPrefab + "/Camera");
