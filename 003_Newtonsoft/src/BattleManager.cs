@@ -448,21 +448,21 @@ public class BattleManager : MonoBehaviour {
      *  普通攻击 / 魔法攻击 / 治疗
      */
     if (obj is pb_battle_once) {
-      pb_battle_once ccbd = (pb_battle_once)obj;
+      pb_battle_once step = (pb_battle_once)obj;
       if (OnExecuteSkill != null) {
-        OnExecuteSkill(ccbd);
+        OnExecuteSkill(step);
       }
-      if (ccbd.attack_list == null || ccbd.attack_list.Count == 0) {
-        if (ccbd.attack_list == null || ccbd.attack_list.Count == 0) {
+      if (step.attack_list == null || step.attack_list.Count == 0) {
+        if (step.attack_list == null || step.attack_list.Count == 0) {
           string str = Colour.red + "[" + Colour.End + Colour.red
-            + ccbd.battle_circul + "]" + Colour.End;
+            + step.battle_circul + "]" + Colour.End;
           str += name + " " 
             + string.Format(db.GetText(12602), (Colour.darkGreen + skillName + Colour.End));          
           AddBattleLog(str);
         }
       }
       else {
-        foreach (pb_attack_damage info in ccbd.attack_list) {
+        foreach (pb_attack_damage info in step.attack_list) {
           string targetName = GetUnitName(info.target_id);
           if (info.target_id <= 4) {
             targetName = Colour.brown + targetName + Colour.End;

@@ -384,27 +384,27 @@ public class HeroPanel : BasePanel
             // other names are skipped.
             if (Utils.StringToInt(buttonList[i].transform.name, out type))
             {
-                HeroTeambutton.HeroTeambuttonData userMe;
-                userMe = new HeroTeambutton.HeroTeambuttonData();
-                userMe.name = GetTeamName((FellowTeamType)type);
-                userMe.con = GetOpenCon((FellowTeamType)type);
-                userMe.type = teamtype;
-                userMe.callBack = ClickTeamButton;
+                HeroTeambutton.HeroTeambuttonData buttonData;
+                buttonData = new HeroTeambutton.HeroTeambuttonData();
+                buttonData.name = GetTeamName((FellowTeamType)type);
+                buttonData.con = GetOpenCon((FellowTeamType)type);
+                buttonData.type = teamtype;
+                buttonData.callBack = ClickTeamButton;
                 // Types 4 and 5 take the third and fourth defence team VIP levels; every other
                 // team needs no VIP rank.
                 if (type == (int)FellowTeamType.defenseTwo)
                 {
-                    userMe.needVip = io.dbManager.GameOptionContainer.defence_team3_vip_level;
+                    buttonData.needVip = io.dbManager.GameOptionContainer.defence_team3_vip_level;
                 }
                 else if (type == (int)FellowTeamType.defenseThree)
                 {
-                    userMe.needVip = io.dbManager.GameOptionContainer.defence_team4_vip_level;
+                    buttonData.needVip = io.dbManager.GameOptionContainer.defence_team4_vip_level;
                 }
                 else
                 {
-                    userMe.needVip = 0;
+                    buttonData.needVip = 0;
                 }
-                buttonList[i].SetData(userMe);
+                buttonList[i].SetData(buttonData);
             }
         }
     }

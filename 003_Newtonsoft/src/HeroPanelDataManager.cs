@@ -205,14 +205,14 @@ public class HeroAddBookPrefab : MonoBehaviour
         {
             if(data.callBack!=null)
             {
-                HeroBookPrefab.HeroBookPrefabData userMe;
-                userMe = new HeroBookPrefab.HeroBookPrefabData();
-                userMe.callBack = ClickBookCallBack;
-                userMe.icon = data.icon;
-                userMe.id = data.id;
-                userMe.tid = data.tid;
-                userMe.color = data.color;
-                data.callBack(userMe);
+                HeroBookPrefab.HeroBookPrefabData bookData;
+                bookData = new HeroBookPrefab.HeroBookPrefabData();
+                bookData.callBack = ClickBookCallBack;
+                bookData.icon = data.icon;
+                bookData.id = data.id;
+                bookData.tid = data.tid;
+                bookData.color = data.color;
+                data.callBack(bookData);
             }
             pb_fellow_info parameter = heroRaiseAstralPanel.GetComponent<HeroRaiseAstralPanel>().parameters;
             string[] content = expContent.text.Split('/');
@@ -220,14 +220,14 @@ public class HeroAddBookPrefab : MonoBehaviour
             // "120/300" with a 50 exp book gives 70/300 and a fill of about 0.23.
             expSpritef.fillAmount = (int.Parse(content[0]) - db.GetFellowStarBook(data.tid).exp_provide) * 1f / db.GetFellowStar(parameter.star).exp_need;
             expContent.text = (int.Parse(content[0]) - db.GetFellowStarBook(data.tid).exp_provide) + "/" + db.GetFellowStar(parameter.star).exp_need;
-            HeroAddBookPrefabData userMe1;
-            userMe1 = new HeroAddBookPrefabData();
-            userMe1.id = 0;
-            userMe1.tid = 0;
-            userMe1.color = "1";
-            userMe1.icon = string.Empty;
-            userMe1.seleced = false;
-            SetData(userMe1);
+            HeroAddBookPrefabData emptySlot;
+            emptySlot = new HeroAddBookPrefabData();
+            emptySlot.id = 0;
+            emptySlot.tid = 0;
+            emptySlot.color = "1";
+            emptySlot.icon = string.Empty;
+            emptySlot.seleced = false;
+            SetData(emptySlot);
         }
     }
 

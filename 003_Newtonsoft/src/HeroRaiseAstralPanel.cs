@@ -207,15 +207,15 @@ public class HeroRaiseAstralPanel : BasePanel {
 				}
 		// All feed slots are reset to empty and unselected on each refresh, dropping any pending
 		// choice.
-		HeroAddBookPrefab.HeroAddBookPrefabData hprefabData;
-		hprefabData = new HeroAddBookPrefab.HeroAddBookPrefabData ();
-		hprefabData.color = 1 + "";
-		hprefabData.icon = string.Empty;
-		hprefabData.tid = 0;
-		hprefabData.id = 0;
-		hprefabData.seleced = false;
+		HeroAddBookPrefab.HeroAddBookPrefabData emptySlot;
+		emptySlot = new HeroAddBookPrefab.HeroAddBookPrefabData ();
+		emptySlot.color = 1 + "";
+		emptySlot.icon = string.Empty;
+		emptySlot.tid = 0;
+		emptySlot.id = 0;
+		emptySlot.seleced = false;
 		foreach(HeroAddBookPrefab prefab in heroAddBookPrefabList){
-			prefab.SetData(hprefabData);
+			prefab.SetData(emptySlot);
 		}
 	}
 
@@ -295,12 +295,12 @@ public class HeroRaiseAstralPanel : BasePanel {
 		for(int i = 0;i < heroAddBookPrefabList.Count;i++){
 			if(indexSelct < dataIndex.Count )
 			{
-				HeroAddBookPrefab prefab11 = heroAddBookPrefabList[i];
+				HeroAddBookPrefab slot = heroAddBookPrefabList[i];
 				// Filled slots are skipped but still use up a raise, matching the manual placement
 				// rule.
-				if(!prefab11.isSeleced){
-					int dataIndex1 = dataIndex[indexSelct];
-					HeroBookPrefab prefab = heroBookPrefabList[dataIndex1];
+				if(!slot.isSeleced){
+					int bookIndex = dataIndex[indexSelct];
+					HeroBookPrefab prefab = heroBookPrefabList[bookIndex];
 					HeroAddBookPrefab.HeroAddBookPrefabData prefabData;
 					prefabData = new HeroAddBookPrefab.HeroAddBookPrefabData();
 					prefabData.callBack = ClickAddBookCallBack;
@@ -311,24 +311,24 @@ public class HeroRaiseAstralPanel : BasePanel {
 					prefabData.id = prefab.id;
 					prefabData.seleced = true;
 					prefabData.tid = prefab.tid;
-					prefab11.SetData(prefabData);
-					HeroBookPrefab.HeroBookPrefabData prefabData1;
-					prefabData1 = new HeroBookPrefab.HeroBookPrefabData();
+					slot.SetData(prefabData);
+					HeroBookPrefab.HeroBookPrefabData bookData;
+					bookData = new HeroBookPrefab.HeroBookPrefabData();
 					int num = int.Parse(prefab.num.text);
-					prefabData1.num = --num;
-					prefabData1.callBack = ClickBookCallBack;
-					prefabData1.icon = prefab.icon.spriteName;
-					prefabData1.id = prefab.id;
-					prefabData1.tid = prefab.tid;
-					prefabData1.color = prefab.color.spriteName.Replace("color","");
+					bookData.num = --num;
+					bookData.callBack = ClickBookCallBack;
+					bookData.icon = prefab.icon.spriteName;
+					bookData.id = prefab.id;
+					bookData.tid = prefab.tid;
+					bookData.color = prefab.color.spriteName.Replace("color","");
 					// A stack that reaches zero shows the default color and no callback, so it
 					// cannot be clicked.
-					if(prefabData1.num == 0){
-						prefabData1.color = "1";
-						prefabData1.callBack = null;
-						prefab.SetData(prefabData1);
+					if(bookData.num == 0){
+						bookData.color = "1";
+						bookData.callBack = null;
+						prefab.SetData(bookData);
 					}else{
-						prefab.SetData(prefabData1);
+						prefab.SetData(bookData);
 					}
 					indexSelct++;
 				}
