@@ -131,17 +131,11 @@ public class ArenaPanel : BasePanel
 			{
 				title.text = io.dbManager.GetText(100199);
 				itemPrefabs = groupPrefabs;
-				// These requests are built but never sent; the request that goes out is the one in
-				// ClickChangeOpponents, which takes its arena_type from arenatype.
-				challenge_list_request r = new challenge_list_request();
-				r.arena_type = 1;
 			}
 			else if (io.dbManager.arenatype == ArenaType.player)
 			{
 				title.text = io.dbManager.GetText(100200);
 				itemPrefabs = playerPrefabs;
-				challenge_list_request r = new challenge_list_request();
-				r.arena_type = 2;
 			}
 			ClickChangeOpponents();
 		}	

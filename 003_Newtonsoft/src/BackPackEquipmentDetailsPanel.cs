@@ -244,9 +244,9 @@ public class BackPackEquipmentDetailsPanel : BasePanel
                 atrans.parent = infotable.transform;
                 atrans.localPosition = new Vector3(0, 0, 0);
                 atrans.localScale = new Vector3(1, 1, 1);
-                attrlable.GetComponent<BackPackEquAttributeLable>().att.text = item.Value;
+                Equlable.att.text = item.Value;
                 // The key's integer value is used directly as the font size.
-                attrlable.GetComponent<BackPackEquAttributeLable>().att.fontSize = (int)item.Key;
+                Equlable.att.fontSize = (int)item.Key;
                 i++;
             }
         }

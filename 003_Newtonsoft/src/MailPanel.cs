@@ -97,9 +97,8 @@ public class MailPanel : BasePanel
             List<pb_mail_goods_one> goodsList = mailList[i].mail_goods;
             if (goodsList.Count > 0) {
                 mailItem.haveGoods = true;
-                List<pb_mail_goods_one> goods = mailList[i].mail_goods;
                 string tex = string.Empty;
-                foreach (pb_mail_goods_one item in goods) {
+                foreach (pb_mail_goods_one item in goodsList) {
                     Goods info = io.dbManager.GetGoods(item.goods_tid);
                     tex = tex + Colour.blue + info.name + "*" + Colour.yellow + item.goods_num.ToString() + " ";
                 }
@@ -130,7 +129,6 @@ public class MailPanel : BasePanel
                 item.transform.localPosition = Vector3.zero;
                 item.transform.localScale = Vector3.one;
                 MailInfo mail = item.GetComponent<MailInfo>();
-                UIDragScrollView mailDrag = item.GetComponent<UIDragScrollView>();
                 mailInfoList.Add(mail);
             }
         } else if (count < listcount) {

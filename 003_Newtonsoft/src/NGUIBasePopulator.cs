@@ -273,8 +273,7 @@ public class NGUIBasePopulator : MonoBehaviour
 
     public Vector3 GetBasePosition()
     {
-        var position = transform.localPosition;
-        return position;
+        return transform.localPosition;
     }
 
     #endregion
