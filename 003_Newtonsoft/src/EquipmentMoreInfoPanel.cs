@@ -108,12 +108,12 @@ public class EquipmentMoreInfoPanel : BasePanel
     /// <param name="Table"></param>
     private void ClearAttributeTable(UITable Table)
     {
-            for (int i = Table.transform.childCount - 1; i >= 0; i--)
+            for (int i = 0; i < Table.transform.childCount; i++)
             {
                  GameObject childObj = Table.transform.GetChild(i).gameObject;
-                childObj.transform.parent = null;
                 UnityEngine.Object.Destroy(childObj);
             }
+            Table.transform.DetachChildren();
             Table.Reposition();
     }
 	
