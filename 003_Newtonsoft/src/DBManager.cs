@@ -4822,10 +4822,9 @@ public class DBManager : MonoBehaviour
         if (buyAdvanceDungeonTimeCosts.Count > 0)
         {
             times--;
-            // times is decremented first, so the first purchase reads index 0. The clamp uses
-            // Count rather than Count - 1, so a times value past the list end indexes one beyond
-            // the last element.
-            int indx = times > buyAdvanceDungeonTimeCosts.Count ? buyAdvanceDungeonTimeCosts.Count : times;
+            // times is decremented first, so the first purchase reads index 0. Purchases past the
+            // list end reuse the last price.
+            int indx = times > buyAdvanceDungeonTimeCosts.Count - 1 ? buyAdvanceDungeonTimeCosts.Count - 1 : times;
             return buyAdvanceDungeonTimeCosts[indx];
         }
         return 0;

@@ -557,8 +557,8 @@ public class PanelManager : MonoBehaviour
             return;
         }
 
-        // The loop walks backwards for safe RemoveAt. Related panels are hidden recursively, and
-        // only those currently shown.
+        // A panel is listed once, so the loop stops after it: hiding its related panels, only those
+        // currently shown, changes the list under the loop.
         for (int i = shownPanels.Count - 1; i >= 0; i--)
         {
             if (shownPanels[i] == panelName)
@@ -589,6 +589,7 @@ public class PanelManager : MonoBehaviour
                         }
                     }
                 }
+                break;
             }
         }
         EffectLoader.Resort();

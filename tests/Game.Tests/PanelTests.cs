@@ -66,6 +66,12 @@ namespace Game.Tests
             close.SendMessage("OnClick");
             Assert.False(pm.IsPanelShown("TbMutexB"));
 
+            // A related panel shown before its panel goes with it.
+            pm.ShowPanel("TbRelated");
+            pm.ShowPanel("TbMutexA");
+            pm.HidePanel("TbMutexA");
+            Assert.False(pm.IsPanelShown("TbRelated"));
+
             // A panel without a prefab: only the error, nothing shown.
             List<string> log = new List<string>();
             System.Action<LogType, string> listen = (t, s) => log.Add(s);
